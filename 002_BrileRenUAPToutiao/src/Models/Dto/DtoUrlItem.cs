@@ -1,0 +1,18 @@
+using BrileRen.UAP.Toutiao.Models;
+using BrileRen.UAP.Toutiao.Models.Dto;
+using MVVMSidekick.Models.Summarys;
+using Newtonsoft.Json;
+using Windows.ApplicationModel.Resources;
+
+namespace BrileRen.UAP.Toutiao.Models.Dto
+{
+	/// <summary>
+	/// A single entry in an image's url_list. Only the url is mapped.
+	/// </summary>
+	public class DtoUrlItem
+	{
+		[JsonProperty(PropertyName = "url")]
+		public string Url
+		{ set; get; }
+	}
+}
