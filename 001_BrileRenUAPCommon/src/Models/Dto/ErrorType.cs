@@ -1,0 +1,9 @@
+namespace BrileRen.UAP.Common.Models.Dto
+{
+    public enum ErrorType
+    {
+        None,
+        NetworkError,
+        ServerError,
+    }
+}

@@ -1,0 +1,42 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Threading.Tasks;
+using Microsoft.AspNetCore.Builder;
+using Microsoft.AspNetCore.Hosting.Server;
+using Microsoft.AspNetCore.Hosting.Server.Features;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace BrileRen.Tests
+{
+    /// <summary>
+    /// Starts the replacement server once on a free loopback port, points every request at it,
+    /// and gives each test run its own app-data folder.
+    /// </summary>
+    public static class TestServer
+    {
+        private static readonly Lazy<string> url = new Lazy<string>(Start);
+
+        public static string Url => url.Value;
+
+        private static string Start()
+        {
+            Environment.SetEnvironmentVariable("WINRT_APPDATA", Path.Combine(Path.GetTempPath(), "brileren-tests-" + Guid.NewGuid().ToString("N")));
+            var app = StubServer.Server.Create(new[] { "--urls", "http://127.0.0.1:0" });
+            app.StartAsync().GetAwaiter().GetResult();
+            var address = app.Services.GetService(typeof(IServer)) is IServer server
+                ? server.Features.Get<IServerAddressesFeature>().Addresses.First()
+                : throw new InvalidOperationException();
+            System.Net.Http.HttpClient.DefaultProxy = new WebProxy(address);
+            return address;
+        }
+
+        public static void Use()
+        {
+            _ = Url;
+        }
+    }
+}
