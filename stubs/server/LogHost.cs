@@ -1,5 +1,6 @@
 // Stand-in for the device-registration host (log.snssdk.com): app_log_config issues new device
 // and install ids for each registration; app_log takes the same body and only acknowledges it.
+using System.Collections.Concurrent;
 using System.Text.Json.Nodes;
 using System.Threading;
 using Microsoft.AspNetCore.Builder;
@@ -13,6 +14,9 @@ namespace StubServer
 
         private static long lastId = 6000000000;
 
+        /// <summary>The device ids issued so far.</summary>
+        public static readonly ConcurrentQueue<string> DeviceIds = new ConcurrentQueue<string>();
+
         public static void Map(WebApplication app)
         {
             app.MapPost("/service/2/app_log_config/", (JsonObject body) =>
@@ -21,11 +25,13 @@ namespace StubServer
                 {
                     return Results.BadRequest();
                 }
+                var deviceId = Interlocked.Increment(ref lastId).ToString();
+                DeviceIds.Enqueue(deviceId);
                 return Results.Json(new JsonObject
                 {
                     ["magic_tag"] = "ss_app_log",
                     ["message"] = "success",
-                    ["device_id"] = Interlocked.Increment(ref lastId).ToString(),
+                    ["device_id"] = deviceId,
                     ["install_id"] = Interlocked.Increment(ref lastId).ToString(),
                 });
             }).RequireHost(Host);

@@ -27,9 +27,16 @@ namespace StubServer
             }
             builder.Logging.SetMinimumLevel(LogLevel.Warning);
             var app = builder.Build();
+            // One line a request, so a run shows what the code asked for.
+            app.Use(async (context, next) =>
+            {
+                await next();
+                Console.WriteLine("{0} {1}{2} {3}", context.Request.Method, context.Request.Host, context.Request.Path, context.Response.StatusCode);
+            });
             AppConfigHost.Map(app);
             LogHost.Map(app);
             IsubHost.Map(app);
+            IcHost.Map(app);
             return app;
         }
 

@@ -1,9 +1,7 @@
 using Brain.Animate;
 using Windows.UI.Xaml;
 using Microsoft.Xaml.Interactivity;
-using Windows.UI.Xaml.Shapes;
 using Windows.UI.Xaml.Controls;
-using Windows.UI.Xaml.Animation;
 
 namespace BrileRen.UAP.Toutiao.ControlHelper
 {

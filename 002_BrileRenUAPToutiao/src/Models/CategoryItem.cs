@@ -3,7 +3,6 @@ using System.Runtime.Serialization;
 
 using MVVMSidekick.Views;
 using MVVMSidekick.ViewModels;
-using MVVMSidekick.Models;
 using MVVMSidekick.Reactive;
 using MVVMSidekick.Commands;
 using MVVMSidekick.EventRouting;
@@ -112,7 +111,7 @@ namespace BrileRen.UAP.Toutiao.Models
         /// </summary>
         static Func<BindableBase, ValueContainer<SolidColorBrush>> _TagColorLocator = RegisterContainerLocator<SolidColorBrush>("TagColor", model => model.Initialize("TagColor", ref model._TagColor, ref _TagColorLocator, _TagColorDefaultValueFactory));
         static Func<SolidColorBrush> _TagColorDefaultValueFactory =
-            () => Common.SingletonProvider<Utilities.ThemeHelper>.Instance.GetRandomBrush();
+            () => BrileRen.UAP.Common.SingletonProvider<Utilities.ThemeHelper>.Instance.GetRandomBrush();
         #endregion
         /// <summary>
         /// Initializes new instance of  <see cref="CategoryItem"/> class. 

@@ -2,7 +2,6 @@ using System;
 
 using MVVMSidekick.Views;
 using MVVMSidekick.ViewModels;
-using MVVMSidekick.Models;
 using MVVMSidekick.Reactive;
 using MVVMSidekick.Commands;
 using MVVMSidekick.EventRouting;

@@ -1,5 +1,4 @@
 using BrileRen.UAP.Toutiao.Models.Dto;
-using MVVMSidekick.Models.Summarys;
 using MVVMSidekick.ViewModels;
 using System;
 using System.Collections.Generic;

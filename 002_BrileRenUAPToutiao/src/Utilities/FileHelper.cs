@@ -9,7 +9,6 @@ using UmengSDK;
 using Windows.Storage.Streams;
 using Windows.Web.Http;
 using System.Diagnostics;
-using Windows.Storage.AccessCache;
 
 namespace BrileRen.UAP.Toutiao.Utilities
 {

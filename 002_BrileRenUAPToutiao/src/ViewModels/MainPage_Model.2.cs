@@ -68,26 +68,7 @@ namespace BrileRen.UAP.Toutiao.ViewModels
             return base.OnUnbindedFromView(view, newValue);
         }
 
-        /// <summary>
-        /// 当View载入完成后，触发
-        /// </summary>
-        protected override async Task OnBindedViewLoad(IView view)
-        {
-            await base.OnBindedViewLoad(view);
-        }
 
-        /// <summary>
-        /// 获取子项列表
-        /// </summary>
-        /// <param name="category"></param>
-        /// <returns></returns>
-        private async Task<IEnumerable<Models.Dto.DtoArticleListItem>> GetItemsAsync(UserCategoryItem category)
-        {
-            IEnumerable<Models.Dto.DtoArticleListItem> items = null;
-
-            return items;
-
-        }
 
         /// <summary>
         /// 当View卸载后，触发
@@ -122,135 +103,44 @@ namespace BrileRen.UAP.Toutiao.ViewModels
             //应用列表项点击;
             EventRouter.Instance.GetEventChannel<Object>()
                 .Where(x => x.EventName == "NavToAppDetail")
-                .Subscribe(async e =>
-                {
-                    // Shows a notice only. No navigation happens for app items.
-                    await new SampleDialog("Tip", "Navigate to app detail.").ShowAsync();
-                })
+                .Subscribe(OnBindCommand_ClickApp)
                 .DisposeWith(this);
 
             //文章列表项点击;
             EventRouter.Instance.GetEventChannel<Object>()
                 .Where(x => x.EventName == "NavToArticle")
-                .Subscribe(async e =>
-                {
-                    var data = e.EventData as Models.ArticleListItem;
-                    var category = e.Sender as UserCategoryItem;
-                    var itemid = data.ItemID;
-                    var group_id = data.GroupID;
-                    var aggr_type = data.AggrType;
-                    // Ordinal, case-insensitive match, so any casing of weitoutiaosubv shows the
-                    // notice. A sender that is not a UserCategoryItem, or has no current item,
-                    // always goes to the article page.
-                    if (category!=null && category.CurrentCategoryItem!=null && 
-                        string.Compare(category.CurrentCategoryItem.Category, "weitoutiaosubv", StringComparison.OrdinalIgnoreCase) == 0)
-                    {
-                        await new SampleDialog("Tip", "Navigate to 华尔爱你.").ShowAsync();
-                    }
-                    else
-                    { StageManager.NavigateTo(Stage.Article, data); }
-
-                })
+                .Subscribe(OnBindCommand_ArticleItemList)
                 .DisposeWith(this);
 
             //动态文章列表项点击;
             EventRouter.Instance.GetEventChannel<Object>()
                 .Where(x => x.EventName == "NavToArticleByDongtai")
-                .Subscribe(async e =>
-                {
-                    var data = e.EventData as Models.Dto.DtoWeitoutiao;
-
-                    // The notice text includes the item's Id.
-                    await new SampleDialog("Tip", "Navigate to article " + data.Id).ShowAsync();
-
-                })
+                .Subscribe(OnBindCommand_ClickDongTai)
                 .DisposeWith(this);
 
             //点击分类;
             EventRouter.Instance.GetEventChannel<Object>()
                 .Where(x => x.EventName == "SelectCategory")
-                .Subscribe(async e =>
-                {
-                    //抽屉切换到新闻;
-                    var data = e.EventData as CategorySelectedItem;
-
-                    // For the local category, LocalSource is cleared before GetSources runs. If it
-                    // is still null afterwards, the reload set no local source and the user is
-                    // sent to city selection first.
-                    if (data.CurrentCategoryItem.Category == "news_local")
-                    {
-                        //切换到当地;
-                        ViewModel.LocalSource = null;
-                        // CurrentCategory stays empty on the city path. It is set to the tapped
-                        // category only after a local source has been found.
-                        ViewModel.CurrentCategory = "";
-                        // Awaited so that the null check below sees the state left by this load
-                        // rather than the value from before it.
-                        await DataHelper.Instance.GetSources();
-                        if (ViewModel.LocalSource == null)
-                        {
-                            StageManager.NavigateTo(Stage.City);
-                        }
-                        else
-                        {
-                            // Set before notifying so the category page reads the new category
-                            // when it opens.
-                            ViewModel.CurrentCategory = data.CurrentCategoryItem.Category;
-                            Mediator.Instance.NotifyColleagues(MediatorMessages.CmdNavToSelectCategoryPage);
-                        }
-                    }
-                    else
-                    {
-                        // Every category other than news_local opens the category page directly,
-                        // without touching LocalSource or CurrentCategory.
-                        Mediator.Instance.NotifyColleagues(MediatorMessages.CmdNavToSelectCategoryPage);
-                    }
-
-                })
+                .Subscribe(OnBindCommand)
                 .DisposeWith(this);
 
             //点击“管理”
             EventRouter.Instance.GetEventChannel<Object>()
                 .Where(x => x.EventName == "NavOrDeleteCategory")
-                .Subscribe(async e =>
-                {
-                    // Shows a notice only. Categories are neither managed nor deleted here.
-                    await new SampleDialog("Tip", "Navigate to category manager or delete category.").ShowAsync();
-
-                })
+                .Subscribe(ExequteUserCommand)
                 .DisposeWith(this);
 
 
             //点击评论的点赞;
             EventRouter.Instance.GetEventChannel<Object>()
                 .Where(x => x.EventName == "DiggComment")
-                .Subscribe(async e =>
-                {
-                    // Shows a notice only. No like is recorded.
-                    await new SampleDialog("Tip", "digg comment.").ShowAsync();
-
-                })
+                .Subscribe(ExequteDiggCommentCommand)
                 .DisposeWith(this);
 
             //点击视频
             EventRouter.Instance.GetEventChannel<Object>()
                 .Where(x => x.EventName == "NavToMedia")
-                .Subscribe(async e =>
-                {
-
-                    var data = e.EventData as Models.Dto.DtoData;
-                    var itemid = data.ItemID;
-                    var group_id = data.GroupID;
-                    var aggr_type = data.AggrType;
-                    // Only the three ids are passed, in an anonymous object, whereas article taps
-                    // pass the whole list item.
-                    StageManager.NavigateTo(Stage.Article, new {
-                        ItemId = itemid,
-                        GroupId = group_id,
-                        AggrType = aggr_type
-                    });
-
-                })
+                .Subscribe(ExequteMediaCommand)
                 .DisposeWith(this);
         }
     }

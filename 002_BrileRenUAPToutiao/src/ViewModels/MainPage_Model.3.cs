@@ -8,7 +8,6 @@ using MVVMSidekick.ViewModels;
 using MVVMSidekick.Views;
 
 using Microsoft.Xaml.Interactivity;
-using Microsoft.Xaml.Interactions.Media;
 using BrileRen.UAP.Common;
 using BrileRen.UAP.Common.Utilities;
 using Windows.System;
@@ -16,10 +15,7 @@ using Windows.UI.Core;
 using Windows.UI.Xaml;
 using Windows.UI.Xaml.Controls;
 using Windows.UI.Xaml.Media;
-using Windows.ApplicationModel.UserDataAccounts;
-using Windows.UI.Xaml.Media.Animation;
 using Windows.UI.Xaml.Media.Imaging;
-using BrileRen.UAP.Common.Network;
 using System.Collections.ObjectModel;
 using System.Linq.Expressions;
 using System.Net.NetworkInformation;
@@ -40,7 +36,6 @@ using BrileRen.UAP.Common.Models;
 
 namespace BrileRen.UAP.Toutiao.ViewModels
 {
-    [DataContract]
     public partial class MainPage_Model
         : ViewModelBase<MainPage_Model>
     {
@@ -335,9 +330,7 @@ namespace BrileRen.UAP.Toutiao.ViewModels
                 command
                  .DoExecuteUIBusyTask(vm, async (e) =>
                  {
-                     // The launcher opens the page outside the app. Whether the launch succeeds is
-                     // not checked.
-                     await Launcher.LaunchUriAsync(new Uri("http://blog.example/p/news-app.html"));
+                     await vm.ExequteAppBarItemCommand(e);
                  })
                 .DoNotifyDefaultEventRouter(vm, token)
                 .Subscribe()
@@ -371,28 +364,7 @@ namespace BrileRen.UAP.Toutiao.ViewModels
                 command
                  .DoExecuteUIBusyTask(vm, async (e) =>
                  {
-                     // UpdateNotifyAsync applies every property change in the lambda as one
-                     // update. The reorder mode and the marker visibility change together.
-                     await vm.UpdateNotifyAsync(c =>
-                     {
-                         // A single command toggles edit mode both ways. IsEnabledReorderCategory
-                         // is the only record of which way it went, and the branches below follow
-                         // from it.
-                         c.IsEnabledReorderCategory = !c.IsEnabledReorderCategory;
-                         if (c.IsEnabledReorderCategory)
-                         {
-                             c.CurrentCategoryListReorderMode = ListViewReorderMode.Enabled;
-                             // The edit markers are set on each unchosen item and not bound to a
-                             // shared flag. Items added to the list later keep whatever
-                             // VisibilityEditNo they were created with.
-                             c.NoSelectedCategoryItemList.ForEach(ci => ci.VisibilityEditNo = Visibility.Visible);
-                         }
-                         else
-                         {
-                             c.CurrentCategoryListReorderMode = ListViewReorderMode.Disabled;
-                             c.NoSelectedCategoryItemList.ForEach(ci => ci.VisibilityEditNo = Visibility.Collapsed);
-                         }
-                     });
+                     await vm.ExequteCommandAppbarEdit(e);
                  })
                 .DoNotifyDefaultEventRouter(vm, token)
                 .Subscribe()
@@ -425,27 +397,7 @@ namespace BrileRen.UAP.Toutiao.ViewModels
                 command
                  .DoExecuteUIBusyTask(vm, async (e) =>
                  {
-                     await vm.UpdateNotifyAsync(c =>
-                     {
-                         // Reorder mode is always turned off here, whatever its state was. So this
-                         // command both ends editing and saves, and it can be run when editing is
-                         // already off.
-                         c.CurrentCategoryListReorderMode = ListViewReorderMode.Disabled;
-                         c.IsEnabledReorderCategory = false;
-                         // These must be hidden in the same step that ends reorder mode. Otherwise
-                         // the edit markers on unchosen categories would stay on screen after
-                         // saving.
-                         c.NoSelectedCategoryItemList.ForEach(ci => ci.VisibilityEditNo = Visibility.Collapsed);
-                         // Saving the order comes first so the store already holds the new order
-                         // when the changed flag is raised.
-                         DataAccessHelper.InsertOrReplaceAllUserCategoryItemlist(vm);
-                         // The flag is kept in settings, so it is still set after this view model
-                         // is gone and can be read from there.
-                         SettingsHelper.SetIsCategoryListChanged(true);
-                         // This only marks this view model. It says the list was saved; it does
-                         // not reload anything.
-                         c.HasChanged = true;
-                     });
+                     await vm.ExequteCommandAppbarMove(e);
                  })
                 .DoNotifyDefaultEventRouter(vm, token)
                 .Subscribe()
@@ -506,9 +458,7 @@ namespace BrileRen.UAP.Toutiao.ViewModels
                 command
                  .DoExecuteUITask(vm, async (e) =>
                  {
-                     // Navigate starts navigation without awaiting it, so the command's task ends
-                     // before the settings page is shown.
-                     NavigationHelper.Navigate<Settings_View, Settings_Model>();
+                     await vm.ExequteSettingsCommand(e);
                  })
                 .DoNotifyDefaultEventRouter(vm, token)
                 .Subscribe()
@@ -568,32 +518,7 @@ namespace BrileRen.UAP.Toutiao.ViewModels
                 command
                  .DoExecuteUITask(vm, async (e) =>
                  {
-                     // The branch reads the app settings singleton, not this model's CurrentTheme.
-                     // The CurrentTheme property is not updated by this command and can fall
-                     // behind the real theme.
-                     if (SingletonProvider<CommonAppSettings>.Instance.CurrentTheme == ElementTheme.Dark || SingletonProvider<CommonAppSettings>.Instance.CurrentTheme == ElementTheme.Default)
-                     {
-                         // After Dark or Default the theme always becomes Light, and after
-                         // anything else it becomes Dark. The label and icon set next describe the
-                         // new theme.
-                         SingletonProvider<CommonAppSettings>.Instance.CurrentTheme = ElementTheme.Light;
-                         resource.Label = "日间模式";
-                         resource.Icon = new FontIcon()
-                         {
-                             FontFamily = fontAwesomeFontFamily,
-                             Glyph = "\uf185"
-                         };
-                     }
-                     else
-                     {
-                         SingletonProvider<CommonAppSettings>.Instance.CurrentTheme = ElementTheme.Dark;
-                         resource.Label = "夜间模式";
-                         resource.Icon = new FontIcon()
-                         {
-                             FontFamily = fontAwesomeFontFamily,
-                             Glyph = "\uf186"
-                         };
-                     }
+                     await vm.ExecuteSetCustomThemeAsync(resource, fontAwesomeFontFamily);
                  })
                 .DoNotifyDefaultEventRouter(vm, token)
                 .Subscribe()
@@ -628,9 +553,7 @@ namespace BrileRen.UAP.Toutiao.ViewModels
                 command
                  .DoExecuteUITask(vm, async (e) =>
                  {
-                     // Navigation pairs the view type with its view model type. Both must match
-                     // the registered page.
-                     NavigationHelper.Navigate<About_View, About_Model>();
+                     await vm.ExecuteNavToAboutAsync();
                  })
                 .DoNotifyDefaultEventRouter(vm, token)
                 .Subscribe()
@@ -700,10 +623,7 @@ namespace BrileRen.UAP.Toutiao.ViewModels
                 command
                  .DoExecuteUIBusyTask(vm, async (e) =>
                  {
-                     // The refresh runs under the UI-busy flag, so the other busy-aware commands
-                     // are blocked until the category list has reloaded. If it throws, the error
-                     // goes to the command pipeline, not to this lambda.
-                     await SheetCategoryItemListAsync(vm, true);
+                     await vm.UpdateDataAsync();
                  })
                 .DoNotifyDefaultEventRouter(vm, token)
                 .Subscribe()
@@ -736,8 +656,7 @@ namespace BrileRen.UAP.Toutiao.ViewModels
                 command
                  .DoExecuteUITask(vm, async (e) =>
                  {
-                     // The same pairing rule applies here as for the other navigation commands.
-                     NavigationHelper.Navigate<UserProfile_View, UserProfile_Model>();
+                     await vm.ExecuteNavToUserProfileAsync();
                  })
                 .DoNotifyDefaultEventRouter(vm, token)
                 .Subscribe()
@@ -772,7 +691,7 @@ namespace BrileRen.UAP.Toutiao.ViewModels
                 command
                  .DoExecuteUIBusyTask(vm, async (e) =>
                  {
-                     NavigationHelper.Navigate<SearchNews_View, SearchNews_Model>();
+                     await vm.ExecuteNavToSearchAsync();
                  })
                 .DoNotifyDefaultEventRouter(vm, token)
                 .Subscribe()

@@ -17,12 +17,8 @@ using BrileRen.UAP.Toutiao.Utilities;
 using MVVMSidekick.Services;
 using BrileRen.UAP.Toutiao.Service;
 using Windows.ApplicationModel;
-using BrileRen.UAP.Common.Collections;
-using Windows.Security.Authentication.Web;
 using ConnectQQSDK;
-using ConnectQQSDK.QQLogin;
 using Newtonsoft.Json;
-using BrileRen.UAP.Toutiao.Views.Component;
 using BrileRen.UAP.Common.Data;
 using BrileRen.UAP.Common;
 using Coding4Fun.Toolkit.Controls;
@@ -104,37 +100,8 @@ namespace BrileRen.UAP.Toutiao.ViewModels
                                 CurrentCategoryItem = item.ToBindableItem(),
                                 MaxBehotTime = string.Empty,
                                 MinBehotTime = string.Empty,
-                                ArticleItemList = new IncrementalLoadingCollection<DtoArticleListItem>(
-                                   async token =>
-                                    {
-                                        var userid = AuthorizeState.Instance.CurrentUserID;
-                                        // Anonymous readers are sent as user "0".
-                                        if (string.IsNullOrEmpty(userid))
-                                        {
-                                            userid = "0";
-                                        }
-                                        var req = new DtoArticleRequestItem()
-                                        {
-                                            Category = item.Category,
-                                            Device_id = await GetDeviceId(),
-                                            Max_behot_time = "0",
-                                            Min_behot_time = "0",
-                                            Base_page = "http://www.toutiao.com/ch/" + item.Category + "/",
-                                            Session = AuthorizeState.Instance.Session,
-                                            UserID = userid
-                                        };
-                                        var response = await ServiceLocator.Instance.Resolve<ApiService>().GetArticlList(req);
-                                        if (response != null && response.IsSuccess())
-                                        {
-                                            // Only items that pass IsNormalArticleListItem are
-                                            // shown. A failed or unsuccessful response yields an
-                                            // empty page instead of an exception.
-                                            var list = response.Data.Data.Where(x => x.IsNormalArticleListItem()).ToList();
-                                            return list;
-                                        }
-                                        return new List<DtoArticleListItem>();
-                                    })
                             };
+                        category.ArticleItemList = new IncrementalLoadingCollection<DtoArticleListItem>(async count => await this.GetItemsAsync(category));
                         this.UserCategoryItemList.Add(category);
                         //增加选择的Item
                         var selectItem = new CategorySelectedItem()

@@ -1,6 +1,5 @@
 using System;
 using System.Runtime.Serialization;
-using MVVMSidekick.UnitySupports;
 using BrileRen.UAP.Toutiao.Views;
 using MVVMSidekick;
 using MVVMSidekick.ViewModels;
@@ -14,22 +13,17 @@ using BrileRen.UAP.Toutiao.Models.Dto;
 using BrileRen.UAP.Common.Data;
 using System.Threading.Tasks;
 using BrileRen.UAP.Toutiao.Models;
-using BrileRen.UAP.Toutiao.Cacahe;
 using System.Diagnostics;
 using BrileRen.UAP.Common.Utilities;
 using System.Linq;
-using BrileRen.UAP.Common.Configurations;
+using BrileRen.UAP.Common;
+using MVVMSidekick.Services;
 
 namespace BrileRen.UAP.Toutiao.ViewModels
 {
-    [DataContract]
     public partial class MainPage_Model
                 : ViewModelBase<MainPage_Model>
     {
-        private async Task RefreshAsync(MVVMSidekick.Views.IView view)
-        {
-            await this.RefreshCoreAsync(view);
-        }
 
         /// <summary>
         /// Loads one page of a channel's articles for its incremental collection; returns an empty
@@ -53,7 +47,7 @@ namespace BrileRen.UAP.Toutiao.ViewModels
                     var ts = now.ToUniversalTime().ConvertDateTimeToTimestamp();
                     maxbehottime = ts.ToString();
                 }
-                var result = await AppGlobals.ApiService.GetArticleListByMaxBeHotTime(category.CurrentCategoryItem.Category, maxbehottime);
+                var result = await ServiceLocator.Instance.Resolve<ApiService>().GetArticleListByMaxBeHotTime(category.CurrentCategoryItem.Category, maxbehottime);
                 if (result != null && result.IsSuccess())
                 {
                     if (result.Data.Any())
@@ -96,7 +90,7 @@ namespace BrileRen.UAP.Toutiao.ViewModels
                     {
                         // An empty page means the channel has nothing further; the list stays
                         // empty.
-                        AppGlobals.UIService.ShowToastPrompt("8-)", "没有更多数据了");
+                        ServiceLocator.Instance.Resolve<UIService>().ShowToastPrompt("8-)", "没有更多数据了");
                     }
                 }
             }, isSupressException: true);

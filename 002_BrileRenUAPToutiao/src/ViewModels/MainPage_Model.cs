@@ -3,7 +3,6 @@ using System.Collections.ObjectModel;
 using System.Linq.Expressions;
 using System.Reactive;
 using System.Runtime.Serialization;
-using BrileRen.UAP.Toutiao.Controllers;
 using BrileRen.UAP.Toutiao.Models;
 using BrileRen.UAP.Toutiao.Models.Dto;
 using MVVMSidekick.Commands;
@@ -15,7 +14,6 @@ using Windows.UI.Xaml;
 using Windows.UI.Xaml.Controls;
 using Coding4Fun.Toolkit.Controls;
 using System.Resources;
-using BrileRen.UAP.Common.Helper;
 using MVVMSidekick;
 using System.Linq;
 using System.Diagnostics.CodeAnalysis;
@@ -31,84 +29,31 @@ namespace BrileRen.UAP.Toutiao.ViewModels
         /// the setter calls SetValueAndTryNotify so that bound views are told of the change.
         /// </summary>
         protected Property<ElementTheme> _CurrentTheme = new Property<ElementTheme> { LocatorFunc = _CurrentThemeLocator };
-        public ElementTheme CurrentTheme
-        {
-            get { return _CurrentThemeLocator(this).Value; }
-            set { _CurrentThemeLocator(this).SetValueAndTryNotify(value); }
-        }
 
         protected Property<String> _UserCity = new Property<String> { LocatorFunc = _UserCityLocator };
-        public String UserCity
-        {
-            get { return _UserCityLocator(this).Value; }
-            set { _UserCityLocator(this).SetValueAndTryNotify(value); }
-        }
 
         /// <summary>
         /// The saved category order. SetReorderCategoryStatus moves its items to match
         /// SelectedCategoryItemList.
         /// </summary>
         protected Property<ObservableCollection<UserCategoryItem>> _UserCategoryItemList = new Property<ObservableCollection<UserCategoryItem>> { LocatorFunc = _UserCategoryItemListLocator };
-        public ObservableCollection<UserCategoryItem> UserCategoryItemList
-        {
-            get { return _UserCategoryItemListLocator(this).Value; }
-            set { _UserCategoryItemListLocator(this).SetValueAndTryNotify(value); }
-        }
 
         protected Property<ObservableCollection<CategoryItem>> _AllCategoryItemList = new Property<ObservableCollection<CategoryItem>> { LocatorFunc = _AllCategoryItemListLocator };
-        public ObservableCollection<CategoryItem> AllCategoryItemList
-        {
-            get { return _AllCategoryItemListLocator(this).Value; }
-            set { _AllCategoryItemListLocator(this).SetValueAndTryNotify(value); }
-        }
 
         /// <summary>
         /// The order shown to the user, which may be dragged while reordering is enabled.
         /// </summary>
         protected Property<ObservableCollection<CategorySelectedItem>> _SelectedCategoryItemList = new Property<ObservableCollection<CategorySelectedItem>> { LocatorFunc = _SelectedCategoryItemListLocator };
-        public ObservableCollection<CategorySelectedItem> SelectedCategoryItemList
-        {
-            get { return _SelectedCategoryItemListLocator(this).Value; }
-            set { _SelectedCategoryItemListLocator(this).SetValueAndTryNotify(value); }
-        }
 
         protected Property<ObservableCollection<CategoryItem>> _NoSelectedCategoryItemList = new Property<ObservableCollection<CategoryItem>> { LocatorFunc = _NoSelectedCategoryItemListLocator };
-        public ObservableCollection<CategoryItem> NoSelectedCategoryItemList
-        {
-            get { return _NoSelectedCategoryItemListLocator(this).Value; }
-            set { _NoSelectedCategoryItemListLocator(this).SetValueAndTryNotify(value); }
-        }
 
         protected Property<Boolean> _IsShowSelectCategory = new Property<Boolean> { LocatorFunc = _IsShowSelectCategoryLocator };
-        public Boolean IsShowSelectCategory
-        {
-            get { return _IsShowSelectCategoryLocator(this).Value; }
-            set { _IsShowSelectCategoryLocator(this).SetValueAndTryNotify(value); }
-        }
 
         protected Property<Boolean> _IsEnabledEditCategory = new Property<Boolean> { LocatorFunc = _IsEnabledEditCategoryLocator };
-        public Boolean IsEnabledEditCategory
-        {
-            get
-            {
-                return _IsEnabledEditCategoryLocator(this).Value;
-            }
-            set { _IsEnabledEditCategoryLocator(this).SetValueAndTryNotify(value); }
-        }
 
         protected Property<Boolean> _IsEnabledReorderCategory = new Property<Boolean> { LocatorFunc = _IsEnabledReorderCategoryLocator };
-        public Boolean IsEnabledReorderCategory
-        {
-            get { return _IsEnabledReorderCategoryLocator(this).Value; }
-            set { _IsEnabledReorderCategoryLocator(this).SetValueAndTryNotify(value); }
-        }
 
         protected Property<ListViewReorderMode> _CurrentCategoryListReorderMode = new Property<ListViewReorderMode> { LocatorFunc = _CurrentCategoryListReorderModeLocator };
-        public ListViewReorderMode CurrentCategoryListReorderMode
-        {
-            get { return _CurrentCategoryListReorderModeLocator(this).Value; }
-            set { _CurrentCategoryListReorderModeLocator(this).SetValueAndTryNotify(value); }
-        }
 
         /// <summary>
         /// The selected, unselected and all-category lists start empty, so the view can bind to
@@ -132,11 +77,6 @@ namespace BrileRen.UAP.Toutiao.ViewModels
         public bool IsLoaded { set; get; }
 
         protected Property<Boolean> _HasChanged = new Property<Boolean> { LocatorFunc = _HasChangedLocator };
-        public Boolean HasChanged
-        {
-            get { return _HasChangedLocator(this).Value; }
-            set { _HasChangedLocator(this).SetValueAndTryNotify(value); }
-        }
 
         protected Property<CommandModel<ReactiveCommand, String>> _CommandSelectCategory = new Property<CommandModel<ReactiveCommand, String>> { LocatorFunc = _CommandSelectCategoryLocator };
         public CommandModel<ReactiveCommand, String> CommandSelectCategory
@@ -218,11 +158,6 @@ namespace BrileRen.UAP.Toutiao.ViewModels
         }
 
         protected Property<Int32> _PivotSelectedIndex = new Property<Int32> { LocatorFunc = _PivotSelectedIndexLocator };
-        public Int32 PivotSelectedIndex
-        {
-            get { return _PivotSelectedIndexLocator(this).Value; }
-            set { _PivotSelectedIndexLocator(this).SetValueAndTryNotify(value); }
-        }
 
         protected Property<CommandModel<ReactiveCommand, String>> _CommandNavToSettings = new Property<CommandModel<ReactiveCommand, String>> { LocatorFunc = _CommandNavToSettingsLocator };
         public CommandModel<ReactiveCommand, String> CommandNavToSettings

@@ -1,19 +1,14 @@
 using BrileRen.UAP.Toutiao.Common;
-using Windows.ApplicationModel.Store;
 using Windows.Storage.Streams;
 using BrileRen.UAP.Toutiao.Utilities;
-using Windows.Foundation.Metadata;
 using Windows.UI;
 using Windows.UI.ViewManagement;
-using BrileRen.UAP.Toutiao.Options;
 
 
 #if WINDOWS_PHONE_APP
 using Windows.Phone.UI.Input;
-using BrileRen.UAP.Toutiao.Messages;
 using MVVMSidekick.Views;
 using MVVMSidekick.EventRouting;
-using MVVMSidekick.Messaging;
 using BrileRen.UAP.Toutiao.Views.ViewModels;
 
 #endif

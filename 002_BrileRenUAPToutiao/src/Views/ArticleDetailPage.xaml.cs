@@ -15,7 +15,6 @@ using System.Linq;
 using BrileRen.UAP.Common;
 using BrileRen.UAP.Common.Utilities;
 using Windows.Foundation;
-using Windows.Foundation.Collections;
 using Windows.UI.Xaml;
 using Windows.UI.Xaml.Controls;
 using Windows.UI.Xaml.Controls.Primitives;
@@ -113,10 +112,6 @@ namespace BrileRen.UAP.Toutiao.Views
             LayoutRoot.Children.Remove(webViewMain);
             webViewMain = null;
             base.OnNavigatedFrom(e);
-
-            // Zero values passed here clear the progress indicator this page may have left
-            // running.
-            UserDataHelper.ShowProgressBar(0, 0);
 
             navigationHelper.OnNavigatedFrom(e);
         }

@@ -10,7 +10,7 @@ using System.Text.Json;
 
 namespace Windows.Storage
 {
-    public sealed class ApplicationData
+    public sealed partial class ApplicationData
     {
         private static ApplicationData current;
 

@@ -5,16 +5,12 @@ using MVVMSidekick.ViewModels;
 using MVVMSidekick.Commands;
 using MVVMSidekick.Reactive;
 using MVVMSidekick.Services;
-using BrileRen.UAP.Toutiao.Utils;
 using BrileRen.UAP.Toutiao.Service;
 using BrileRen.UAP.Toutiao.Views;
 using BrileRen.UAP.Toutiao.Views.ViewModels;
 using Windows.ApplicationModel.Activation;
 using Windows.Foundation;
-using Windows.Foundation.Collections;
 
-using JiuYouAd.Views;
-using JiuYouAd.ViewModels;
 using Windows.System;
 
 namespace MVVMSidekick.Startups

@@ -1,6 +1,5 @@
 using BrileRen.UAP.Toutiao.Models.Dto;
 using BrileRen.UAP.Common.Utilities;
-using MVVMSidekick.Models.Summarys;
 using Newtonsoft.Json;
 using System;
 using System.Windows.Input;

@@ -1,5 +1,4 @@
 using BrileRen.UAP.Toutiao.Models.Dto;
-using MVVMSidekick.Models.Summarys;
 using Newtonsoft.Json;
 using System.Collections.Generic;
 

@@ -1,5 +1,4 @@
 using BrileRen.UAP.Toutiao.Models.Dto;
-using MVVMSidekick.Models.Summarys;
 using Newtonsoft.Json;
 
 namespace BrileRen.UAP.Toutiao.Models.Dto
@@ -8,6 +7,16 @@ namespace BrileRen.UAP.Toutiao.Models.Dto
 	/// Adds a typed "data" payload to the base response type. One subclass then covers each reply
 	/// shape, picked by T.
 	/// </summary>
+	public class DtoOriginalResponseItem
+	{
+		/// <summary>
+		/// "success" when the call worked.
+		/// </summary>
+		[JsonProperty(PropertyName = "message")]
+		public string Message
+		{ set; get; }
+	}
+
 	public class DtoOriginalResponseItem<T> : DtoOriginalResponseItem
 	{
 		[JsonProperty(PropertyName = "data")]

@@ -1,9 +1,7 @@
 using BrileRen.UAP.Toutiao.Models;
 using BrileRen.UAP.Toutiao.Models.Dto;
-using MVVMSidekick.Models.Summarys;
 using Newtonsoft.Json;
 using System;
-using Windows.ApplicationModel.Resources;
 using System.Collections.Generic;
 
 namespace BrileRen.UAP.Toutiao.Models.Dto

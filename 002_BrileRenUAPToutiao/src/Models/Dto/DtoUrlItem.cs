@@ -1,8 +1,6 @@
 using BrileRen.UAP.Toutiao.Models;
 using BrileRen.UAP.Toutiao.Models.Dto;
-using MVVMSidekick.Models.Summarys;
 using Newtonsoft.Json;
-using Windows.ApplicationModel.Resources;
 
 namespace BrileRen.UAP.Toutiao.Models.Dto
 {

@@ -2,7 +2,6 @@ using BrileRen.UAP.Common;
 using BrileRen.UAP.Common.Service;
 using BrileRen.UAP.Common.Models.Dto;
 using BrileRen.UAP.Common.Utilities;
-using BrileRen.UAP.Toutiao.Events;
 using BrileRen.UAP.Toutiao.Models;
 using BrileRen.UAP.Toutiao.Utilities;
 using MVVMSidekick.Reactive;
@@ -174,7 +173,7 @@ namespace BrileRen.UAP.Toutiao.Views.ViewModels
               // Setting the owning view model lets the framework route this command's events
               // through it.
               var vmdelegateCommand = new ReactiveCommand(){ViewModel = model}; //不建议直接实例化，除非你非常清楚自己在干什么。请考虑CommandName或者具名函数
-              var vm = model.CastToCurrentType();
+              var vm = CastToCurrentType(model);
               vmdelegateCommand
               .DoExecuteUIBusyTask(vm, async e =>
               {
@@ -212,7 +211,7 @@ namespace BrileRen.UAP.Toutiao.Views.ViewModels
         static Func<BindableBase, CommandModel<ReactiveCommand, string>> _CommandFeedbackDefaultValueFactory = model =>
             {
               var vmdelegateCommand = new ReactiveCommand(){ViewModel = model}; //不建议直接实例化，除非你非常清楚自己在干什么。请考虑CommandName或者具名函数 
-              var vm = model.CastToCurrentType();
+              var vm = CastToCurrentType(model);
               vmdelegateCommand
               .DoExecuteUIBusyTask(vm, async e =>
               {
@@ -275,7 +274,7 @@ namespace BrileRen.UAP.Toutiao.Views.ViewModels
         static Func<BindableBase, CommandModel<ReactiveCommand, string>> _CommandNavToAdDefaultValueFactory = model =>
         {
             var vmdelegateCommand = new ReactiveCommand() { ViewModel = model }; //不建议直接实例化，除非你非常清楚自己在干什么。请考虑CommandName或者具名函数
-            var vm = model.CastToCurrentType();
+            var vm = CastToCurrentType(model);
             vmdelegateCommand
             .DoExecuteUIBusyTask(vm, async e =>
             {

@@ -3,41 +3,26 @@ using System.Collections.ObjectModel;
 using Windows.UI.Core;
 using Windows.UI.Xaml;
 using BrileRen.UAP.Common;
-using BrileRen.UAP.Toutiao.Interfaces;
 using BrileRen.UAP.Toutiao.Models;
 using BrileRen.UAP.Toutiao.Models.Dto;
-using BrileRen.UAP.Toutiao.Models.Toutiao;
 using MVVMSidekick.EventRouting;
 using MVVMSidekick.Reactive;
 using MVVMSidekick.ViewModels;
-using Microsoft.Advertising.Mobile.UI;
 using Newtonsoft.Json;
 using System.Runtime.Serialization;
 using System.Reactive.Linq;
 using MVVMSidekick.Utilities;
-using BrileRen.UAP.Common.Capabilities;
-using BrileRen.UAP.Common.Tasks;
 using BrileRen.UAP.Common.Utilities;
-using BrileRen.UAP.Toutiao.Business;
-using BrileRen.UAP.Toutiao.Models.Enums;
-using Windows.UI.Xaml.Automation.Peers;
 using Windows.UI.Xaml.Navigation;
 using BrileRen.UAP.Toutiao.UserControls;
 using Windows.Graphics.Display;
 using Windows.Storage;
-using Windows.Storage.Pickers;
 using Windows.Storage.Streams;
 using Windows.UI.Xaml.Controls;
 using Windows.UI.Xaml.Media.Imaging;
 using BrileRen.UAP.Common.Data;
-using BrileRen.UAP.Common.Utilities.Dispatcher;
-using BrileRen.UAP.Common.Utilities.Dispatcher.Interfaces;
-using BrileRen.UAP.Common.Utilities.ObjectToXmlUtility;
 using BrileRen.UAP.Toutiao.Common;
-using BrileRen.UAP.Toutiao.Store;
-using BrileRen.UAP.Toutiao.Utils;
 using BrileRen.UAP.Toutiao.ViewModels;
-using BrileRen.UAP.Toutiao.Views.ViewModels.DesignData;
 using Microsoft.Xaml.Interactivity;
 using MVVMSidekick.Commands;
 
@@ -210,7 +195,7 @@ namespace BrileRen.UAP.Toutiao.Views.ViewModels
                 var cmd = new ReactiveCommand(true) { ViewModel = model };
                 // DoExecuteUIBusyTask marks the view model busy while the task runs. Together with
                 // ListenToIsUIBusy this blocks a second upvote until the first finishes.
-                cmd.DoExecuteUIBusyTask(vm, e => vm.ExecuteDiggAsync(e, resource))
+                cmd.DoExecuteUIBusyTask(vm, e => vm.ExecuteDiggAsync(e))
                     .DoNotifyDefaultEventRouter(vm, commandId)
                     .Subscribe()
                     .DisposeWith(vm);
@@ -267,7 +252,7 @@ namespace BrileRen.UAP.Toutiao.Views.ViewModels
                 var cmd = new ReactiveCommand(true) { ViewModel = model };
                 // Marks the view model busy, so upvote and the other commands stay disabled until
                 // the downvote call completes.
-                cmd.DoExecuteUIBusyTask(vm, e => vm.ExecuteBuryAsync(e, resource))
+                cmd.DoExecuteUIBusyTask(vm, e => vm.ExecuteBuryAsync(e))
                     .DoNotifyDefaultEventRouter(vm, commandId)
                     .Subscribe()
                     .DisposeWith(vm);
@@ -322,7 +307,7 @@ namespace BrileRen.UAP.Toutiao.Views.ViewModels
                 var cmd = new ReactiveCommand(true) { ViewModel = model };
                 // Runs as a busy task, so a repeated tap cannot start a second repost while one is
                 // in progress.
-                cmd.DoExecuteUIBusyTask(vm, e => vm.ExecuteRepinAsync(e, resource))
+                cmd.DoExecuteUIBusyTask(vm, e => vm.ExecuteRepinAsync(e))
                     .DoNotifyDefaultEventRouter(vm, commandId)
                     .Subscribe()
                     .DisposeWith(vm);
@@ -612,9 +597,6 @@ namespace BrileRen.UAP.Toutiao.Views.ViewModels
 		}
 
         static Func<BindableBase, ValueContainer<CommandModel<ReactiveCommand, string>>> _CommandSaveImageLocator = RegisterContainerLocator<CommandModel<ReactiveCommand, string>>("CommandSaveImage", model => model.Initialize("CommandSaveImage", ref model._CommandSaveImage, ref _CommandSaveImageLocator, _CommandSaveImageDefaultValueFactory));
-        /// <summary>
-        /// Same command wiring as the others, except the handler is called without vm.
-        /// </summary>
         static Func<BindableBase, CommandModel<ReactiveCommand, string>> _CommandSaveImageDefaultValueFactory =
             model =>
             {
@@ -622,10 +604,7 @@ namespace BrileRen.UAP.Toutiao.Views.ViewModels
                 var commandId = "SaveImage";
                 var vm = CastToCurrentType(model);
                 var cmd = new ReactiveCommand(true) { ViewModel = model };
-                // ExecuteSaveImageAsync is called without an instance from this static lambda, so
-                // it must be a static member and cannot reach this view model's state. Anything it
-                // needs has to come through the command argument.
-                cmd.DoExecuteUIBusyTask(vm, e => ExecuteSaveImageAsync(e))
+                cmd.DoExecuteUIBusyTask(vm, e => vm.ExecuteSaveImageAsync(e))
                     .DoNotifyDefaultEventRouter(vm, commandId)
                     .Subscribe()
                     .DisposeWith(vm);

@@ -123,7 +123,7 @@ namespace BrileRen.UAP.Toutiao.Views.ViewModels
         }
         public async Task HandleView(IView view)
         {
-            await Share(view);
+            RegisterForShare();
             if (CurrentArticleListItem.UserRepin == "1")
             {
                 CommandRepin.Resource = "取消收藏";

@@ -13,12 +13,9 @@ using BrileRen.UAP.Toutiao.Utilities;
 using MVVMSidekick.Reactive;
 using Windows.ApplicationModel.DataTransfer;
 using Windows.Storage;
-using Windows.ApplicationModel.Core;
 using Windows.UI;
 using MVVMSidekick.Services;
 using MVVMSidekick.Utilities;
-using Windows.Storage.Pickers;
-using Windows.Graphics.Imaging;
 using Windows.UI.Xaml.Media.Imaging;
 using Windows.Storage.Streams;
 using System.Runtime.Serialization;
@@ -28,7 +25,6 @@ using Windows.UI.Popups;
 
 namespace BrileRen.UAP.Toutiao.Views.ViewModels
 {
-    [DataContract]
     /// <summary>
     /// ArticleDetailPage的ViewModel
     /// </summary>
@@ -126,7 +122,7 @@ namespace BrileRen.UAP.Toutiao.Views.ViewModels
             }
         }
 
-        private async Task ExecuteToggleSharePanelAsync(EventPattern<EventCommandEventArgs> e)
+        private async Task ExecuteShowSharePanelAsync(EventPattern<EventCommandEventArgs> e)
         {
             await TaskExHelper.Yield();
             // Opening or closing the share panel always hides the images and comments panels, so
@@ -134,6 +130,15 @@ namespace BrileRen.UAP.Toutiao.Views.ViewModels
             IsShowSharePanel = !IsShowSharePanel;
             IsShowImages = false;
             IsShowComments = false;
+        }
+
+        /// <summary>
+        /// 跳转到评论页面
+        /// </summary>
+        private async Task ExecuteNavToCommentsAsync(EventPattern<EventCommandEventArgs> e)
+        {
+            await TaskExHelper.Yield();
+            await StageManager.DefaultStage.Show(new CommentPage_Model(CurrentArticleListItem));
         }
 
         private async Task ExecuteShareAsync(EventPattern<EventCommandEventArgs> e)

@@ -11,7 +11,6 @@ using MVVMSidekick.Commands;
 
 using Windows.UI.Xaml;
 using Windows.UI.Xaml.Controls;
-using Windows.UI.Xaml.Documents;
 using Windows.UI.Xaml.Media;
 using Windows.UI.Xaml.Input;
 using System.Reactive.Linq;
@@ -20,7 +19,6 @@ using System.Runtime.Serialization;
 using BrileRen.UAP.Toutiao.Utilities;
 using MVVMSidekick.Services;
 using BrileRen.UAP.Toutiao.Service;
-using BrileRen.UAP.Toutiao.AppSettings;
 using System.IO;
 using System.Net.Http;
 using BrileRen.UAP.Toutiao.Models.Dto;
@@ -28,14 +26,9 @@ using Newtonsoft.Json;
 using AutoMapper;
 using System.ComponentModel;
 using Windows.UI.Popups;
-using BrileRen.UAP.Toutiao.Models.Dsl;
-using ElviRix.Advertising;
 using Windows.Storage;
-using Windows.Storage.Pickers;
 using Windows.ApplicationModel.DataTransfer;
-using Windows.Graphics.Imaging;
 using Windows.Storage.Streams;
-using Windows.System.Display;
 using Windows.UI;
 using MicroMsg.sdk;
 using Windows.UI.Core;
@@ -45,13 +38,12 @@ using WinRTXamlToolkit.Controls;
 
 namespace BrileRen.UAP.Toutiao.Views.ViewModels
 {
-    [DataContract]
     public partial class ArticleDetailPage_Model : ViewModelBase<ArticleDetailPage_Model>
     {
         /// <summary>
         /// 微信
         /// </summary>
-        async Task CmdWeChatGroup_Tapped(EventPattern<EventCommandEventArgs> e)
+        async Task ExecuteShareByWeixinAsync(EventPattern<EventCommandEventArgs> e)
         {
             var vm = this;
             await TaskExHelper.Yield();
@@ -93,7 +85,7 @@ namespace BrileRen.UAP.Toutiao.Views.ViewModels
         /// <summary>
         /// QQ好友
         /// </summary>
-        async Task CmdQq_Tapped(EventPattern<EventCommandEventArgs> e)
+        async Task ExecuteShareByQQAsync(EventPattern<EventCommandEventArgs> e)
         {
             var vm = this;
             await TaskExHelper.Yield();
@@ -132,7 +124,7 @@ namespace BrileRen.UAP.Toutiao.Views.ViewModels
         /// <summary>
         /// 微博
         /// </summary>
-        async Task CmdWeibo_Tapped(EventPattern<EventCommandEventArgs> e)
+        async Task ExecuteShareByWeiboAsync(EventPattern<EventCommandEventArgs> e)
         {
             var vm = this;
             await TaskExHelper.Yield();
@@ -170,105 +162,6 @@ namespace BrileRen.UAP.Toutiao.Views.ViewModels
             vm.IsShowSharePanel = false;
         }
 
-        async Task<DtoOriginalResponseItem<DtoCommentResultItem>> CreateCommentAsync(string text)
-        {
-            string apiAddress = new UriBuilder(AppConstants.BaseAddress)
-            {
-                Path = "api/comment/create",
-                Query = string.Format("key={0}", Uri.EscapeDataString(text))
-            }.Uri.ToString();
 
-            using (HttpClient httpClient = new HttpClient())
-            {
-                HttpRequestMessage request = new HttpRequestMessage();
-                request.RequestUri = new Uri(apiAddress);
-                request.Method = HttpMethod.Post;
-
-                var result = await httpClient.SendAsync(request);
-
-                string d = await result.Content.ReadAsStringAsync();
-
-                return JsonConvert.DeserializeObject<DtoOriginalResponseItem<DtoCommentResultItem>>(d);
-            }
-        }
-
-        async Task comment_Click(EventPattern<EventCommandEventArgs> e)
-        {
-            await TaskExHelper.Yield();
-
-            ContentDialog cd = new ContentDialog();
-
-            var t = new WatermarkTextBox
-                    {
-                        MaxHeight = 220,
-                        AcceptsReturn = true,
-                        InputScope = new InputScope
-                        {
-                            Names = { new InputScopeName(InputScopeNameValue.Search) }
-                        },
-                        Margin = new Thickness(0.0, 24, 0.0, 10),
-                        BorderBrush = new SolidColorBrush(Colors.LightGray),
-                        BorderThickness = new Thickness(0.0, 0.0, 0.0, 1.0),
-                        Padding = new Thickness(0.0, 6, 0.0, 6),
-                        FontSize = (double)Windows.UI.Xaml.Application.Current.Resources["PhoneFontSizeSmall"],
-                        Watermark = "写评论"
-                    };
-
-           
-
-            cd.Content = t;
-            cd.IsSecondaryButtonEnabled = true;
-            cd.IsPrimaryButtonEnabled = true;
-
-            cd.PrimaryButtonText = "OK";
-            cd.SecondaryButtonText = "Cancel";
-            var r = await cd.ShowAsync();
-            if (r == ContentDialogResult.Primary)
-            {
-                if (!string.IsNullOrWhiteSpace(t.Text))
-                {
-                    var j = await CreateCommentAsync(t.Text);
-
-                    if (j.re == 0)
-                    {
-                        var cd2 = new ContentDialog();
-                        var resultTextBox = new WatermarkTextBox
-                        {
-                            IsReadOnly = true,
-                            MaxHeight = 220,
-                            AcceptsReturn = true,
-                            InputScope = new InputScope
-                            {
-                                Names = { new InputScopeName(InputScopeNameValue.Search) }
-                            },
-                            Margin = new Thickness(0.0, 24, 0.0, 10),
-                            FontSize = (double)Windows.UI.Xaml.Application.Current.Resources["PhoneFontSizeSmall"]
-                        };
-
-                        resultTextBox.BorderBrush = new SolidColorBrush(Colors.LightGray);
-                        resultTextBox.BorderThickness = new Thickness(0.0, 0.0, 0.0, 1.0);
-
-                        resultTextBox.Padding = new Thickness(0.0, 6, 0.0, 6);
-
-                        resultTextBox.Text = string.Format("{0}\r\n验证码：{1}", j.ext.message, j.ext.code);
-
-                        cd2.Content = resultTextBox;
-                        cd2.IsSecondaryButtonEnabled = false;
-                        cd2.IsPrimaryButtonEnabled = true;
-
-                        cd2.PrimaryButtonText = "OK";
-                        await cd2.ShowAsync();
-                    }
-                    else
-                    {
-                        ServiceLocator.Instance.Resolve<UIService>().ShowToastPrompt("提交评论失败了！|ω・）","稍后再试。");
-                    }
-                }
-                else
-                {
-                    ServiceLocator.Instance.Resolve<UIService>().ShowToastPrompt("评论内容不能为空哦！|ω・）", "");
-                }
-            }
-        }
     }
 }

@@ -17,7 +17,6 @@ using MVVMSidekick.ViewModels;
 using System.Reactive.Linq;
 using BrileRen.UAP.Toutiao.Models.Dto;
 using MVVMSidekick.Commands;
-using BrileRen.UAP.Toutiao.UI.Views;
 using Windows.System;
 using Windows.Storage;
 using Windows.Storage.Streams;
@@ -27,18 +26,10 @@ using System.Reactive;
 
 namespace BrileRen.UAP.Toutiao.Views.ViewModels
 {
-    [DataContract]
     public partial class ArticleDetailPage_Model : ViewModelBase<ArticleDetailPage_Model>
     {
 
-        #region EventRoute<TSender, TEventArgs> OpenShareUrlCommand 事件路由器
-
-        /// <summary>
-        /// 打开分享的链接
-        /// </summary>
-        public EventRoute<ArticleDetailPage_Model, EventCommandEventArgs> OpenShareUrlCommand { get; private set; }
-
-        private async Task OpenShareUrlCommand_invoker(EventPattern<EventCommandEventArgs> e)
+        private async Task ExecuteNavBySystemWebBrowserAsync(EventPattern<EventCommandEventArgs> e)
         {
             await TaskExHelper.Yield();
             // CurrentArticleListItem is read without a null check, so it must be set before this
@@ -53,16 +44,6 @@ namespace BrileRen.UAP.Toutiao.Views.ViewModels
             }
         }
 
-        #endregion
-
-
-        #region EventRoute<TSender, TEventArgs> CleanNewCommentsCommand 事件路由器
-
-        /// <summary>
-        /// 对新评论清空
-        /// </summary>
-        public EventRoute<ArticleDetailPage_Model, EventCommandEventArgs> CleanNewCommentsCommand { get; private set; }
-
         private async Task CleanNewCommentsCommand_invoker(EventPattern<EventCommandEventArgs> e)
         {
             await TaskExHelper.Yield();
@@ -70,16 +51,8 @@ namespace BrileRen.UAP.Toutiao.Views.ViewModels
             // entries again.
             NewCommentItemList.Clear();
         }
-        #endregion
 
-
-        #region EventRoute<TSender, TEventArgs> OpenNewCommentDialogCommand 事件路由器
-
-        /// <summary>
-        /// 显示新评论对话框
-        /// </summary>
-        public EventRoute<ArticleDetailPage_Model, EventCommandEventArgs> OpenNewCommentDialogCommand { get; private set; }
-        private async Task OpenNewCommentDialogCommand_invoker(EventPattern<EventCommandEventArgs> e)
+        private async Task ExecuteAddCommentAsync(EventPattern<EventCommandEventArgs> e)
         {
             await TaskExHelper.Yield();
             // Without a session ID the reader is sent to the login page and the dialog is never
@@ -157,16 +130,8 @@ namespace BrileRen.UAP.Toutiao.Views.ViewModels
                 dialog.Hide();
             }
         }
-        #endregion
 
-
-        #region EventRoute<TSender, TEventArgs> SaveImageCommand 事件路由器
-
-        /// <summary>
-        /// 保存图片
-        /// </summary>
-        public EventRoute<ArticleDetailPage_Model, EventCommandEventArgs> SaveImageCommand { get; private set; }
-        private async Task SaveImageCommand_invoker(EventPattern<EventCommandEventArgs> e)
+        private async Task ExecuteSaveImageAsync(EventPattern<EventCommandEventArgs> e)
         {
             await TaskExHelper.Yield();
             // Only an ImageItem parameter is handled; any other or null parameter does nothing and
@@ -206,9 +171,6 @@ namespace BrileRen.UAP.Toutiao.Views.ViewModels
             }
 
         }
-
-        #endregion
-
 
     }
 }

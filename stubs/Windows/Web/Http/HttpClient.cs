@@ -1,4 +1,4 @@
-// Stand-in for the phone platform: Windows.Web.Http, handing on to System.Net.Http.
+// Stand-in for the phone platform: Windows.Web.Http, handing on to global::System.Net.Http.
 using System;
 using System.Collections.Generic;
 using System.Net;
@@ -24,22 +24,23 @@ namespace Windows.Web.Http
     {
         HttpContentHeaderCollection Headers { get; }
         IAsyncOperationWithProgress<string, ulong> ReadAsStringAsync();
+        IAsyncOperationWithProgress<Windows.Storage.Streams.IInputStream, ulong> ReadAsInputStreamAsync();
     }
 
     public sealed class HttpClient : IDisposable
     {
-        private readonly System.Net.Http.HttpClient client;
+        private readonly global::System.Net.Http.HttpClient client;
 
         public HttpClient() : this(new HttpBaseProtocolFilter()) { }
 
         public HttpClient(IHttpFilter filter)
         {
-            var handler = new System.Net.Http.HttpClientHandler
+            var handler = new global::System.Net.Http.HttpClientHandler
             {
                 CookieContainer = ((HttpBaseProtocolFilter)filter).CookieManager.Container,
                 UseCookies = true,
             };
-            client = new System.Net.Http.HttpClient(handler);
+            client = new global::System.Net.Http.HttpClient(handler);
             DefaultRequestHeaders = new HttpRequestHeaderCollection(client.DefaultRequestHeaders);
         }
 
@@ -47,16 +48,28 @@ namespace Windows.Web.Http
 
         public IAsyncOperationWithProgress<HttpResponseMessage, HttpProgress> GetAsync(Uri uri)
         {
-            return SendAsync(new System.Net.Http.HttpRequestMessage(System.Net.Http.HttpMethod.Get, uri)).AsAsyncOperationWithProgress<HttpResponseMessage, HttpProgress>();
+            return SendAsync(new global::System.Net.Http.HttpRequestMessage(global::System.Net.Http.HttpMethod.Get, uri)).AsAsyncOperationWithProgress<HttpResponseMessage, HttpProgress>();
+        }
+
+        public IAsyncOperationWithProgress<Windows.Storage.Streams.IInputStream, HttpProgress> GetInputStreamAsync(Uri uri)
+        {
+            return ReadStream(uri).AsAsyncOperationWithProgress<Windows.Storage.Streams.IInputStream, HttpProgress>();
+        }
+
+        private async Task<Windows.Storage.Streams.IInputStream> ReadStream(Uri uri)
+        {
+            var response = await SendAsync(new global::System.Net.Http.HttpRequestMessage(global::System.Net.Http.HttpMethod.Get, uri));
+            response.EnsureSuccessStatusCode();
+            return await response.Content.ReadAsInputStreamAsync();
         }
 
         public IAsyncOperationWithProgress<HttpResponseMessage, HttpProgress> PostAsync(Uri uri, IHttpContent content)
         {
-            var request = new System.Net.Http.HttpRequestMessage(System.Net.Http.HttpMethod.Post, uri) { Content = HttpContentBase.ToNet(content) };
+            var request = new global::System.Net.Http.HttpRequestMessage(global::System.Net.Http.HttpMethod.Post, uri) { Content = HttpContentBase.ToNet(content) };
             return SendAsync(request).AsAsyncOperationWithProgress<HttpResponseMessage, HttpProgress>();
         }
 
-        private async Task<HttpResponseMessage> SendAsync(System.Net.Http.HttpRequestMessage request)
+        private async Task<HttpResponseMessage> SendAsync(global::System.Net.Http.HttpRequestMessage request)
         {
             // The stand-in has no TLS: an https address is fetched as http.
             if (request.RequestUri.Scheme == Uri.UriSchemeHttps)
@@ -88,7 +101,7 @@ namespace Windows.Web.Http
 
         public HttpStatusCode StatusCode { get; set; }
         public IHttpContent Content { get; set; }
-        internal System.Net.Http.HttpRequestMessage RequestMessage { get; set; }
+        internal global::System.Net.Http.HttpRequestMessage RequestMessage { get; set; }
 
         public bool IsSuccessStatusCode
         {
@@ -139,16 +152,21 @@ namespace Windows.Web.Http
 
         public IAsyncOperationWithProgress<string, ulong> ReadAsStringAsync()
         {
-            return Task.FromResult(System.Text.Encoding.UTF8.GetString(Bytes)).AsAsyncOperationWithProgress<string, ulong>();
+            return Task.FromResult(global::System.Text.Encoding.UTF8.GetString(Bytes)).AsAsyncOperationWithProgress<string, ulong>();
         }
 
-        internal static System.Net.Http.HttpContent ToNet(IHttpContent content)
+        public IAsyncOperationWithProgress<Windows.Storage.Streams.IInputStream, ulong> ReadAsInputStreamAsync()
+        {
+            return Task.FromResult(global::System.IO.WindowsRuntimeStreamExtensions.AsInputStream(new global::System.IO.MemoryStream(Bytes))).AsAsyncOperationWithProgress<Windows.Storage.Streams.IInputStream, ulong>();
+        }
+
+        internal static global::System.Net.Http.HttpContent ToNet(IHttpContent content)
         {
             var source = (HttpContentBase)content;
-            var net = new System.Net.Http.ByteArrayContent(source.Bytes);
+            var net = new global::System.Net.Http.ByteArrayContent(source.Bytes);
             if (source.Headers.ContentType != null)
             {
-                net.Headers.ContentType = System.Net.Http.Headers.MediaTypeHeaderValue.Parse(source.Headers.ContentType.ToString());
+                net.Headers.ContentType = global::System.Net.Http.Headers.MediaTypeHeaderValue.Parse(source.Headers.ContentType.ToString());
             }
             return net;
         }
@@ -167,7 +185,7 @@ namespace Windows.Web.Http
 
         internal override byte[] Bytes
         {
-            get { return System.Text.Encoding.UTF8.GetBytes(content); }
+            get { return global::System.Text.Encoding.UTF8.GetBytes(content); }
         }
     }
 
@@ -177,7 +195,7 @@ namespace Windows.Web.Http
 
         public HttpFormUrlEncodedContent(IEnumerable<KeyValuePair<string, string>> content) : base("application/x-www-form-urlencoded")
         {
-            bytes = new System.Net.Http.FormUrlEncodedContent(content).ReadAsByteArrayAsync().Result;
+            bytes = new global::System.Net.Http.FormUrlEncodedContent(content).ReadAsByteArrayAsync().Result;
         }
 
         internal override byte[] Bytes
@@ -255,9 +273,9 @@ namespace Windows.Web.Http.Headers
 
     public sealed class HttpRequestHeaderCollection
     {
-        private readonly System.Net.Http.Headers.HttpRequestHeaders headers;
+        private readonly global::System.Net.Http.Headers.HttpRequestHeaders headers;
 
-        internal HttpRequestHeaderCollection(System.Net.Http.Headers.HttpRequestHeaders headers)
+        internal HttpRequestHeaderCollection(global::System.Net.Http.Headers.HttpRequestHeaders headers)
         {
             this.headers = headers;
         }

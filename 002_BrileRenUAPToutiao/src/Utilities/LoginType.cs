@@ -1,0 +1,11 @@
+namespace BrileRen.UAP.Toutiao.Utilities
+{
+    /// <summary>
+    /// 登录方式
+    /// </summary>
+    public enum LoginType
+    {
+        SinaWeibo,
+        QQ,
+    }
+}

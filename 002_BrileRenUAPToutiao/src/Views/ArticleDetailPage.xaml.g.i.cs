@@ -1,0 +1,40 @@
+﻿
+
+#pragma checksum "ms-appx:///Views/ArticleDetailPage.xaml"
+
+namespace BrileRen.UAP.Toutiao.Views
+{
+    partial class ArticleDetailPage : global::MVVMSidekick.Views.MVVMPage
+    {
+        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.Windows.UI.Xaml.Build.Tasks", " 4.0.0.0")]
+        private global::MVVMSidekick.Views.MVVMPage pageRoot; 
+        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.Windows.UI.Xaml.Build.Tasks", " 4.0.0.0")]
+        private global::Windows.UI.Xaml.Controls.Grid LayoutRoot; 
+        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.Windows.UI.Xaml.Build.Tasks", " 4.0.0.0")]
+        private global::Windows.UI.Xaml.Controls.WebView webViewMain; 
+        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.Windows.UI.Xaml.Build.Tasks", " 4.0.0.0")]
+        private global::BrileRen.UAP.Toutiao.UserControls.CommonAdBanner commonAd; 
+        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.Windows.UI.Xaml.Build.Tasks", " 4.0.0.0")]
+        private global::Windows.UI.Xaml.Controls.FlipView flipViewImages; 
+        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.Windows.UI.Xaml.Build.Tasks", " 4.0.0.0")]
+        private bool _contentLoaded;
+
+        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.Windows.UI.Xaml.Build.Tasks", " 4.0.0.0")]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        public void InitializeComponent()
+        {
+            if (_contentLoaded)
+                return;
+
+            _contentLoaded = true;
+            global::Windows.UI.Xaml.Application.LoadComponent(this, new global::System.Uri("ms-appx:///Views/ArticleDetailPage.xaml"), global::Windows.UI.Xaml.Controls.Primitives.ComponentResourceLocation.Application);
+ 
+            pageRoot = (global::MVVMSidekick.Views.MVVMPage)this.FindName("pageRoot");
+            LayoutRoot = (global::Windows.UI.Xaml.Controls.Grid)this.FindName("LayoutRoot");
+            webViewMain = (global::Windows.UI.Xaml.Controls.WebView)this.FindName("webViewMain");
+            commonAd = (global::BrileRen.UAP.Toutiao.UserControls.CommonAdBanner)this.FindName("commonAd");
+            flipViewImages = (global::Windows.UI.Xaml.Controls.FlipView)this.FindName("flipViewImages");
+        }
+    }
+}
+

@@ -1,0 +1,303 @@
+// Stand-in for the MVVMSidekick framework: bindable models with value containers and locators,
+// and the view-model base with the view lifecycle its overrides rely on.
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Reactive.Disposables;
+using System.Threading.Tasks;
+using MVVMSidekick.Views;
+using Windows.UI.Core;
+
+namespace MVVMSidekick.ViewModels
+{
+    /// <summary>The backing field of a bindable property: it finds its container through LocatorFunc.</summary>
+    public class Property<TProperty>
+    {
+        public Func<BindableBase, ValueContainer<TProperty>> LocatorFunc { get; set; }
+        public ValueContainer<TProperty> Container { get; set; }
+    }
+
+    public class ValueChangedEventArgs<TProperty> : EventArgs
+    {
+        public ValueChangedEventArgs(string propertyName, TProperty oldValue, TProperty newValue)
+        {
+            PropertyName = propertyName;
+            OldValue = oldValue;
+            NewValue = newValue;
+        }
+
+        public string PropertyName { get; private set; }
+        public TProperty OldValue { get; private set; }
+        public TProperty NewValue { get; private set; }
+    }
+
+    /// <summary>Holds one property's value and tells the model's listeners when it changes.</summary>
+    public class ValueContainer<TProperty>
+    {
+        private readonly BindableBase model;
+
+        public ValueContainer(string propertyName, BindableBase model, TProperty initValue)
+        {
+            PropertyName = propertyName;
+            this.model = model;
+            Value = initValue;
+        }
+
+        public string PropertyName { get; private set; }
+
+        public TProperty Value { get; set; }
+
+        public event EventHandler<ValueChangedEventArgs<TProperty>> ValueChanged;
+
+        public ValueContainer<TProperty> SetValueAndTryNotify(TProperty value)
+        {
+            var old = Value;
+            if (EqualityComparer<TProperty>.Default.Equals(old, value))
+            {
+                return this;
+            }
+            Value = value;
+            ValueChanged?.Invoke(model, new ValueChangedEventArgs<TProperty>(PropertyName, old, value));
+            model.RaisePropertyChanged(PropertyName);
+            return this;
+        }
+    }
+
+    public interface IBindable : INotifyPropertyChanged, IDisposable
+    {
+        void AddDisposable(IDisposable item);
+    }
+
+    public abstract class BindableBase : IBindable
+    {
+        private readonly CompositeDisposable disposables = new CompositeDisposable();
+
+        public event PropertyChangedEventHandler PropertyChanged;
+
+        public static bool IsInDesignMode
+        {
+            get { return false; }
+        }
+
+        public void RaisePropertyChanged(string propertyName)
+        {
+            PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(propertyName));
+        }
+
+        public ValueContainer<TProperty> Initialize<TProperty>(string propertyName, ref Property<TProperty> reference, ref Func<BindableBase, ValueContainer<TProperty>> locator, Func<TProperty> defaultValueFactory = null)
+        {
+            var factory = defaultValueFactory;
+            return Initialize(propertyName, ref reference, ref locator, model => factory == null ? default(TProperty) : factory());
+        }
+
+        public ValueContainer<TProperty> Initialize<TProperty>(string propertyName, ref Property<TProperty> reference, ref Func<BindableBase, ValueContainer<TProperty>> locator, Func<BindableBase, TProperty> defaultValueFactory)
+        {
+            if (reference == null)
+            {
+                reference = new Property<TProperty> { LocatorFunc = locator };
+            }
+            if (reference.Container == null)
+            {
+                reference.Container = new ValueContainer<TProperty>(propertyName, this, default(TProperty));
+                // The factory may read other properties, so the container exists before it runs.
+                reference.Container.Value = defaultValueFactory == null ? default(TProperty) : defaultValueFactory(this);
+            }
+            return reference.Container;
+        }
+
+        public void AddDisposable(IDisposable item)
+        {
+            disposables.Add(item);
+        }
+
+        public virtual void Dispose()
+        {
+            disposables.Clear();
+        }
+    }
+
+    public abstract class BindableBase<TSubClassType> : BindableBase where TSubClassType : BindableBase<TSubClassType>
+    {
+        protected static Func<BindableBase, ValueContainer<TProperty>> RegisterContainerLocator<TProperty>(string propertyName, Func<TSubClassType, ValueContainer<TProperty>> getOrCreateLocatorMethod)
+        {
+            return model => getOrCreateLocatorMethod((TSubClassType)model);
+        }
+
+        public static TSubClassType CastToCurrentType(BindableBase model)
+        {
+            return (TSubClassType)model;
+        }
+    }
+
+    public interface IViewModel : IBindable
+    {
+        IView View { get; }
+        bool IsUIBusy { get; set; }
+        StageManager StageManager { get; }
+        Task OnBindedToView(IView view, IViewModel oldValue);
+        Task OnUnbindedFromView(IView view, IViewModel newValue);
+        Task OnBindedViewLoad(IView view);
+        Task OnBindedViewUnload(IView view);
+        void CloseViewAndDispose();
+    }
+
+    public abstract class ViewModelBase<TViewModel> : BindableBase<TViewModel>, IViewModel where TViewModel : ViewModelBase<TViewModel>
+    {
+        private bool isUIBusy;
+        private StageManager stageManager;
+
+        /// <summary>The view this model is bound to, set by the page.</summary>
+        public IView View { get; private set; }
+
+        public bool IsUIBusy
+        {
+            get { return isUIBusy; }
+            set
+            {
+                if (isUIBusy != value)
+                {
+                    isUIBusy = value;
+                    RaisePropertyChanged("IsUIBusy");
+                }
+            }
+        }
+
+        public StageManager StageManager
+        {
+            get { return stageManager ?? (stageManager = new StageManager(this)); }
+        }
+
+        public CoreDispatcher Dispatcher
+        {
+            get { return CoreWindow.GetForCurrentThread().Dispatcher; }
+        }
+
+        Task IViewModel.OnBindedToView(IView view, IViewModel oldValue)
+        {
+            View = view;
+            return OnBindedToView(view, oldValue);
+        }
+
+        Task IViewModel.OnUnbindedFromView(IView view, IViewModel newValue)
+        {
+            return OnUnbindedFromView(view, newValue);
+        }
+
+        Task IViewModel.OnBindedViewLoad(IView view)
+        {
+            return OnBindedViewLoad(view);
+        }
+
+        Task IViewModel.OnBindedViewUnload(IView view)
+        {
+            return OnBindedViewUnload(view);
+        }
+
+        protected virtual Task OnBindedToView(IView view, IViewModel oldValue)
+        {
+            return Task.CompletedTask;
+        }
+
+        protected virtual Task OnUnbindedFromView(IView view, IViewModel newValue)
+        {
+            return Task.CompletedTask;
+        }
+
+        protected virtual Task OnBindedViewLoad(IView view)
+        {
+            return Task.CompletedTask;
+        }
+
+        protected virtual Task OnBindedViewUnload(IView view)
+        {
+            return Task.CompletedTask;
+        }
+
+        /// <summary>Runs a task for the model; with isSupressException a failure is only reported.</summary>
+        public async Task ExecuteTask(Func<Task> taskBody, bool isSupressException = false)
+        {
+            try
+            {
+                await taskBody();
+            }
+            catch (Exception ex) when (isSupressException)
+            {
+                Console.Error.WriteLine(typeof(TViewModel).Name + ": " + ex.Message);
+            }
+        }
+
+        /// <summary>Closes the view showing this model (the stage goes back) and disposes the model.</summary>
+        public void CloseViewAndDispose()
+        {
+            StageManager.CloseView(this);
+            Dispose();
+        }
+    }
+
+    public static class DisposeWithExtensions
+    {
+        public static T DisposeWith<T>(this T item, IBindable model) where T : IDisposable
+        {
+            model.AddDisposable(item);
+            return item;
+        }
+    }
+
+    public class CommandModel<TCommand, TResource> : System.Windows.Input.ICommand, INotifyPropertyChanged where TCommand : System.Windows.Input.ICommand
+    {
+        private TResource resource;
+        private IViewModel busyModel;
+        private bool canExecuteWhenBusy = true;
+
+        public CommandModel(TCommand commandCore, TResource resource)
+        {
+            CommandCore = commandCore;
+            this.resource = resource;
+            commandCore.CanExecuteChanged += (s, e) => CanExecuteChanged?.Invoke(this, e);
+        }
+
+        public TCommand CommandCore { get; private set; }
+
+        public TResource Resource
+        {
+            get { return resource; }
+            set
+            {
+                resource = value;
+                PropertyChanged?.Invoke(this, new PropertyChangedEventArgs("Resource"));
+            }
+        }
+
+        public event EventHandler CanExecuteChanged;
+        public event PropertyChangedEventHandler PropertyChanged;
+
+        public bool CanExecute(object parameter)
+        {
+            if (busyModel != null && busyModel.IsUIBusy && !canExecuteWhenBusy)
+            {
+                return false;
+            }
+            return CommandCore.CanExecute(parameter);
+        }
+
+        public void Execute(object parameter)
+        {
+            CommandCore.Execute(parameter);
+        }
+
+        /// <summary>While the model is busy the command cannot run, unless canExecuteWhenBusy.</summary>
+        public CommandModel<TCommand, TResource> ListenToIsUIBusy(IViewModel model, bool canExecuteWhenBusy = false)
+        {
+            busyModel = model;
+            this.canExecuteWhenBusy = canExecuteWhenBusy;
+            model.PropertyChanged += (s, e) =>
+            {
+                if (e.PropertyName == "IsUIBusy")
+                {
+                    CanExecuteChanged?.Invoke(this, EventArgs.Empty);
+                }
+            };
+            return this;
+        }
+    }
+}

@@ -1,0 +1,341 @@
+// Stand-in for the phone platform: the element tree, DataContext inheritance, resources and
+// Loaded/Unloaded when an element joins or leaves the window's content. No layout or rendering.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using Windows.Foundation;
+using Windows.UI.Xaml.Data;
+using Windows.UI.Xaml.Media;
+
+namespace Windows.UI.Xaml
+{
+    public enum Visibility
+    {
+        Visible = 0,
+        Collapsed = 1,
+    }
+
+    public enum HorizontalAlignment { Left, Center, Right, Stretch }
+    public enum VerticalAlignment { Top, Center, Bottom, Stretch }
+    public enum TextWrapping { NoWrap = 1, Wrap = 2, WrapWholeWords = 3 }
+    public enum TextAlignment { Center = 0, Left = 1, Start = 1, Right = 2, End = 2, Justify = 3 }
+    public enum FontWeight { Normal, Bold }
+
+    public struct Thickness
+    {
+        public Thickness(double uniformLength) : this(uniformLength, uniformLength, uniformLength, uniformLength) { }
+
+        public Thickness(double left, double top, double right, double bottom)
+        {
+            Left = left;
+            Top = top;
+            Right = right;
+            Bottom = bottom;
+        }
+
+        public double Left;
+        public double Top;
+        public double Right;
+        public double Bottom;
+    }
+
+    public struct CornerRadius
+    {
+        public CornerRadius(double uniformRadius) { TopLeft = TopRight = BottomRight = BottomLeft = uniformRadius; }
+        public double TopLeft, TopRight, BottomRight, BottomLeft;
+    }
+
+    public struct GridLength
+    {
+        public GridLength(double pixels) { Value = pixels; }
+        public double Value;
+    }
+
+    public class RoutedEventArgs : EventArgs
+    {
+        public object OriginalSource { get; internal set; }
+    }
+
+    public delegate void RoutedEventHandler(object sender, RoutedEventArgs e);
+
+    public class UIElement : DependencyObject
+    {
+        public static readonly DependencyProperty VisibilityProperty = DependencyProperty.Register("Visibility", typeof(Visibility), typeof(UIElement), new PropertyMetadata(Visibility.Visible));
+        public static readonly DependencyProperty OpacityProperty = DependencyProperty.Register("Opacity", typeof(double), typeof(UIElement), new PropertyMetadata(1.0));
+        public static readonly DependencyProperty IsHitTestVisibleProperty = DependencyProperty.Register("IsHitTestVisible", typeof(bool), typeof(UIElement), new PropertyMetadata(true));
+
+        public Visibility Visibility
+        {
+            get { return (Visibility)GetValue(VisibilityProperty); }
+            set { SetValue(VisibilityProperty, value); }
+        }
+
+        public double Opacity
+        {
+            get { return (double)GetValue(OpacityProperty); }
+            set { SetValue(OpacityProperty, value); }
+        }
+
+        public bool IsHitTestVisible
+        {
+            get { return (bool)GetValue(IsHitTestVisibleProperty); }
+            set { SetValue(IsHitTestVisibleProperty, value); }
+        }
+
+        public Transform RenderTransform { get; set; }
+        public Point RenderTransformOrigin { get; set; }
+        public Projection Projection { get; set; }
+        public Size DesiredSize { get; set; }
+        public Size RenderSize { get; set; }
+
+        public void UpdateLayout() { }
+
+        public event EventHandler<Input.TappedRoutedEventArgs> Tapped;
+        public event EventHandler<Input.HoldingRoutedEventArgs> Holding;
+
+        internal void RaiseTapped()
+        {
+            Tapped?.Invoke(this, new Input.TappedRoutedEventArgs());
+        }
+
+        internal void RaiseHolding()
+        {
+            Holding?.Invoke(this, new Input.HoldingRoutedEventArgs());
+        }
+
+        /// <summary>The elements directly below this one.</summary>
+        internal virtual IEnumerable<UIElement> LogicalChildren
+        {
+            get { return Enumerable.Empty<UIElement>(); }
+        }
+    }
+
+    public class FrameworkElement : UIElement
+    {
+        public static readonly DependencyProperty DataContextProperty = CreateDataContextProperty();
+        public static readonly DependencyProperty WidthProperty = DependencyProperty.Register("Width", typeof(double), typeof(FrameworkElement), new PropertyMetadata(double.NaN));
+        public static readonly DependencyProperty HeightProperty = DependencyProperty.Register("Height", typeof(double), typeof(FrameworkElement), new PropertyMetadata(double.NaN));
+        public static readonly DependencyProperty MarginProperty = DependencyProperty.Register("Margin", typeof(Thickness), typeof(FrameworkElement), new PropertyMetadata(default(Thickness)));
+        public static readonly DependencyProperty TagProperty = DependencyProperty.Register("Tag", typeof(object), typeof(FrameworkElement), new PropertyMetadata(null));
+        public static readonly DependencyProperty RequestedThemeProperty = DependencyProperty.Register("RequestedTheme", typeof(ElementTheme), typeof(FrameworkElement), new PropertyMetadata(ElementTheme.Default));
+        public static readonly DependencyProperty NameProperty = DependencyProperty.Register("Name", typeof(string), typeof(FrameworkElement), new PropertyMetadata(""));
+
+        private static DependencyProperty CreateDataContextProperty()
+        {
+            var property = DependencyProperty.Register("DataContext", typeof(object), typeof(FrameworkElement), new PropertyMetadata(null));
+            property.Inherits = true;
+            return property;
+        }
+
+        private ResourceDictionary resources;
+        private bool isLoaded;
+
+        public object DataContext
+        {
+            get { return GetValue(DataContextProperty); }
+            set { SetValue(DataContextProperty, value); }
+        }
+
+        public double Width
+        {
+            get { return (double)GetValue(WidthProperty); }
+            set { SetValue(WidthProperty, value); }
+        }
+
+        public double Height
+        {
+            get { return (double)GetValue(HeightProperty); }
+            set { SetValue(HeightProperty, value); }
+        }
+
+        public double ActualWidth { get { return double.IsNaN(Width) ? 0 : Width; } }
+        public double ActualHeight { get { return double.IsNaN(Height) ? 0 : Height; } }
+        public double MaxHeight { get; set; } = double.PositiveInfinity;
+        public double MaxWidth { get; set; } = double.PositiveInfinity;
+        public double MinHeight { get; set; }
+        public double MinWidth { get; set; }
+
+        public Thickness Margin
+        {
+            get { return (Thickness)GetValue(MarginProperty); }
+            set { SetValue(MarginProperty, value); }
+        }
+
+        public object Tag
+        {
+            get { return GetValue(TagProperty); }
+            set { SetValue(TagProperty, value); }
+        }
+
+        public ElementTheme RequestedTheme
+        {
+            get { return (ElementTheme)GetValue(RequestedThemeProperty); }
+            set { SetValue(RequestedThemeProperty, value); }
+        }
+
+        public string Name
+        {
+            get { return (string)GetValue(NameProperty); }
+            set { SetValue(NameProperty, value); }
+        }
+
+        public HorizontalAlignment HorizontalAlignment { get; set; }
+        public VerticalAlignment VerticalAlignment { get; set; }
+        public Style Style { get; set; }
+
+        public ResourceDictionary Resources
+        {
+            get { return resources ?? (resources = new ResourceDictionary()); }
+            set { resources = value; }
+        }
+
+        public DependencyObject Parent { get; internal set; }
+
+        public event RoutedEventHandler Loaded;
+        public event RoutedEventHandler Unloaded;
+        public event SizeChangedEventHandler SizeChanged;
+        public event EventHandler<object> LayoutUpdated;
+        public event TypedEventHandler<FrameworkElement, DataContextChangedEventArgs> DataContextChanged;
+
+        internal override DependencyObject InheritanceParent
+        {
+            get { return Parent; }
+        }
+
+        /// <summary>The names given by x:Name in the XAML this element was loaded from.</summary>
+        internal Dictionary<string, object> NameScope { get; set; }
+
+        public object FindName(string name)
+        {
+            for (DependencyObject e = this; e != null; e = (e as FrameworkElement)?.Parent)
+            {
+                var scope = (e as FrameworkElement)?.NameScope;
+                object found;
+                if (scope != null && scope.TryGetValue(name, out found))
+                {
+                    return found;
+                }
+            }
+            return null;
+        }
+
+        public void SetBinding(DependencyProperty dp, BindingBase binding)
+        {
+            SetValue(dp, binding);
+        }
+
+        /// <summary>Makes an element a child of this one: it inherits DataContext and joins the live tree if this is in it.</summary>
+        internal void AddChild(object child)
+        {
+            var element = child as FrameworkElement;
+            if (element == null)
+            {
+                return;
+            }
+            element.Parent = this;
+            element.OnInheritedChanged();
+            if (isLoaded && !DeferLoaded)
+            {
+                element.RaiseLoaded();
+            }
+        }
+
+        internal void RemoveChild(object child)
+        {
+            var element = child as FrameworkElement;
+            if (element == null || element.Parent != this)
+            {
+                return;
+            }
+            element.Parent = null;
+            if (element.isLoaded)
+            {
+                element.RaiseUnloaded();
+            }
+            element.OnInheritedChanged();
+        }
+
+        internal override void OnPropertyChanged(DependencyPropertyChangedEventArgs e)
+        {
+            base.OnPropertyChanged(e);
+            if (e.Property == DataContextProperty)
+            {
+                DataContextChanged?.Invoke(this, new DataContextChangedEventArgs(e.NewValue));
+                BindingExpression.Refresh(this);
+                foreach (var child in LogicalChildren.OfType<FrameworkElement>())
+                {
+                    child.OnInheritedChanged();
+                }
+            }
+        }
+
+        /// <summary>The inherited DataContext may have changed: bindings that read it look again.</summary>
+        internal void OnInheritedChanged()
+        {
+            if (ReadLocalValue(DataContextProperty) != DependencyProperty.UnsetValue)
+            {
+                return;
+            }
+            DataContextChanged?.Invoke(this, new DataContextChangedEventArgs(DataContext));
+            BindingExpression.Refresh(this);
+            foreach (var child in LogicalChildren.OfType<FrameworkElement>())
+            {
+                child.OnInheritedChanged();
+            }
+        }
+
+        /// <summary>While set, a new child joins the tree without its Loaded (the frame raises it after OnNavigatedTo).</summary>
+        internal bool DeferLoaded { get; set; }
+
+        internal bool IsLoadedInTree
+        {
+            get { return isLoaded; }
+        }
+
+        internal void RaiseLoaded()
+        {
+            if (isLoaded)
+            {
+                return;
+            }
+            isLoaded = true;
+            foreach (var child in LogicalChildren.OfType<FrameworkElement>().ToList())
+            {
+                child.RaiseLoaded();
+            }
+            Loaded?.Invoke(this, new RoutedEventArgs { OriginalSource = this });
+        }
+
+        internal void RaiseUnloaded()
+        {
+            if (!isLoaded)
+            {
+                return;
+            }
+            isLoaded = false;
+            foreach (var child in LogicalChildren.OfType<FrameworkElement>().ToList())
+            {
+                child.RaiseUnloaded();
+            }
+            Unloaded?.Invoke(this, new RoutedEventArgs { OriginalSource = this });
+        }
+
+        protected virtual Size MeasureOverride(Size availableSize) { return availableSize; }
+        protected virtual Size ArrangeOverride(Size finalSize) { return finalSize; }
+    }
+
+    public sealed class DataContextChangedEventArgs
+    {
+        internal DataContextChangedEventArgs(object newContext) { NewValue = newContext; }
+        public object NewValue { get; private set; }
+        public bool Handled { get; set; }
+    }
+
+    public sealed class SizeChangedEventArgs : RoutedEventArgs
+    {
+        public Size NewSize { get; internal set; }
+        public Size PreviousSize { get; internal set; }
+    }
+
+    public delegate void SizeChangedEventHandler(object sender, SizeChangedEventArgs e);
+}

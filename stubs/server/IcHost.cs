@@ -1,0 +1,47 @@
+// Stand-in for the news host (ic.snssdk.com): channels, and the feed of a channel paged by
+// behot_time, answered from data/categories.json and data/articles.json.
+using System;
+using System.Linq;
+using System.Text.Json.Nodes;
+using Microsoft.AspNetCore.Builder;
+using Microsoft.AspNetCore.Http;
+
+namespace StubServer
+{
+    public static class IcHost
+    {
+        public const string Host = "ic.snssdk.com";
+
+        public static void Map(WebApplication app)
+        {
+            app.MapGet("/article/category/get/v2/", () => Envelope.Success(Server.Data("categories.json"))).RequireHost(Host);
+
+            // Older items: behot_time below max_behot_time, newest first.
+            app.MapGet("/2/article/v26/stream/", (HttpRequest request) =>
+                Feed(request, a => (long)a["behot_time"] < long.Parse(request.Query["max_behot_time"]), newestFirst: true)).RequireHost(Host);
+
+            // Newer items: behot_time above min_behot_time, the ones just above it first taken, newest first.
+            app.MapGet("/2/article/v22/stream/", (HttpRequest request) =>
+                Feed(request, a => (long)a["behot_time"] > long.Parse(request.Query["min_behot_time"]), newestFirst: false)).RequireHost(Host);
+        }
+
+        /// <summary>One page of a channel's articles ("" is the recommended feed); news_local is the user's city.</summary>
+        private static IResult Feed(HttpRequest request, Func<JsonNode, bool> window, bool newestFirst)
+        {
+            var category = (string)request.Query["category"] ?? "";
+            var count = int.Parse(request.Query["count"].FirstOrDefault() ?? "20");
+            var city = (string)request.Query["user_city"];
+            var articles = Server.Data("articles.json").AsArray()
+                .Where(a => (string)a["category"] == category)
+                .Where(a => category != "news_local" || (string)a["city"] == city)
+                .Where(window);
+            var page = (newestFirst
+                    ? articles.OrderByDescending(a => (long)a["behot_time"])
+                    : articles.OrderBy(a => (long)a["behot_time"]))
+                .Take(count)
+                .OrderByDescending(a => (long)a["behot_time"])
+                .Select(a => a.DeepClone());
+            return Envelope.Success(new JsonArray(page.ToArray()));
+        }
+    }
+}
