@@ -39,6 +39,21 @@ namespace BrileRen.Tests
             return MainModel();
         }
 
+        /// <summary>The app on MainPage, with the channel panel closed.</summary>
+        public static MainPage_Model Home()
+        {
+            var main = Launch();
+            while (Frame.CanGoBack)
+            {
+                Frame.GoBack();
+            }
+            main = MainModel();
+            main.SetEditCategoryStatus(false);
+            main.SetReorderCategoryStatus(false);
+            main.IsShowSelectCategory = false;
+            return main;
+        }
+
         /// <summary>The view model of the page the frame shows.</summary>
         public static T Model<T>() where T : class
         {

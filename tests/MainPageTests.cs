@@ -1,5 +1,14 @@
+using System;
 using System.IO;
 using System.Linq;
+using System.Threading.Tasks;
+using BrileRen.UAP.Common.Utilities;
+using BrileRen.UAP.Toutiao.Models;
+using BrileRen.UAP.Toutiao.Views;
+using BrileRen.UAP.Toutiao.Views.ViewModels;
+using MVVMSidekick.EventRouting;
+using Windows.Phone.UI.Input;
+using Windows.UI.Xaml.Controls;
 using BrileRen.UAP.Common;
 using BrileRen.UAP.Toutiao;
 using BrileRen.UAP.Toutiao.Service;
@@ -43,6 +52,181 @@ namespace BrileRen.Tests
             var local = ApplicationData.Current.LocalFolder.Path;
             Assert.True(File.Exists(Path.Combine(local, "UserCategoryItemList4.dat")));
             Assert.Contains("news_sports", File.ReadAllText(Path.Combine(local, "CategoryItemList4.dat")));
+        }
+    
+        private static string[] Titles(string category, int skip, int take)
+        {
+            return StubServer.Server.Data("articles.json").AsArray()
+                .Where(a => (string)a["category"] == category)
+                .OrderByDescending(a => (long)a["behot_time"])
+                .Skip(skip).Take(take)
+                .Where(a => (string)a["tag"] != "ad" && (string)a["cell_type"] != "9")
+                .Select(a => (string)a["title"]).ToArray();
+        }
+
+        [Fact]
+        public async Task A3_BrowseLoadsOlderPagesUntilTheEnd()
+        {
+            var channel = AppSession.Home().UserCategoryItemList[0];
+            var list = channel.ArticleItemList;
+            AppSession.Until(() => list.Count > 0);
+            channel.MaxBehotTime = channel.MinBehotTime = "";
+            list.Init();
+
+            await list.LoadMoreItemsAsync(20);
+            Assert.Equal(Titles("", 0, 20), list.Where(a => !a.IsAd).Select(a => a.Title));
+            Assert.True(list.Last().IsAd);
+
+            await list.LoadMoreItemsAsync(20);
+            Assert.Equal(Titles("", 20, 20), list.Skip(19).Select(a => a.Title));
+            Assert.DoesNotContain(list.Skip(19), a => a.IsAd);
+
+            var mark = Output.Mark();
+            await list.LoadMoreItemsAsync(20);
+            Assert.False(list.HasMoreItems);
+            Assert.Equal(26, list.Count);
+            Assert.Contains("没有更多数据了", Output.Since(mark));
+        }
+
+        [Fact]
+        public void A4_RefreshPutsNewerItemsOnTop()
+        {
+            var main = AppSession.Home();
+            var channel = main.UserCategoryItemList[1];
+            main.PivotSelectedIndex = 1;
+            AppSession.Until(() => channel.ArticleItemList.Count == 3);
+
+            var oldest = channel.ArticleItemList.Last();
+            channel.MinBehotTime = oldest.BehotTime.ConvertDateTimeToTimestamp().ToString();
+            main.CommandRefresh.Execute(null);
+            AppSession.Until(() => channel.ArticleItemList.Count == 2);
+            Assert.Equal(Titles("news_hot", 0, 2), channel.ArticleItemList.Select(a => a.Title));
+            Assert.Equal(channel.ArticleItemList[0].BehotTime.ConvertDateTimeToTimestamp().ToString(), channel.MinBehotTime);
+
+            var mark = Output.Mark();
+            main.CommandRefresh.Execute(null);
+            AppSession.Until(() => Output.Since(mark).Contains("没有更新"));
+            Assert.Equal(2, channel.ArticleItemList.Count);
+            main.PivotSelectedIndex = 0;
+        }
+
+        [Fact]
+        public void A5_AnArticleFromTheListOpensOnTheArticlePage()
+        {
+            var main = AppSession.Home();
+            var article = main.UserCategoryItemList[0].ArticleItemList.First();
+
+            EventRouter.Instance.RaiseEvent(main, article, "NavToArticle");
+            AppSession.Until(() => AppSession.Frame.Content is ArticleDetailPage);
+            Assert.Same(article, AppSession.Model<ArticleDetailPage_Model>().CurrentArticleListItem);
+
+            HardwareButtons.PressBack();
+            Assert.IsType<MainPage>(AppSession.Frame.Content);
+        }
+
+        [Fact]
+        public void A6_ChannelManagerAddsRemovesJumpsAndSavesOnClose()
+        {
+            var main = AppSession.Home();
+            var saved = Path.Combine(ApplicationData.Current.LocalFolder.Path, "UserCategoryItemList4.dat");
+
+            main.CommandSelectCategory.Execute(null);
+            AppSession.Until(() => main.IsShowSelectCategory);
+            EventRouter.Instance.RaiseEvent(main, main.NoSelectedCategoryItemList.Single(c => c.Category == "news_sports"), "SelectCategory");
+            AppSession.Until(() => main.UserCategoryItemList.Count == 8);
+            main.CommandSelectCategory.Execute(null);
+            AppSession.Until(() => !main.IsShowSelectCategory && File.ReadAllText(saved).Contains("news_sports"));
+
+            main.CommandSelectCategory.Execute(null);
+            main.CommandEditCategory.Execute(true);
+            AppSession.Until(() => main.IsEnabledEditCategory && main.SelectedCategoryItemList.Last().IsEditMode);
+            EventRouter.Instance.RaiseEvent(main, main.SelectedCategoryItemList.Last(), "NavOrDeleteCategory");
+            AppSession.Until(() => main.UserCategoryItemList.Count == 7);
+            Assert.Equal("news_sports", main.NoSelectedCategoryItemList.First().Category);
+
+            main.CommandReorderCategory.Execute(true);
+            AppSession.Until(() => main.CurrentCategoryListReorderMode == ListViewReorderMode.Enabled && !main.IsEnabledEditCategory);
+            HardwareButtons.PressBack();
+            Assert.True(main.IsShowSelectCategory);
+            Assert.Equal(ListViewReorderMode.Disabled, main.CurrentCategoryListReorderMode);
+            HardwareButtons.PressBack();
+            AppSession.Until(() => !main.IsShowSelectCategory && !File.ReadAllText(saved).Contains("news_sports"));
+
+            main.CommandSelectCategory.Execute(null);
+            EventRouter.Instance.RaiseEvent(main, main.SelectedCategoryItemList.Single(c => c.CurrentCategoryItem.Category == "news_society"), "NavOrDeleteCategory");
+            AppSession.Until(() => main.PivotSelectedIndex == 2 && !main.IsShowSelectCategory);
+            main.PivotSelectedIndex = 0;
+        }
+
+        [Fact]
+        public void A7_ThemeToggleSavesAndSwitchesTheFrame()
+        {
+            var main = AppSession.Home();
+            var toggle = main.CommandSetCustomTheme;
+            var dark = CommonAppSettings.Instance.CurrentTheme != ElementTheme.Light;
+            Assert.Equal(dark ? "夜间模式" : "日间模式", toggle.Resource.Label);
+
+            toggle.Execute(null);
+            var next = dark ? ElementTheme.Light : ElementTheme.Dark;
+            AppSession.Until(() => CommonAppSettings.Instance.CurrentTheme == next);
+            Assert.Equal(next, main.CurrentTheme);
+            Assert.Equal(next, AppSession.Frame.RequestedTheme);
+            Assert.Equal(dark ? "日间模式" : "夜间模式", toggle.Resource.Label);
+            Assert.Equal(dark ? "\uF185" : "\uF186", ((FontIcon)toggle.Resource.Icon).Glyph);
+
+            toggle.Execute(null);
+            AppSession.Until(() => CommonAppSettings.Instance.CurrentTheme == (dark ? ElementTheme.Dark : ElementTheme.Light));
+            Assert.Equal(dark ? "夜间模式" : "日间模式", toggle.Resource.Label);
+        }
+
+        [Fact]
+        public void A8_NavigationShowsSettingsAboutSearchAndTheUserCentre()
+        {
+            var main = AppSession.Home();
+            void Shows<TPage>(MVVMSidekick.ViewModels.CommandModel<MVVMSidekick.Reactive.ReactiveCommand, string> command)
+            {
+                command.Execute(null);
+                AppSession.Until(() => AppSession.Frame.Content is TPage);
+                AppSession.Frame.GoBack();
+                Assert.IsType<MainPage>(AppSession.Frame.Content);
+            }
+
+            Shows<SettingsPage>(main.CommandNavToSettings);
+            Shows<AboutPage>(main.CommandNavToAbout);
+            Shows<SearchPage>(main.CommandNavToSearch);
+            AppSettings.Instance.SessionID = "";
+            Shows<UserLoginPage>(main.CommandNavToUserProfile);
+            AppSettings.Instance.SessionID = "a8-session";
+            try
+            {
+                Shows<UserProfilePage>(main.CommandNavToUserProfile);
+            }
+            finally
+            {
+                AppSettings.Instance.SessionID = "";
+            }
+        }
+
+        [Fact]
+        public void A9_ReviewLaunchesTheStore()
+        {
+            var main = AppSession.Home();
+            var mark = Output.Mark();
+            main.CommandReview.Execute(null);
+            AppSession.Until(() => Output.Since(mark).Contains("launch: ms-windows-store:REVIEW?PFN=YOUR_PACKAGE_FAMILY_NAME"));
+        }
+
+        [Fact]
+        public void A10_TwoBackPressesWithinTwoSecondsLeaveTheApp()
+        {
+            AppSession.Home();
+            var mark = Output.Mark();
+            HardwareButtons.PressBack();
+            Assert.Contains("再按一次返回键退出程序", Output.Since(mark));
+            Assert.True(AppSession.IsRunning);
+
+            HardwareButtons.PressBack();
+            AppSession.Until(() => !AppSession.IsRunning);
         }
     }
 }

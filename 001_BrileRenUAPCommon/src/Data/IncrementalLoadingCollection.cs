@@ -15,6 +15,7 @@ namespace BrileRen.UAP.Common.Data
     public class IncrementalLoadingCollection<T> : ObservableCollection<T>, ISupportIncrementalLoading
     {
         private readonly Func<uint, Task<IEnumerable<T>>> loadMoreItems;
+        private Task<LoadMoreItemsResult> loading;
 
         public IncrementalLoadingCollection(Func<uint, Task<IEnumerable<T>>> loadMoreItems)
         {
@@ -33,9 +34,20 @@ namespace BrileRen.UAP.Common.Data
             HasMoreItems = true;
         }
 
+        /// <summary>
+        /// 加载下一页；加载中再次调用时等待同一次加载
+        /// </summary>
         public IAsyncOperation<LoadMoreItemsResult> LoadMoreItemsAsync(uint count)
         {
-            return AsyncInfo.Run(token => LoadMoreItemsCoreAsync(count));
+            lock (this)
+            {
+                if (loading == null || loading.IsCompleted)
+                {
+                    loading = LoadMoreItemsCoreAsync(count);
+                }
+                var current = loading;
+                return AsyncInfo.Run(token => current);
+            }
         }
 
         private async Task<LoadMoreItemsResult> LoadMoreItemsCoreAsync(uint count)

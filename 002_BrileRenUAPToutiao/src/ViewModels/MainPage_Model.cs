@@ -69,6 +69,8 @@ namespace BrileRen.UAP.Toutiao.ViewModels
             IsEnabledEditCategory = false;
             // Nothing counts as changed until the user reorders the categories.
             HasChanged = false;
+            // Each tab change starts a refresh for the newly selected category.
+            _PivotSelectedIndexLocator(this).ValueChanged += (s, e) => UpdateDataAsync();
         }
 
         /// <summary>
