@@ -20,6 +20,7 @@ namespace BrileRen.Tests
         public const string UserCity = "上海";
 
         private static Thread thread;
+        private static MainPage_Model lastMain;
 
         public static Frame Frame => (Frame)Window.Current.Content;
 
@@ -30,11 +31,15 @@ namespace BrileRen.Tests
             TestServer.Use();
             if (thread == null || !thread.IsAlive)
             {
+                // A left app is gone with its process on the phone: its view model stops listening.
+                lastMain?.Dispose();
                 Environment.SetEnvironmentVariable("WINRT_APPDATA", Path.Combine(Path.GetTempPath(), "brileren-app-" + Guid.NewGuid().ToString("N")));
                 AppSettings.Instance.UserCity = UserCity;
+                var left = Window.Current;
                 thread = new Thread(() => Application.Start(p => new App())) { IsBackground = true };
                 thread.Start();
-                Until(() => Window.Current?.Content is Frame && Frame.Content is MainPage && MainModel()?.AllCategoryItemList.Count > 0);
+                Until(() => Window.Current != left && Window.Current?.Content is Frame && Frame.Content is MainPage && MainModel()?.AllCategoryItemList.Count > 0);
+                lastMain = MainModel();
             }
             return MainModel();
         }
@@ -42,16 +47,46 @@ namespace BrileRen.Tests
         /// <summary>The app on MainPage, with the channel panel closed.</summary>
         public static MainPage_Model Home()
         {
-            var main = Launch();
-            while (Frame.CanGoBack)
+            Launch();
+            MainPage_Model main = null;
+            Ui(() =>
             {
-                Frame.GoBack();
-            }
-            main = MainModel();
-            main.SetEditCategoryStatus(false);
-            main.SetReorderCategoryStatus(false);
-            main.IsShowSelectCategory = false;
+                while (Frame.CanGoBack)
+                {
+                    Frame.GoBack();
+                }
+                main = MainModel();
+                main.SetEditCategoryStatus(false);
+                main.SetReorderCategoryStatus(false);
+                main.IsShowSelectCategory = false;
+                main.PivotSelectedIndex = 0;
+            });
             return main;
+        }
+
+        /// <summary>Does what a user does (a tap, typing) on the app's UI thread, and waits for that step.</summary>
+        public static void Ui(Action action)
+        {
+            UiAsync(() => { action(); return Task.CompletedTask; }).Wait();
+        }
+
+        /// <summary>Runs the work on the app's UI thread and tells when it has ended.</summary>
+        public static Task UiAsync(Func<Task> work)
+        {
+            var done = new TaskCompletionSource<object>();
+            Window.Current.Dispatcher.RunAsync(Windows.UI.Core.CoreDispatcherPriority.Normal, async () =>
+            {
+                try
+                {
+                    await work();
+                    done.SetResult(null);
+                }
+                catch (Exception ex)
+                {
+                    done.SetException(ex);
+                }
+            });
+            return done.Task;
         }
 
         /// <summary>The view model of the page the frame shows.</summary>
@@ -67,7 +102,10 @@ namespace BrileRen.Tests
 
         public static bool IsRunning => thread != null && thread.IsAlive;
 
-        /// <summary>Waits until the condition holds (the app works on other threads).</summary>
+        /// <summary>
+        /// Waits until the condition holds; while the app runs it is read on the UI thread,
+        /// between two pieces of the app's work.
+        /// </summary>
         public static void Until(Func<bool> condition, int timeoutMs = 15000)
         {
             var deadline = DateTime.UtcNow.AddMilliseconds(timeoutMs);
@@ -75,7 +113,16 @@ namespace BrileRen.Tests
             {
                 try
                 {
-                    if (condition())
+                    var holds = false;
+                    if (!IsRunning)
+                    {
+                        holds = condition();
+                    }
+                    else if (!UiAsync(() => { holds = condition(); return Task.CompletedTask; }).Wait(500))
+                    {
+                        holds = false;
+                    }
+                    if (holds)
                     {
                         return;
                     }

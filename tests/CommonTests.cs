@@ -120,20 +120,29 @@ namespace BrileRen.Tests
         [Fact]
         public void C5_SettingsPersistAndTimestampsRoundTrip()
         {
-            var settings = CommonAppSettings.Instance;
-            var clicked = new DateTime(2015, 6, 1, 10, 30, 0);
-            settings.CurrentTheme = ElementTheme.Dark;
-            settings.IsEnableAd = false;
-            settings.AdClickDateTime = clicked;
+            var shared = Environment.GetEnvironmentVariable("WINRT_APPDATA");
+            var folder = Path.Combine(Path.GetTempPath(), "brileren-c5-" + Guid.NewGuid().ToString("N"));
+            try
+            {
+                Environment.SetEnvironmentVariable("WINRT_APPDATA", folder);
+                var settings = CommonAppSettings.Instance;
+                var clicked = new DateTime(2015, 6, 1, 10, 30, 0);
+                settings.CurrentTheme = ElementTheme.Dark;
+                settings.IsEnableAd = false;
+                settings.AdClickDateTime = clicked;
 
-            var folder = Environment.GetEnvironmentVariable("WINRT_APPDATA");
-            Environment.SetEnvironmentVariable("WINRT_APPDATA", folder + "-other");
-            Assert.Equal(ElementTheme.Default, settings.CurrentTheme);
-            Assert.True(settings.IsEnableDoubleBackKeyPressToExit);
-            Environment.SetEnvironmentVariable("WINRT_APPDATA", folder);
-            Assert.Equal(ElementTheme.Dark, settings.CurrentTheme);
-            Assert.False(settings.IsEnableAd);
-            Assert.Equal(clicked, settings.AdClickDateTime);
+                Environment.SetEnvironmentVariable("WINRT_APPDATA", folder + "-other");
+                Assert.Equal(ElementTheme.Default, settings.CurrentTheme);
+                Assert.True(settings.IsEnableDoubleBackKeyPressToExit);
+                Environment.SetEnvironmentVariable("WINRT_APPDATA", folder);
+                Assert.Equal(ElementTheme.Dark, settings.CurrentTheme);
+                Assert.False(settings.IsEnableAd);
+                Assert.Equal(clicked, settings.AdClickDateTime);
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("WINRT_APPDATA", shared);
+            }
 
             var fromNumber = JsonConvert.DeserializeObject<Stamped>("{\"Time\":1435708800}");
             var fromString = JsonConvert.DeserializeObject<Stamped>("{\"Time\":\"1435708800\"}");

@@ -70,19 +70,19 @@ namespace BrileRen.Tests
             var channel = AppSession.Home().UserCategoryItemList[0];
             var list = channel.ArticleItemList;
             AppSession.Until(() => list.Count > 0);
-            channel.MaxBehotTime = channel.MinBehotTime = "";
-            list.Init();
+            AppSession.Ui(() => channel.MaxBehotTime = channel.MinBehotTime = "");
+            AppSession.Ui(() => list.Init());
 
-            await list.LoadMoreItemsAsync(20);
+            await AppSession.UiAsync(() => list.LoadMoreItemsAsync(20).AsTask());
             Assert.Equal(Titles("", 0, 20), list.Where(a => !a.IsAd).Select(a => a.Title));
             Assert.True(list.Last().IsAd);
 
-            await list.LoadMoreItemsAsync(20);
+            await AppSession.UiAsync(() => list.LoadMoreItemsAsync(20).AsTask());
             Assert.Equal(Titles("", 20, 20), list.Skip(19).Select(a => a.Title));
             Assert.DoesNotContain(list.Skip(19), a => a.IsAd);
 
             var mark = Output.Mark();
-            await list.LoadMoreItemsAsync(20);
+            await AppSession.UiAsync(() => list.LoadMoreItemsAsync(20).AsTask());
             Assert.False(list.HasMoreItems);
             Assert.Equal(26, list.Count);
             Assert.Contains("没有更多数据了", Output.Since(mark));
@@ -93,21 +93,21 @@ namespace BrileRen.Tests
         {
             var main = AppSession.Home();
             var channel = main.UserCategoryItemList[1];
-            main.PivotSelectedIndex = 1;
+            AppSession.Ui(() => main.PivotSelectedIndex = 1);
             AppSession.Until(() => channel.ArticleItemList.Count == 3);
 
             var oldest = channel.ArticleItemList.Last();
-            channel.MinBehotTime = oldest.BehotTime.ConvertDateTimeToTimestamp().ToString();
-            main.CommandRefresh.Execute(null);
+            AppSession.Ui(() => channel.MinBehotTime = oldest.BehotTime.ConvertDateTimeToTimestamp().ToString());
+            AppSession.Ui(() => main.CommandRefresh.Execute(null));
             AppSession.Until(() => channel.ArticleItemList.Count == 2);
             Assert.Equal(Titles("news_hot", 0, 2), channel.ArticleItemList.Select(a => a.Title));
             Assert.Equal(channel.ArticleItemList[0].BehotTime.ConvertDateTimeToTimestamp().ToString(), channel.MinBehotTime);
 
             var mark = Output.Mark();
-            main.CommandRefresh.Execute(null);
+            AppSession.Ui(() => main.CommandRefresh.Execute(null));
             AppSession.Until(() => Output.Since(mark).Contains("没有更新"));
             Assert.Equal(2, channel.ArticleItemList.Count);
-            main.PivotSelectedIndex = 0;
+            AppSession.Ui(() => main.PivotSelectedIndex = 0);
         }
 
         [Fact]
@@ -116,7 +116,7 @@ namespace BrileRen.Tests
             var main = AppSession.Home();
             var article = main.UserCategoryItemList[0].ArticleItemList.First();
 
-            EventRouter.Instance.RaiseEvent(main, article, "NavToArticle");
+            AppSession.Ui(() => EventRouter.Instance.RaiseEvent(main, article, "NavToArticle"));
             AppSession.Until(() => AppSession.Frame.Content is ArticleDetailPage);
             Assert.Same(article, AppSession.Model<ArticleDetailPage_Model>().CurrentArticleListItem);
 
@@ -130,21 +130,21 @@ namespace BrileRen.Tests
             var main = AppSession.Home();
             var saved = Path.Combine(ApplicationData.Current.LocalFolder.Path, "UserCategoryItemList4.dat");
 
-            main.CommandSelectCategory.Execute(null);
+            AppSession.Ui(() => main.CommandSelectCategory.Execute(null));
             AppSession.Until(() => main.IsShowSelectCategory);
-            EventRouter.Instance.RaiseEvent(main, main.NoSelectedCategoryItemList.Single(c => c.Category == "news_sports"), "SelectCategory");
+            AppSession.Ui(() => EventRouter.Instance.RaiseEvent(main, main.NoSelectedCategoryItemList.Single(c => c.Category == "news_sports"), "SelectCategory"));
             AppSession.Until(() => main.UserCategoryItemList.Count == 8);
-            main.CommandSelectCategory.Execute(null);
+            AppSession.Ui(() => main.CommandSelectCategory.Execute(null));
             AppSession.Until(() => !main.IsShowSelectCategory && File.ReadAllText(saved).Contains("news_sports"));
 
-            main.CommandSelectCategory.Execute(null);
-            main.CommandEditCategory.Execute(true);
+            AppSession.Ui(() => main.CommandSelectCategory.Execute(null));
+            AppSession.Ui(() => main.CommandEditCategory.Execute(true));
             AppSession.Until(() => main.IsEnabledEditCategory && main.SelectedCategoryItemList.Last().IsEditMode);
-            EventRouter.Instance.RaiseEvent(main, main.SelectedCategoryItemList.Last(), "NavOrDeleteCategory");
+            AppSession.Ui(() => EventRouter.Instance.RaiseEvent(main, main.SelectedCategoryItemList.Last(), "NavOrDeleteCategory"));
             AppSession.Until(() => main.UserCategoryItemList.Count == 7);
             Assert.Equal("news_sports", main.NoSelectedCategoryItemList.First().Category);
 
-            main.CommandReorderCategory.Execute(true);
+            AppSession.Ui(() => main.CommandReorderCategory.Execute(true));
             AppSession.Until(() => main.CurrentCategoryListReorderMode == ListViewReorderMode.Enabled && !main.IsEnabledEditCategory);
             HardwareButtons.PressBack();
             Assert.True(main.IsShowSelectCategory);
@@ -152,10 +152,10 @@ namespace BrileRen.Tests
             HardwareButtons.PressBack();
             AppSession.Until(() => !main.IsShowSelectCategory && !File.ReadAllText(saved).Contains("news_sports"));
 
-            main.CommandSelectCategory.Execute(null);
-            EventRouter.Instance.RaiseEvent(main, main.SelectedCategoryItemList.Single(c => c.CurrentCategoryItem.Category == "news_society"), "NavOrDeleteCategory");
+            AppSession.Ui(() => main.CommandSelectCategory.Execute(null));
+            AppSession.Ui(() => EventRouter.Instance.RaiseEvent(main, main.SelectedCategoryItemList.Single(c => c.CurrentCategoryItem.Category == "news_society"), "NavOrDeleteCategory"));
             AppSession.Until(() => main.PivotSelectedIndex == 2 && !main.IsShowSelectCategory);
-            main.PivotSelectedIndex = 0;
+            AppSession.Ui(() => main.PivotSelectedIndex = 0);
         }
 
         [Fact]
@@ -166,7 +166,7 @@ namespace BrileRen.Tests
             var dark = CommonAppSettings.Instance.CurrentTheme != ElementTheme.Light;
             Assert.Equal(dark ? "夜间模式" : "日间模式", toggle.Resource.Label);
 
-            toggle.Execute(null);
+            AppSession.Ui(() => toggle.Execute(null));
             var next = dark ? ElementTheme.Light : ElementTheme.Dark;
             AppSession.Until(() => CommonAppSettings.Instance.CurrentTheme == next);
             Assert.Equal(next, main.CurrentTheme);
@@ -174,7 +174,7 @@ namespace BrileRen.Tests
             Assert.Equal(dark ? "日间模式" : "夜间模式", toggle.Resource.Label);
             Assert.Equal(dark ? "\uF185" : "\uF186", ((FontIcon)toggle.Resource.Icon).Glyph);
 
-            toggle.Execute(null);
+            AppSession.Ui(() => toggle.Execute(null));
             AppSession.Until(() => CommonAppSettings.Instance.CurrentTheme == (dark ? ElementTheme.Dark : ElementTheme.Light));
             Assert.Equal(dark ? "夜间模式" : "日间模式", toggle.Resource.Label);
         }
@@ -185,9 +185,9 @@ namespace BrileRen.Tests
             var main = AppSession.Home();
             void Shows<TPage>(MVVMSidekick.ViewModels.CommandModel<MVVMSidekick.Reactive.ReactiveCommand, string> command)
             {
-                command.Execute(null);
+                AppSession.Ui(() => command.Execute(null));
                 AppSession.Until(() => AppSession.Frame.Content is TPage);
-                AppSession.Frame.GoBack();
+                AppSession.Ui(() => AppSession.Frame.GoBack());
                 Assert.IsType<MainPage>(AppSession.Frame.Content);
             }
 
@@ -212,7 +212,7 @@ namespace BrileRen.Tests
         {
             var main = AppSession.Home();
             var mark = Output.Mark();
-            main.CommandReview.Execute(null);
+            AppSession.Ui(() => main.CommandReview.Execute(null));
             AppSession.Until(() => Output.Since(mark).Contains("launch: ms-windows-store:REVIEW?PFN=YOUR_PACKAGE_FAMILY_NAME"));
         }
 

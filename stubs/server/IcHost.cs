@@ -16,6 +16,22 @@ namespace StubServer
         {
             app.MapGet("/article/category/get/v2/", () => Envelope.Success(Server.Data("categories.json"))).RequireHost(Host);
 
+            app.MapGet("/2/article/full/6/1/{groupId}/", (string groupId) =>
+            {
+                var article = Server.Data("articles.json").AsArray().FirstOrDefault(a => (string)a["group_id"] == groupId);
+                return article == null ? Envelope.Error("not_found") : Envelope.Success(Detail(article));
+            }).RequireHost(Host);
+
+            // Hot comments (sort=1) by diggs, new ones (sort=2) by time with the posted ones first; paged by offset.
+            app.MapGet("/2/data/v1/get_new_comments/", (string group_id, int offset, int count, int sort) =>
+            {
+                var comments = IsubHost.Comments(group_id);
+                var ordered = sort == 1
+                    ? comments.OrderByDescending(c => int.Parse((string)c["digg_count"]))
+                    : comments.OrderByDescending(c => (long)c["create_time"]);
+                return Envelope.Success(new JsonArray(ordered.Skip(offset).Take(count).Select(c => c.DeepClone()).ToArray()));
+            }).RequireHost(Host);
+
             // Older items: behot_time below max_behot_time, newest first.
             app.MapGet("/2/article/v26/stream/", (HttpRequest request) =>
                 Feed(request, a => (long)a["behot_time"] < long.Parse(request.Query["max_behot_time"]), newestFirst: true)).RequireHost(Host);
@@ -23,6 +39,16 @@ namespace StubServer
             // Newer items: behot_time above min_behot_time, the ones just above it first taken, newest first.
             app.MapGet("/2/article/v22/stream/", (HttpRequest request) =>
                 Feed(request, a => (long)a["behot_time"] > long.Parse(request.Query["min_behot_time"]), newestFirst: false)).RequireHost(Host);
+        }
+
+        /// <summary>An article's detail: its list entry with the html body and the gallery's images.</summary>
+        private static JsonNode Detail(JsonNode article)
+        {
+            var detail = article.DeepClone().AsObject();
+            var image = "http://" + ImageHost.Host + "/{0}/" + (string)article["group_id"] + "-1.png";
+            detail["content"] = string.Format("<p>{0}</p><p><img src=\"{1}\" /></p>", (string)article["abstract"], string.Format(image, "large"));
+            detail["thumb_image"] = new JsonArray(new JsonObject { ["url"] = string.Format(image, "thumb") });
+            return detail;
         }
 
         /// <summary>One page of a channel's articles ("" is the recommended feed); news_local is the user's city.</summary>

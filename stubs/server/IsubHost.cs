@@ -1,7 +1,10 @@
 // Stand-in for the signed-in actions host (isub.snssdk.com): every call needs the sessionid
 // cookie, and the state it changes is kept in memory.
 using System.Collections.Concurrent;
+using System;
 using System.Collections.Generic;
+using System.Linq;
+using System.Threading;
 using System.Text.Json.Nodes;
 using Microsoft.AspNetCore.Builder;
 using Microsoft.AspNetCore.Http;
@@ -15,8 +18,113 @@ namespace StubServer
         /// <summary>The media ids each session subscribed to.</summary>
         public static readonly ConcurrentDictionary<string, HashSet<string>> Subscriptions = new ConcurrentDictionary<string, HashSet<string>>();
 
+        /// <summary>Comments posted, and comment diggs, by group and comment id.</summary>
+        private static readonly ConcurrentDictionary<string, List<JsonNode>> posted = new ConcurrentDictionary<string, List<JsonNode>>();
+        private static readonly ConcurrentDictionary<string, int> commentDiggs = new ConcurrentDictionary<string, int>();
+
+        /// <summary>Article actions (digg, bury, dislike) by group, and the groups each session repinned.</summary>
+        public static readonly ConcurrentDictionary<string, int> ArticleActions = new ConcurrentDictionary<string, int>();
+        public static readonly ConcurrentDictionary<string, List<string>> Repins = new ConcurrentDictionary<string, List<string>>();
+
+        private static long lastCommentId = 7000000000;
+
+        /// <summary>A group's comments from the data, with the posted ones and the diggs they got.</summary>
+        public static List<JsonNode> Comments(string groupId)
+        {
+            var data = Server.Data("comments.json")[groupId]?.AsArray().Select(c => c.DeepClone()).ToList() ?? new List<JsonNode>();
+            lock (posted)
+            {
+                data.AddRange(posted.GetOrAdd(groupId, g => new List<JsonNode>()).Select(c => c.DeepClone()));
+            }
+            foreach (var comment in data)
+            {
+                int diggs;
+                if (commentDiggs.TryGetValue((string)comment["id"], out diggs))
+                {
+                    comment["digg_count"] = (int.Parse((string)comment["digg_count"]) + diggs).ToString();
+                }
+            }
+            return data;
+        }
+
         public static void Map(WebApplication app)
         {
+            app.MapPost("/2/data/comment_action/", (HttpRequest request) =>
+            {
+                var commentId = (string)request.Form["comment_id"];
+                if ((string)request.Form["action"] != "digg" || string.IsNullOrEmpty(commentId))
+                {
+                    return Envelope.Error("action");
+                }
+                commentDiggs.AddOrUpdate(commentId, 1, (id, n) => n + 1);
+                return Envelope.Success(new JsonObject { ["comment_id"] = commentId });
+            }).RequireHost(Host);
+
+            app.MapPost("/2/data/post_message/", (HttpRequest request) =>
+            {
+                var text = ((string)request.Form["text"] ?? "").Trim();
+                var groupId = (string)request.Form["group_id"];
+                if (string.IsNullOrEmpty(request.Cookies["sessionid"]))
+                {
+                    return Envelope.Error("session_expired");
+                }
+                if (text.Length == 0 || string.IsNullOrEmpty(groupId))
+                {
+                    return Envelope.Error("text");
+                }
+                var user = Server.Data("user.json");
+                var id = Interlocked.Increment(ref lastCommentId).ToString();
+                var comment = new JsonObject
+                {
+                    ["id"] = id, ["comment_id"] = id, ["text"] = text, ["create_time"] = DateTimeOffset.UtcNow.ToUnixTimeSeconds(),
+                    ["user_id"] = (string)user["user_id"], ["user_name"] = (string)user["screen_name"], ["user_profile_image_url"] = (string)user["avatar_url"],
+                    ["digg_count"] = "0", ["bury_count"] = "0", ["user_verified"] = false,
+                };
+                lock (posted)
+                {
+                    posted.GetOrAdd(groupId, g => new List<JsonNode>()).Add(comment);
+                }
+                return Envelope.Success(comment.DeepClone());
+            }).RequireHost(Host);
+
+            app.MapPost("/2/data/item_action/", (HttpRequest request) =>
+            {
+                var action = (string)request.Form["action"];
+                var groupId = (string)request.Form["group_id"];
+                var session = request.Cookies["sessionid"];
+                if (string.IsNullOrEmpty(groupId))
+                {
+                    return Envelope.Error("group_id");
+                }
+                switch (action)
+                {
+                    case "digg":
+                    case "bury":
+                    case "dislike":
+                        ArticleActions.AddOrUpdate(action + ":" + groupId, 1, (k, n) => n + 1);
+                        break;
+                    case "repin":
+                    case "unrepin":
+                        if (string.IsNullOrEmpty(session))
+                        {
+                            return Envelope.Error("session_expired");
+                        }
+                        var repins = Repins.GetOrAdd(session, s => new List<string>());
+                        lock (repins)
+                        {
+                            repins.Remove(groupId);
+                            if (action == "repin")
+                            {
+                                repins.Insert(0, groupId);
+                            }
+                        }
+                        break;
+                    default:
+                        return Envelope.Error("action");
+                }
+                return Envelope.Success(new JsonObject { ["action"] = action, ["group_id"] = groupId });
+            }).RequireHost(Host);
+
             app.MapPost("/2/pgc/like/", (HttpRequest request) =>
             {
                 var session = request.Cookies["sessionid"];

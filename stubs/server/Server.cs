@@ -37,6 +37,7 @@ namespace StubServer
             LogHost.Map(app);
             IsubHost.Map(app);
             IcHost.Map(app);
+            ImageHost.Map(app);
             return app;
         }
 

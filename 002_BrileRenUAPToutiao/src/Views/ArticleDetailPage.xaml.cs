@@ -204,7 +204,7 @@ namespace BrileRen.UAP.Toutiao.Views
                             // Confirmation comes before the login check, so a user who is not
                             // logged in confirms and is then sent to the login page, and the
                             // subscription is not retried afterwards.
-                            if (string.IsNullOrEmpty(AppSettings.Instance.UserID))
+                            if (string.IsNullOrEmpty(AppSettings.Instance.SessionID))
                             {
                                 await _host.StageManager.DefaultStage.Show(new UserLoginPage_Model());
                                 return;

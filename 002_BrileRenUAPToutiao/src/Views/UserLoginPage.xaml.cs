@@ -131,6 +131,7 @@ namespace BrileRen.UAP.Toutiao.Views
                             if (str.Contains("sessionid"))
                             {
                                 AppSettings.Instance.SessionID = str.Split('=')[1];
+                                ServiceLocator.Instance.Resolve<ApiService>().SetCookies();
                                 ServiceLocator.Instance.Resolve<UIService>().ShowToastPrompt("8-)", "登陆成功！", null, null);
                             }
 
@@ -156,6 +157,7 @@ namespace BrileRen.UAP.Toutiao.Views
                             if (str.Contains("sessionid"))
                             {
                                 AppSettings.Instance.SessionID = str.Split('=')[1];
+                                ServiceLocator.Instance.Resolve<ApiService>().SetCookies();
                                 ServiceLocator.Instance.Resolve<UIService>().ShowToastPrompt("8-)", "登陆成功！", null, null);
                             }
 

@@ -21,8 +21,13 @@ namespace Windows.Phone.UI.Input
             BackPressed = null;
         }
 
-        /// <summary>The device side: a user presses Back.</summary>
+        /// <summary>The device side: a user presses Back (handled on the UI thread).</summary>
         public static void PressBack()
+        {
+            Windows.UI.Core.CoreDispatcher.Current.Run(() => { Press(); return global::System.Threading.Tasks.Task.CompletedTask; }).Wait();
+        }
+
+        private static void Press()
         {
             var args = new BackPressedEventArgs();
             BackPressed?.Invoke(null, args);

@@ -41,6 +41,7 @@ namespace BrileRen.UAP.Toutiao.Views.ViewModels
                 CurrentArticleListItem.DiggCount = (int.Parse(CurrentArticleListItem.DiggCount) + 1).ToString();
                 ServiceLocator.Instance.Resolve<UIService>().ShowToastPrompt("8-)", string.Format("成功！已被顶了{0}次", CurrentArticleListItem.DiggCount), null, null);
                 CurrentArticleListItem.UserDigg = "1";
+                CommandDigg.Resource = $"赞({CurrentArticleListItem.DiggCount})";
                 // Once either vote succeeds, both vote commands are turned off, so the reader gets
                 // one vote per article on this page.
                 IsEnabledCommandDigg = false;
@@ -57,6 +58,7 @@ namespace BrileRen.UAP.Toutiao.Views.ViewModels
                 CurrentArticleListItem.BuryCount = (int.Parse(CurrentArticleListItem.BuryCount) + 1).ToString();
                 ServiceLocator.Instance.Resolve<UIService>().ShowToastPrompt("8-)", string.Format("成功！已被踩了{0}次", CurrentArticleListItem.BuryCount), null, null);
                 CurrentArticleListItem.UserBury = "1";
+                CommandBury.Resource = $"踩({CurrentArticleListItem.BuryCount})";
                 // Burying also turns off digging, matching the digg path, so the two votes can
                 // never both be cast.
                 IsEnabledCommandDigg = false;
@@ -84,6 +86,7 @@ namespace BrileRen.UAP.Toutiao.Views.ViewModels
                 {
                     ServiceLocator.Instance.Resolve<UIService>().ShowToastPrompt("8-)", "收藏成功!", null, null);
                     CurrentArticleListItem.UserRepin = "1";
+                    CommandRepin.Resource = "取消收藏";
                     // IsRepin mirrors UserRepin for the view and is set only after the server
                     // confirms.
                     IsRepin = true;
@@ -102,6 +105,7 @@ namespace BrileRen.UAP.Toutiao.Views.ViewModels
                     // Clearing to an empty string rather than "1" sends the next tap back to the
                     // save branch.
                     CurrentArticleListItem.UserRepin = "";
+                    CommandRepin.Resource = "收藏";
                     IsRepin = false;
                 }
                 else

@@ -323,6 +323,7 @@ namespace BrileRen.UAP.Toutiao.Views.ViewModels
                 // Clearing the session id ends the session before the page is closed and disposed.
                 // If the user cancels the dialog, nothing changes.
                 SingletonProvider<AppSettings>.Instance.SessionID = string.Empty;
+                ServiceLocator.Instance.Resolve<ApiService>().SetCookies();
                 CloseViewAndDispose();
             }
         }

@@ -1,6 +1,8 @@
-// Stand-in for the phone platform: the dispatcher. There is no UI thread: a handler runs at once
-// on the caller's thread.
+// Stand-in for the phone platform: the dispatcher of the app's UI thread. Application.Start runs
+// that thread's loop; work posted to it (and the app's awaits on it) runs there one at a time.
 using System;
+using System.Collections.Concurrent;
+using System.Threading;
 using System.Threading.Tasks;
 using Windows.Foundation;
 
@@ -20,21 +22,118 @@ namespace Windows.UI.Core
     {
         internal static CoreDispatcher Current { get; } = new CoreDispatcher();
 
+        private UiContext context;
+
         public bool HasThreadAccess
         {
-            get { return true; }
+            get { return context == null || SynchronizationContext.Current == context; }
         }
 
         public IAsyncAction RunAsync(CoreDispatcherPriority priority, DispatchedHandler agileCallback)
         {
-            try
+            return Run(() => { agileCallback(); return Task.CompletedTask; }).AsAsyncAction();
+        }
+
+        /// <summary>Runs the work on the UI thread (at once when already there) and tells when it has ended.</summary>
+        internal Task Run(Func<Task> work)
+        {
+            if (HasThreadAccess)
             {
-                agileCallback();
-                return Task.CompletedTask.AsAsyncAction();
+                try
+                {
+                    return work();
+                }
+                catch (Exception ex)
+                {
+                    return Task.FromException(ex);
+                }
             }
-            catch (Exception ex)
+            var done = new TaskCompletionSource<object>(TaskCreationOptions.RunContinuationsAsynchronously);
+            context.Post(state =>
             {
-                return Task.FromException(ex).AsAsyncAction();
+                try
+                {
+                    work().ContinueWith(t =>
+                    {
+                        if (t.IsFaulted) { done.SetException(t.Exception.InnerExceptions); }
+                        else { done.SetResult(null); }
+                    }, TaskContinuationOptions.ExecuteSynchronously);
+                }
+                catch (Exception ex)
+                {
+                    done.SetException(ex);
+                }
+            }, null);
+            return done.Task;
+        }
+
+        /// <summary>Runs the UI thread's loop on the calling thread until Stop.</summary>
+        internal void RunLoop(Action first)
+        {
+            context = new UiContext();
+            SynchronizationContext.SetSynchronizationContext(context);
+            context.Post(state => first(), null);
+            context.Loop();
+        }
+
+        internal void Stop()
+        {
+            context?.Complete();
+        }
+
+        private sealed class UiContext : SynchronizationContext
+        {
+            private readonly BlockingCollection<Tuple<SendOrPostCallback, object>> queue = new BlockingCollection<Tuple<SendOrPostCallback, object>>();
+
+            public override void Post(SendOrPostCallback d, object state)
+            {
+                try
+                {
+                    queue.Add(Tuple.Create(d, state));
+                }
+                catch (InvalidOperationException)
+                {
+                    // The app has ended: late work is dropped, as when its process is gone.
+                }
+            }
+
+            public override void Send(SendOrPostCallback d, object state)
+            {
+                if (Current == this)
+                {
+                    d(state);
+                    return;
+                }
+                using (var done = new ManualResetEventSlim())
+                {
+                    Post(s => { try { d(s); } finally { done.Set(); } }, state);
+                    done.Wait();
+                }
+            }
+
+            public override SynchronizationContext CreateCopy()
+            {
+                return this;
+            }
+
+            public void Loop()
+            {
+                foreach (var item in queue.GetConsumingEnumerable())
+                {
+                    try
+                    {
+                        item.Item1(item.Item2);
+                    }
+                    catch (Exception ex)
+                    {
+                        Console.Error.WriteLine("unhandled: " + ex);
+                    }
+                }
+            }
+
+            public void Complete()
+            {
+                queue.CompleteAdding();
             }
         }
     }

@@ -24,7 +24,6 @@ namespace Windows.UI.Xaml
 
     public class Application
     {
-        private static ManualResetEventSlim exited;
         private ResourceDictionary resources;
 
         public Application()
@@ -46,22 +45,23 @@ namespace Windows.UI.Xaml
         public event UnhandledExceptionEventHandler UnhandledException;
 
         /// <summary>
-        /// Launches the app as the phone does: creates it through the callback, calls OnLaunched,
-        /// and returns when Exit is called.
+        /// Launches the app as the phone does: the calling thread becomes the UI thread, which
+        /// creates the app through the callback and calls OnLaunched; returns when Exit is called.
         /// </summary>
         public static void Start(ApplicationInitializationCallback callback)
         {
-            exited = new ManualResetEventSlim();
             Phone.UI.Input.HardwareButtons.Reset();
             Window.Current = new Window();
-            callback(new ApplicationInitializationCallbackParams());
-            Current.OnLaunched(new LaunchActivatedEventArgs());
-            exited.Wait();
+            CoreDispatcher.Current.RunLoop(() =>
+            {
+                callback(new ApplicationInitializationCallbackParams());
+                Current.OnLaunched(new LaunchActivatedEventArgs());
+            });
         }
 
         public void Exit()
         {
-            exited?.Set();
+            CoreDispatcher.Current.Stop();
         }
 
         protected virtual void OnLaunched(LaunchActivatedEventArgs args) { }

@@ -134,6 +134,12 @@ namespace Windows.UI.Xaml.Controls
             return address.Scheme == Uri.UriSchemeHttps ? new UriBuilder(address) { Scheme = Uri.UriSchemeHttp, Port = -1 }.Uri : address;
         }
 
+        /// <summary>The page's script side: window.external.notify(value).</summary>
+        public void NotifyFromScript(string value)
+        {
+            Dispatcher.RunAsync(Core.CoreDispatcherPriority.Normal, () => ScriptNotify?.Invoke(this, new NotifyEventArgs(value, Source))).AsTask().Wait();
+        }
+
         /// <summary>Only eval("document.cookie;") is understood: the current page's script-readable cookies.</summary>
         public IAsyncOperation<string> InvokeScriptAsync(string scriptName, IEnumerable<string> arguments)
         {

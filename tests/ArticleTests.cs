@@ -1,0 +1,260 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Threading.Tasks;
+using BrileRen.UAP.Toutiao.Models;
+using BrileRen.UAP.Toutiao.Models.Dto;
+using BrileRen.UAP.Toutiao.Service;
+using BrileRen.UAP.Toutiao.Utilities;
+using BrileRen.UAP.Toutiao.Views;
+using BrileRen.UAP.Toutiao.Views.ViewModels;
+using MVVMSidekick.EventRouting;
+using MVVMSidekick.Services;
+using Windows.Storage;
+using Windows.UI.Xaml.Controls;
+using Xunit;
+
+namespace BrileRen.Tests
+{
+    /// <summary>Jobs A11 to A19: the article page and comments.</summary>
+    public class ArticleTests
+    {
+        private static DtoArticleListItem Article(int index, string category = "")
+        {
+            var main = AppSession.Home();
+            var channel = main.UserCategoryItemList.First(c => c.CurrentCategoryItem.Category == category);
+            AppSession.Ui(() => main.PivotSelectedIndex = main.UserCategoryItemList.IndexOf(channel));
+            AppSession.Until(() => channel.ArticleItemList.Count > index);
+            return channel.ArticleItemList[index];
+        }
+
+        /// <summary>Opens the article from the main page as a tap on its list item does.</summary>
+        private static ArticleDetailPage_Model Open(DtoArticleListItem article)
+        {
+            var main = AppSession.Home();
+            AppSession.Ui(() => EventRouter.Instance.RaiseEvent(main, article, "NavToArticle"));
+            AppSession.Until(() => AppSession.Model<ArticleDetailPage_Model>()?.ArticleContent != null);
+            return AppSession.Model<ArticleDetailPage_Model>();
+        }
+
+        private static WebView Page(string name)
+        {
+            return (WebView)((Windows.UI.Xaml.FrameworkElement)AppSession.Frame.Content).FindName(name);
+        }
+
+        private static void SignIn(string session)
+        {
+            AppSettings.Instance.SessionID = session;
+            ServiceLocator.Instance.Resolve<ApiService>().SetCookies();
+        }
+
+        [Fact]
+        public void A11_ReadAnArticleFromTheServerOrBuiltLocally()
+        {
+            var article = Article(0);
+            var vm = Open(article);
+            Assert.Contains(article.Abstract, vm.ArticleContent);
+            Assert.Equal(vm.ArticleContent, Page("webViewMain").Html);
+            Assert.Equal($"赞({article.DiggCount})", vm.CommandDigg.Resource);
+            Assert.Equal($"评论({article.CommentCount})", vm.CommandNavToComments.Resource);
+            Assert.Equal("收藏", vm.CommandRepin.Resource);
+            var image = $"http://img.example/large/{article.GroupId}-1.png";
+            Assert.Equal(image, vm.ImageItemList.Single().Url);
+
+            Page("webViewMain").NotifyFromScript("img:" + image);
+            Assert.True(vm.IsShowImages);
+            Assert.Equal(0, ((FlipView)((Windows.UI.Xaml.FrameworkElement)AppSession.Frame.Content).FindName("flipViewImages")).SelectedIndex);
+
+            var joke = Open(Article(0, "essay_joke"));
+            Assert.Contains(joke.CurrentArticleListItem.Content, joke.ArticleContent);
+            Assert.Null(joke.CurrentArticleItem);
+        }
+
+        [Fact]
+        public void A12_SaveAnImageToThePicturesFolder()
+        {
+            var vm = Open(Article(1));
+            var pictures = KnownFolders.PicturesLibrary.Path;
+            var before = Directory.GetFiles(pictures).Length;
+            var mark = Output.Mark();
+
+            AppSession.Ui(() => vm.CommandSaveImage.Execute(vm.ImageItemList.Single()));
+            AppSession.Until(() => Output.Since(mark).Contains("保存成功"));
+            var saved = Directory.GetFiles(pictures, "*.jpg").OrderBy(File.GetCreationTimeUtc).Last();
+            Assert.Equal(before + 1, Directory.GetFiles(pictures).Length);
+            Assert.Equal(StubServer.ImageHost.Png, File.ReadAllBytes(saved));
+        }
+
+        [Fact]
+        public async Task A13_HotAndNewCommentsArePaged()
+        {
+            var article = Article(0);
+            var vm = Open(article);
+            await AppSession.UiAsync(() => vm.HotCommentItemList.LoadMoreItemsAsync(20).AsTask());
+            var hot = StubServer.IsubHost.Comments(article.GroupId).OrderByDescending(c => int.Parse((string)c["digg_count"])).Select(c => (string)c["id"]).ToList();
+            Assert.Equal(hot.Take(20), vm.HotCommentItemList.Select(c => c.Id));
+
+            AppSession.Ui(() => vm.CommandNavToComments.Execute(null));
+            AppSession.Until(() => AppSession.Frame.Content is CommentPage);
+            var comments = AppSession.Model<CommentPage_Model>();
+            Assert.Same(article, comments.CurrentArticleListItem);
+            AppSession.Until(() => comments.NewCommentItemList.Count == 20);
+            await AppSession.UiAsync(() => comments.NewCommentItemList.LoadMoreItemsAsync(20).AsTask());
+            Assert.Equal(25, comments.NewCommentItemList.Count);
+            Assert.True(comments.NewCommentItemList[0].CreateTime > comments.NewCommentItemList[24].CreateTime);
+            var mark = Output.Mark();
+            await AppSession.UiAsync(() => comments.NewCommentItemList.LoadMoreItemsAsync(20).AsTask());
+            Assert.False(comments.NewCommentItemList.HasMoreItems);
+            Assert.Contains("没有更多数据了", Output.Since(mark));
+        }
+
+        [Fact]
+        public void A14_PostingACommentNeedsSignInAndPutsItOnTop()
+        {
+            var article = Article(1);
+            SignIn("");
+            var vm = Open(article);
+            AppSession.Ui(() => vm.CommandAddComment.Execute(null));
+            AppSession.Until(() => AppSession.Frame.Content is UserLoginPage);
+
+            SignIn("a14-session");
+            try
+            {
+                var comments = Open(article);
+                AppSession.Ui(() => comments.CommandNavToComments.Execute(null));
+                AppSession.Until(() => AppSession.Model<CommentPage_Model>()?.NewCommentItemList.Count == 2);
+                var page = AppSession.Model<CommentPage_Model>();
+                AppSession.Ui(() => page.CommandShowCommentWindow.Execute(null));
+                AppSession.Until(() => page.IsOpenPostCommentWindow);
+                AppSession.Ui(() => page.UserCommentText = "写得真好");
+                AppSession.Ui(() => page.CommandPostComment.Execute(null));
+                AppSession.Until(() => page.NewCommentItemList.Count == 3);
+                Assert.Equal("写得真好", page.NewCommentItemList[0].Text);
+                var posted = StubServer.IsubHost.Comments(article.GroupId).Last();
+                Assert.Equal((string)posted["id"], page.NewCommentItemList[0].CommentId);
+                Assert.Equal("头条读者", page.NewCommentItemList[0].UserName);
+            }
+            finally
+            {
+                SignIn("");
+            }
+        }
+
+        [Fact]
+        public void A15_DiggACommentAddsOne()
+        {
+            var article = Article(2);
+            var vm = Open(article);
+            AppSession.Ui(() => vm.CommandNavToComments.Execute(null));
+            AppSession.Until(() => AppSession.Model<CommentPage_Model>()?.HotCommentItemList.Count == 2);
+            var comment = AppSession.Model<CommentPage_Model>().HotCommentItemList[0];
+            var before = int.Parse(comment.DiggCount);
+            var mark = Output.Mark();
+
+            AppSession.Ui(() => EventRouter.Instance.RaiseEvent(comment, comment, "DiggComment"));
+            AppSession.Until(() => comment.DiggCount == (before + 1).ToString());
+            Assert.Contains("点赞成功", Output.Since(mark));
+            Assert.Equal((before + 1).ToString(), (string)StubServer.IsubHost.Comments(article.GroupId).Single(c => (string)c["id"] == comment.Id)["digg_count"]);
+        }
+
+        [Fact]
+        public void A16_DiggBuryFavouriteAndDislike()
+        {
+            var article = Article(3);
+            var diggs = int.Parse(article.DiggCount);
+            var vm = Open(article);
+            Assert.True(vm.IsEnabledCommandDigg);
+            AppSession.Ui(() => vm.CommandDigg.Execute(null));
+            AppSession.Until(() => !vm.IsEnabledCommandDigg && !vm.IsEnabledCommandBury);
+            Assert.Equal($"赞({diggs + 1})", vm.CommandDigg.Resource);
+            Assert.Equal(1, StubServer.IsubHost.ArticleActions["digg:" + article.GroupId]);
+
+            var other = Open(Article(4));
+            AppSession.Ui(() => other.CommandBury.Execute(null));
+            AppSession.Until(() => !other.IsEnabledCommandBury);
+            Assert.Equal($"踩({other.CurrentArticleListItem.BuryCount})", other.CommandBury.Resource);
+            Assert.Equal(1, StubServer.IsubHost.ArticleActions["bury:" + other.CurrentArticleListItem.GroupId]);
+
+            var mark = Output.Mark();
+            AppSession.Ui(() => other.CommandDislike.Execute(null));
+            AppSession.Until(() => Output.Since(mark).Contains("标记成功"));
+
+            SignIn("");
+            AppSession.Ui(() => other.CommandRepin.Execute(null));
+            AppSession.Until(() => AppSession.Frame.Content is UserLoginPage);
+            SignIn("a16-session");
+            try
+            {
+                vm = Open(article);
+                AppSession.Ui(() => vm.CommandRepin.Execute(null));
+                AppSession.Until(() => vm.IsRepin && vm.CommandRepin.Resource == "取消收藏");
+                Assert.Contains(article.GroupId, StubServer.IsubHost.Repins["a16-session"]);
+                AppSession.Ui(() => vm.CommandRepin.Execute(null));
+                AppSession.Until(() => !vm.IsRepin && vm.CommandRepin.Resource == "收藏");
+                Assert.DoesNotContain(article.GroupId, StubServer.IsubHost.Repins["a16-session"]);
+            }
+            finally
+            {
+                SignIn("");
+            }
+        }
+
+        [Fact]
+        public void A17_ShareThroughThePanelTheSystemAndTheSdks()
+        {
+            var article = Article(5);
+            var vm = Open(article);
+            AppSession.Ui(() => vm.CommandShowSharePanel.Execute(null));
+            AppSession.Until(() => vm.IsShowSharePanel);
+            AppSession.Ui(() => vm.CommandShowSharePanel.Execute(null));
+            AppSession.Until(() => !vm.IsShowSharePanel);
+
+            var mark = Output.Mark();
+            AppSession.Ui(() => vm.CommandShare.Execute(null));
+            AppSession.Ui(() => vm.CommandShareByWeixin.Execute("2"));
+            AppSession.Ui(() => vm.CommandShareByQQ.Execute(null));
+            AppSession.Ui(() => vm.CommandShareByWeibo.Execute(null));
+            AppSession.Until(() => new[] { "share: ", "share wechat", "share qq", "share weibo" }.All(Output.Since(mark).Contains));
+            var shared = Output.Since(mark);
+            Assert.Contains($"share: 今日头条WP：{article.Title} | 分享来自今日头条WP的文章 | {article.ShareUrl}", shared);
+            Assert.Contains($"share wechat scene 2: {article.Title} | {article.Abstract} | {article.ShareUrl}", shared);
+            Assert.Contains($"share qq: {article.Title} | {article.Abstract} | {article.ShareUrl}", shared);
+            Assert.Contains($"share weibo: {article.Title} | 分享来自#今日头条WP#的文章：《{article.Title}》 | {article.ShareUrl}", shared);
+        }
+
+        [Fact]
+        public void A18_OpenInTheBrowser()
+        {
+            var article = Article(6);
+            var mark = Output.Mark();
+            var vm = Open(article);
+            AppSession.Ui(() => vm.CommandNavBySystemWebBrowser.Execute(null));
+            AppSession.Until(() => Output.Since(mark).Contains("launch: " + article.ShareUrl));
+        }
+
+        [Fact]
+        public void A19_SubscribeToAMediaAccountFromTheArticle()
+        {
+            var article = Article(7);
+            SignIn("");
+            Open(article);
+            Page("webViewMain").NotifyFromScript("bytedance://media_account/?media_id=4401&from=article");
+            AppSession.Until(() => AppSession.Frame.Content is UserLoginPage);
+
+            SignIn("a19-session");
+            try
+            {
+                Open(article);
+                var mark = Output.Mark();
+                Page("webViewMain").NotifyFromScript("bytedance://media_account/?media_id=4401&from=article");
+                AppSession.Until(() => Output.Since(mark).Contains("订阅成功"));
+                Assert.Contains("确认要订阅吗", Output.Since(mark));
+                Assert.Contains("4401", StubServer.IsubHost.Subscriptions["a19-session"]);
+            }
+            finally
+            {
+                SignIn("");
+            }
+        }
+    }
+}
