@@ -42,6 +42,13 @@ namespace BrileRen.Tests
             return (WebView)((Windows.UI.Xaml.FrameworkElement)AppSession.Frame.Content).FindName(name);
         }
 
+        /// <summary>A swipe to the comment page's new comments.</summary>
+        private static void NewCommentsTab()
+        {
+            var pivot = (Pivot)((Windows.UI.Xaml.FrameworkElement)AppSession.Frame.Content).FindName("pivotComments");
+            AppSession.Ui(() => pivot.SelectedIndex = 1);
+        }
+
         private static void SignIn(string session)
         {
             AppSettings.Instance.SessionID = session;
@@ -98,6 +105,7 @@ namespace BrileRen.Tests
             AppSession.Until(() => AppSession.Frame.Content is CommentPage);
             var comments = AppSession.Model<CommentPage_Model>();
             Assert.Same(article, comments.CurrentArticleListItem);
+            NewCommentsTab();
             AppSession.Until(() => comments.NewCommentItemList.Count == 20);
             await AppSession.UiAsync(() => comments.NewCommentItemList.LoadMoreItemsAsync(20).AsTask());
             Assert.Equal(25, comments.NewCommentItemList.Count);
@@ -122,6 +130,8 @@ namespace BrileRen.Tests
             {
                 var comments = Open(article);
                 AppSession.Ui(() => comments.CommandNavToComments.Execute(null));
+                AppSession.Until(() => AppSession.Frame.Content is CommentPage);
+                NewCommentsTab();
                 AppSession.Until(() => AppSession.Model<CommentPage_Model>()?.NewCommentItemList.Count == 2);
                 var page = AppSession.Model<CommentPage_Model>();
                 AppSession.Ui(() => page.CommandShowCommentWindow.Execute(null));

@@ -1,6 +1,7 @@
 // Stand-in for the news host (ic.snssdk.com): channels, and the feed of a channel paged by
 // behot_time, answered from data/categories.json and data/articles.json.
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Text.Json.Nodes;
 using Microsoft.AspNetCore.Builder;
@@ -30,6 +31,34 @@ namespace StubServer
                     ? comments.OrderByDescending(c => int.Parse((string)c["digg_count"]))
                     : comments.OrderByDescending(c => (long)c["create_time"]);
                 return Envelope.Success(new JsonArray(ordered.Skip(offset).Take(count).Select(c => c.DeepClone()).ToArray()));
+            }).RequireHost(Host);
+
+            // Articles whose title holds the keyword, newest first, paged by offset.
+            app.MapGet("/2/article/v22/search/", (string keyword, int offset, int count) =>
+            {
+                var found = Server.Data("articles.json").AsArray()
+                    .Where(a => ((string)a["title"]).Contains(keyword ?? "\0"))
+                    .OrderByDescending(a => (long)a["behot_time"])
+                    .Skip(offset).Take(count).Select(a => a.DeepClone());
+                return Envelope.Success(new JsonArray(found.ToArray()));
+            }).RequireHost(Host);
+
+            app.MapGet("/2/article/city/", () => Envelope.Success(Server.Data("cities.json"))).RequireHost(Host);
+
+            app.MapGet("/2/user/info/", (HttpRequest request) =>
+                string.IsNullOrEmpty(request.Cookies["sessionid"]) ? Envelope.Error("session_expired") : Envelope.Success(Server.Data("user.json"))).RequireHost(Host);
+
+            // The media the session subscribed to (2/pgc/like/).
+            app.MapGet("/entry/subscription_list/v1/", (HttpRequest request) =>
+            {
+                var session = request.Cookies["sessionid"];
+                if (string.IsNullOrEmpty(session))
+                {
+                    return Envelope.Error("session_expired");
+                }
+                var subscribed = IsubHost.Subscriptions.GetOrAdd(session, s => new HashSet<string>());
+                var media = Server.Data("media.json").AsArray().Where(m => subscribed.Contains((string)m["media_id"])).Select(m => m.DeepClone());
+                return Envelope.Success(new JsonObject { ["version"] = "1", ["tip_new"] = "0", ["refresh"] = "0", ["data"] = new JsonArray(media.ToArray()) });
             }).RequireHost(Host);
 
             // Older items: behot_time below max_behot_time, newest first.

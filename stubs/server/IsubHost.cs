@@ -25,6 +25,11 @@ namespace StubServer
         /// <summary>Article actions (digg, bury, dislike) by group, and the groups each session repinned.</summary>
         public static readonly ConcurrentDictionary<string, int> ArticleActions = new ConcurrentDictionary<string, int>();
         public static readonly ConcurrentDictionary<string, List<string>> Repins = new ConcurrentDictionary<string, List<string>>();
+        private static readonly ConcurrentDictionary<string, long> repinTimes = new ConcurrentDictionary<string, long>();
+        private static long lastRepinTime;
+
+        /// <summary>The sessions the sign-in page gave out.</summary>
+        public static readonly ConcurrentQueue<string> Sessions = new ConcurrentQueue<string>();
 
         private static long lastCommentId = 7000000000;
 
@@ -87,6 +92,65 @@ namespace StubServer
                 return Envelope.Success(comment.DeepClone());
             }).RequireHost(Host);
 
+            // The session's repinned articles, latest repin first, paged by max_repin_time.
+            app.MapGet("/2/data/v22/favorites/", (HttpRequest request, int count) =>
+            {
+                var session = request.Cookies["sessionid"];
+                if (string.IsNullOrEmpty(session))
+                {
+                    return Envelope.Error("session_expired");
+                }
+                var before = long.TryParse(request.Query["max_repin_time"], out var max) ? max : long.MaxValue;
+                var repins = Repins.GetOrAdd(session, s => new List<string>());
+                List<string> groups;
+                lock (repins)
+                {
+                    groups = repins.ToList();
+                }
+                var articles = Server.Data("articles.json").AsArray();
+                var page = groups
+                    .Select(g => new { Article = articles.First(a => (string)a["group_id"] == g), Time = repinTimes[session + ":" + g] })
+                    .Where(r => r.Time < before)
+                    .OrderByDescending(r => r.Time)
+                    .Take(count)
+                    .Select(r =>
+                    {
+                        var article = r.Article.DeepClone().AsObject();
+                        article["repin_time"] = r.Time;
+                        article["user_repin"] = "1";
+                        return (JsonNode)article;
+                    });
+                return Envelope.Success(new JsonArray(page.ToArray()));
+            }).RequireHost(Host);
+
+            // The user's activity, paged by cursor.
+            app.MapGet("/dongtai/list/v6/", (HttpRequest request, string user_id, int count) =>
+            {
+                if (string.IsNullOrEmpty(request.Cookies["sessionid"]) || user_id != (string)Server.Data("user.json")["user_id"])
+                {
+                    return Envelope.Error("session_expired");
+                }
+                var before = long.TryParse(request.Query["max_cursor"], out var max) ? max : long.MaxValue;
+                var page = Server.Data("dongtai.json").AsArray()
+                    .Where(d => long.Parse((string)d["cursor"]) < before)
+                    .OrderByDescending(d => long.Parse((string)d["cursor"]))
+                    .Take(count).Select(d => d.DeepClone()).ToArray();
+                return Envelope.Success(new JsonObject
+                {
+                    ["data"] = new JsonArray(page),
+                    ["max_cursor"] = page.Length == 0 ? "" : (string)page.Last()["cursor"],
+                });
+            }).RequireHost(Host);
+
+            // The sign-in page (a plain stand-in: no credentials): it hands out a new session on
+            // the login_success address, in a cookie that the page's script can read.
+            app.MapGet("/2/auth/login/v2/", (HttpResponse response, string platform) =>
+            {
+                var session = Guid.NewGuid().ToString("N");
+                Sessions.Enqueue(session);
+                return Results.Redirect("http://" + ApiHost.Host + "/auth/login_success?platform=" + platform + "&session=" + session);
+            }).RequireHost(Host);
+
             app.MapPost("/2/data/item_action/", (HttpRequest request) =>
             {
                 var action = (string)request.Form["action"];
@@ -116,6 +180,12 @@ namespace StubServer
                             if (action == "repin")
                             {
                                 repins.Insert(0, groupId);
+                                // Each repin is later than the one before, so the favourites page cleanly by time.
+                                lock (repinTimes)
+                                {
+                                    lastRepinTime = Math.Max(DateTimeOffset.UtcNow.ToUnixTimeSeconds(), lastRepinTime + 1);
+                                    repinTimes[session + ":" + groupId] = lastRepinTime;
+                                }
                             }
                         }
                         break;

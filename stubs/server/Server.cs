@@ -38,6 +38,7 @@ namespace StubServer
             IsubHost.Map(app);
             IcHost.Map(app);
             ImageHost.Map(app);
+            ApiHost.Map(app);
             return app;
         }
 

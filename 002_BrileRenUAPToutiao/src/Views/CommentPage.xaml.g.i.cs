@@ -11,6 +11,8 @@ namespace BrileRen.UAP.Toutiao.Views
         [global::System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.Windows.UI.Xaml.Build.Tasks", " 4.0.0.0")]
         private global::Windows.UI.Xaml.Controls.Grid LayoutRoot; 
         [global::System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.Windows.UI.Xaml.Build.Tasks", " 4.0.0.0")]
+        private global::Windows.UI.Xaml.Controls.Pivot pivotComments; 
+        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.Windows.UI.Xaml.Build.Tasks", " 4.0.0.0")]
         private bool _contentLoaded;
 
         [global::System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.Windows.UI.Xaml.Build.Tasks", " 4.0.0.0")]
@@ -25,6 +27,7 @@ namespace BrileRen.UAP.Toutiao.Views
  
             pageRoot = (global::MVVMSidekick.Views.MVVMPage)this.FindName("pageRoot");
             LayoutRoot = (global::Windows.UI.Xaml.Controls.Grid)this.FindName("LayoutRoot");
+            pivotComments = (global::Windows.UI.Xaml.Controls.Pivot)this.FindName("pivotComments");
         }
     }
 }

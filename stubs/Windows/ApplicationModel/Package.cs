@@ -22,7 +22,8 @@ namespace Windows.ApplicationModel
         {
             get
             {
-                var version = global::System.Reflection.Assembly.GetEntryAssembly()?.GetName().Version ?? new Version(1, 0, 0, 0);
+                // The package is the app's: its assembly's version.
+                var version = Windows.UI.Xaml.Application.Current?.GetType().Assembly.GetName().Version ?? new Version(1, 0, 0, 0);
                 return new PackageVersion { Major = (ushort)version.Major, Minor = (ushort)version.Minor, Build = (ushort)Math.Max(0, version.Build), Revision = (ushort)Math.Max(0, version.Revision) };
             }
         }

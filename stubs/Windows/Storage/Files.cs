@@ -180,6 +180,11 @@ namespace Windows.Storage
             return Task.FromResult<IRandomAccessStream>(new RandomAccessStreamOverStream(stream)).AsAsyncOperation();
         }
 
+        public IAsyncOperation<FileProperties.BasicProperties> GetBasicPropertiesAsync()
+        {
+            return Task.FromResult(new FileProperties.BasicProperties((ulong)new FileInfo(Path).Length)).AsAsyncOperation();
+        }
+
         public IAsyncOperation<StorageFile> CopyAsync(StorageFolder destinationFolder, string desiredNewName, NameCollisionOption option)
         {
             var target = global::System.IO.Path.Combine(destinationFolder.Path, desiredNewName);
@@ -194,6 +199,19 @@ namespace Windows.Storage
         {
             return Task.FromResult(File.ReadAllText(file.Path)).AsAsyncOperation();
         }
+    }
+}
+
+namespace Windows.Storage.FileProperties
+{
+    public sealed class BasicProperties
+    {
+        internal BasicProperties(ulong size)
+        {
+            Size = size;
+        }
+
+        public ulong Size { get; private set; }
     }
 }
 

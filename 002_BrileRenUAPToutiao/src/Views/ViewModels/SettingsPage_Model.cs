@@ -280,9 +280,15 @@ namespace BrileRen.UAP.Toutiao.Views.ViewModels
                         vm,
                         async e =>
                         {
-                            // This command only yields and does nothing else; CurrentFileCacheSize
-                            // is never set in this class.
                             await TaskExHelper.Yield();
+                            // The cache is the files at the top level of the temporary folder, the
+                            // same files that ClearFileCache deletes.
+                            ulong size = 0;
+                            foreach (var temporaryFile in await ApplicationData.Current.TemporaryFolder.GetFilesAsync())
+                            {
+                                size += (await temporaryFile.GetBasicPropertiesAsync()).Size;
+                            }
+                            vm.CurrentFileCacheSize = string.Format("{0:F2}MB", size / 1024.0 / 1024.0);
                         })
                     .DoNotifyDefaultEventRouter(vm, commandId)
                     .Subscribe()

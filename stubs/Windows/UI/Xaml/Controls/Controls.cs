@@ -544,7 +544,7 @@ namespace Windows.UI.Xaml.Controls
 
         internal virtual void OnItemsSourceChanged() { }
 
-        /// <summary>Whether the item at this index is shown (a pivot shows only its selected item).</summary>
+        /// <summary>Whether the item at this index is shown (a pivot shows only its selected item, as it loads items lazily).</summary>
         internal virtual bool IsRealized(int index)
         {
             return true;
@@ -576,10 +576,14 @@ namespace Windows.UI.Xaml.Controls
             var kept = new List<UIElement>();
             for (var i = 0; i < items.Length; i++)
             {
+                if (!IsRealized(i))
+                {
+                    continue;
+                }
                 var item = items[i];
                 var container = item as UIElement ?? old.OfType<FrameworkElement>().FirstOrDefault(c => c.ReadLocalValue(DataContextProperty) == item && !kept.Contains(c));
                 var isNew = container == null || !old.Contains(container);
-                if (container == null && IsRealized(i))
+                if (container == null)
                 {
                     var template = ItemTemplateSelector?.SelectTemplate(item, this) ?? ItemTemplate;
                     var content = template?.LoadContent() as FrameworkElement;
@@ -588,11 +592,6 @@ namespace Windows.UI.Xaml.Controls
                         content.DataContext = item;
                         container = content;
                     }
-                }
-                else if (container != null && !(item is UIElement) && !IsRealized(i))
-                {
-                    container = null;
-                    isNew = false;
                 }
                 if (container != null)
                 {

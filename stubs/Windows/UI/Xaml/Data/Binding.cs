@@ -149,18 +149,33 @@ namespace Windows.UI.Xaml.Data
             var steps = (binding.Path?.Path ?? "").Split(new[] { '.' }, StringSplitOptions.RemoveEmptyEntries);
             leaf = null;
             leafProperty = null;
-            for (var i = 0; i < steps.Length && value != null; i++)
+            // A path that cannot be followed (no source yet, a missing step) leaves the target as it is.
+            var resolved = value != null || binding.Source != null;
+            for (var i = 0; i < steps.Length && resolved; i++)
             {
+                if (value == null)
+                {
+                    resolved = false;
+                    break;
+                }
                 Follow(value);
                 var info = value.GetType().GetProperty(steps[i].Trim(), BindingFlags.Public | BindingFlags.Instance);
                 if (info == null)
                 {
-                    value = null;
+                    resolved = false;
                     break;
                 }
                 leaf = value;
                 leafProperty = info;
                 value = info.GetValue(value);
+            }
+            if (!resolved)
+            {
+                if (binding.FallbackValue == null)
+                {
+                    return;
+                }
+                value = binding.FallbackValue;
             }
             if (value == null && binding.TargetNullValue != null)
             {
@@ -174,6 +189,11 @@ namespace Windows.UI.Xaml.Data
             try
             {
                 target.SetValueCore(property, Markup.XamlLoader.ConvertValue(value, property.PropertyType));
+            }
+            catch (Exception ex)
+            {
+                // As the platform does, a failed update is reported and the binding goes on.
+                Console.Error.WriteLine("binding error: " + property + ": " + ex.GetBaseException().Message);
             }
             finally
             {
