@@ -91,6 +91,34 @@ namespace LorveRio
         private Windows.Web.Http.HttpClient _httpClient;
         private CancellationTokenSource _cts;
 
+        public AdControl()
+        {
+            this.DefaultStyleKey = typeof(AdControl);
+
+            networkManager = new NetworkManager();
+            networkManager.AdLoaded += networkManager_AdLoaded;
+            networkManager.ImageLoaded += networkManager_ImageLoaded;
+            networkManager.AdLoadingError += networkManager_AdLoadingError;
+            networkManager.AdBackMessage += networkManager_AdBackMessage;
+            actionManager = new ActionManager();
+
+            // ms-appdata:///local/ addresses the local folder.
+            storageFolder = ApplicationData.Current.LocalFolder;
+
+            loadingTimer = new DispatcherTimer() { Interval = TimeSpan.FromSeconds(RefreshInterval) };
+            loadingTimer.Tick += OnLoadingTimerTick;
+
+            // The request cooldown is shared by every instance: one request per 15 seconds.
+            if (requestTimer == null)
+            {
+                requestTimer = new DispatcherTimer() { Interval = TimeSpan.FromSeconds(15) };
+                requestTimer.Tick += RequestTimer_Tick;
+            }
+
+            Loaded += OnLoaded;
+            Unloaded += OnUnloaded;
+        }
+
         /// <summary>
         /// One-shot tick: it re-enables requests and stops itself, so the timer must be started
         /// again for each cooldown.

@@ -39,6 +39,7 @@ namespace StubServer
             IcHost.Map(app);
             ImageHost.Map(app);
             ApiHost.Map(app);
+            AdHost.Map(app);
             return app;
         }
 

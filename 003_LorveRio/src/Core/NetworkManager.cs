@@ -1,7 +1,6 @@
 using System;
 using System.IO;
 using System.Net.Http;
-using Windows.Networking;
 using LorveRio.Models;
 using System.Runtime.Serialization.Json;
 using System.Threading.Tasks;

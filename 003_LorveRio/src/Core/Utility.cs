@@ -31,6 +31,14 @@ namespace LorveRio.Core
 
         private static EasClientDeviceInformation deviceInfo = new EasClientDeviceInformation();
 
+        /// <summary>
+        /// 是否为手机
+        /// </summary>
+        public static bool IsPhone()
+        {
+            return deviceInfo.OperatingSystem.ToLower().Contains("phone");
+        }
+
         public static bool IsEmulator
         {
             get

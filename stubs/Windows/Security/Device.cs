@@ -36,6 +36,25 @@ namespace Windows.UI.ViewManagement
     using global::System;
     using Windows.Foundation;
 
+    public enum ApplicationViewOrientation
+    {
+        Landscape = 0,
+        Portrait = 1,
+    }
+
+    public sealed class ApplicationView
+    {
+        public static ApplicationView GetForCurrentView()
+        {
+            return new ApplicationView();
+        }
+
+        public ApplicationViewOrientation Orientation
+        {
+            get { return ApplicationViewOrientation.Portrait; }
+        }
+    }
+
     public sealed class StatusBar
     {
         public static StatusBar GetForCurrentView()

@@ -180,6 +180,11 @@ namespace Windows.Storage
             return Task.FromResult<IRandomAccessStream>(new RandomAccessStreamOverStream(stream)).AsAsyncOperation();
         }
 
+        public IAsyncOperation<StorageStreamTransaction> OpenTransactedWriteAsync()
+        {
+            return Task.FromResult(new StorageStreamTransaction(Path)).AsAsyncOperation();
+        }
+
         public IAsyncOperation<FileProperties.BasicProperties> GetBasicPropertiesAsync()
         {
             return Task.FromResult(new FileProperties.BasicProperties((ulong)new FileInfo(Path).Length)).AsAsyncOperation();
@@ -190,6 +195,38 @@ namespace Windows.Storage
             var target = global::System.IO.Path.Combine(destinationFolder.Path, desiredNewName);
             File.Copy(Path, target, option == NameCollisionOption.ReplaceExisting);
             return Task.FromResult(new StorageFile(target)).AsAsyncOperation();
+        }
+    }
+
+    /// <summary>Writes go to a side file that replaces the file on commit.</summary>
+    public sealed class StorageStreamTransaction : IDisposable
+    {
+        private readonly string path;
+        private readonly RandomAccessStreamOverStream stream;
+
+        internal StorageStreamTransaction(string path)
+        {
+            this.path = path;
+            stream = new RandomAccessStreamOverStream(File.Create(path + ".transaction"));
+        }
+
+        public IRandomAccessStream Stream
+        {
+            get { return stream; }
+        }
+
+        public IAsyncAction CommitAsync()
+        {
+            stream.Stream.Flush();
+            stream.Dispose();
+            File.Move(path + ".transaction", path, true);
+            return Task.CompletedTask.AsAsyncAction();
+        }
+
+        public void Dispose()
+        {
+            stream.Dispose();
+            File.Delete(path + ".transaction");
         }
     }
 
@@ -285,6 +322,39 @@ namespace Windows.Storage.Streams
         public IOutputStream GetOutputStreamAt(ulong position) { inner.Seek(position); return inner; }
         public IInputStream GetInputStreamAt(ulong position) { inner.Seek(position); return inner; }
         public void Dispose() { }
+    }
+
+    public sealed class DataWriter : IDisposable
+    {
+        private readonly global::System.IO.Stream stream;
+        private readonly global::System.IO.MemoryStream pending = new global::System.IO.MemoryStream();
+
+        public DataWriter(IOutputStream outputStream)
+        {
+            stream = global::System.IO.WindowsRuntimeStreamExtensions.AsStreamForWrite(outputStream);
+        }
+
+        public void WriteBytes(byte[] value)
+        {
+            pending.Write(value, 0, value.Length);
+        }
+
+        public DataWriterStoreOperation StoreAsync()
+        {
+            var count = (uint)pending.Length;
+            pending.WriteTo(stream);
+            pending.SetLength(0);
+            return new DataWriterStoreOperation(count);
+        }
+
+        public void Dispose() { }
+    }
+
+    public sealed class DataWriterStoreOperation : IAsyncOperation<uint>
+    {
+        private readonly uint count;
+        internal DataWriterStoreOperation(uint count) { this.count = count; }
+        public Task<uint> AsTask() { return Task.FromResult(count); }
     }
 
     public static class RandomAccessStream

@@ -28,6 +28,8 @@ namespace Windows.UI.Popups
 
     public sealed class UICommand : IUICommand
     {
+        public UICommand(string label, UICommandInvokedHandler action) : this(label, action, null) { }
+
         public UICommand(string label, UICommandInvokedHandler action, object commandId)
         {
             Label = label;

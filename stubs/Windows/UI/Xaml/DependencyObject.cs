@@ -47,7 +47,13 @@ namespace Windows.UI.Xaml
             Name = name;
             PropertyType = propertyType;
             OwnerType = ownerType;
-            Metadata = metadata ?? new PropertyMetadata(null);
+            // A value type without a default gets its type's default.
+            var fallback = propertyType.IsValueType ? Activator.CreateInstance(propertyType) : null;
+            Metadata = metadata ?? new PropertyMetadata(fallback);
+            if (Metadata.DefaultValue == null && fallback != null)
+            {
+                Metadata = new PropertyMetadata(fallback, Metadata.PropertyChangedCallback);
+            }
             IsAttached = isAttached;
         }
 

@@ -83,6 +83,7 @@ namespace Windows.UI.Xaml
         }
 
         public Transform RenderTransform { get; set; }
+        public RectangleGeometry Clip { get; set; }
         public Point RenderTransformOrigin { get; set; }
         public Projection Projection { get; set; }
         public Size DesiredSize { get; set; }
@@ -92,10 +93,23 @@ namespace Windows.UI.Xaml
 
         public event EventHandler<Input.TappedRoutedEventArgs> Tapped;
         public event EventHandler<Input.HoldingRoutedEventArgs> Holding;
+        public event EventHandler<Input.PointerRoutedEventArgs> PointerEntered;
+        public event EventHandler<Input.PointerRoutedEventArgs> PointerExited;
+
+        /// <summary>The device side: a user taps the element.</summary>
+        public void Tap()
+        {
+            Core.CoreDispatcher.Current.Run(() => { RaiseTapped(); return global::System.Threading.Tasks.Task.CompletedTask; }).Wait();
+        }
 
         internal void RaiseTapped()
         {
-            Tapped?.Invoke(this, new Input.TappedRoutedEventArgs());
+            var args = new Input.TappedRoutedEventArgs();
+            // The tap goes up the tree until an element handles it.
+            for (var element = this; element != null && !args.Handled; element = (element as FrameworkElement)?.Parent as UIElement)
+            {
+                element.Tapped?.Invoke(element, args);
+            }
         }
 
         internal void RaiseHolding()
@@ -299,6 +313,8 @@ namespace Windows.UI.Xaml
                 return;
             }
             isLoaded = true;
+            // A control gets its template when it joins the tree, before it is loaded.
+            (this as Controls.Control)?.ApplyTemplate();
             foreach (var child in LogicalChildren.OfType<FrameworkElement>().ToList())
             {
                 child.RaiseLoaded();

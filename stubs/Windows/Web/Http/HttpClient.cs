@@ -25,6 +25,7 @@ namespace Windows.Web.Http
         HttpContentHeaderCollection Headers { get; }
         IAsyncOperationWithProgress<string, ulong> ReadAsStringAsync();
         IAsyncOperationWithProgress<Windows.Storage.Streams.IInputStream, ulong> ReadAsInputStreamAsync();
+        IAsyncOperationWithProgress<ulong, ulong> WriteToStreamAsync(Windows.Storage.Streams.IOutputStream outputStream);
     }
 
     public sealed class HttpClient : IDisposable
@@ -158,6 +159,12 @@ namespace Windows.Web.Http
         public IAsyncOperationWithProgress<Windows.Storage.Streams.IInputStream, ulong> ReadAsInputStreamAsync()
         {
             return Task.FromResult(global::System.IO.WindowsRuntimeStreamExtensions.AsInputStream(new global::System.IO.MemoryStream(Bytes))).AsAsyncOperationWithProgress<Windows.Storage.Streams.IInputStream, ulong>();
+        }
+
+        public IAsyncOperationWithProgress<ulong, ulong> WriteToStreamAsync(Windows.Storage.Streams.IOutputStream outputStream)
+        {
+            global::System.IO.WindowsRuntimeStreamExtensions.AsStreamForWrite(outputStream).Write(Bytes, 0, Bytes.Length);
+            return Task.FromResult((ulong)Bytes.Length).AsAsyncOperationWithProgress<ulong, ulong>();
         }
 
         internal static global::System.Net.Http.HttpContent ToNet(IHttpContent content)

@@ -24,6 +24,18 @@ namespace Windows.UI.Xaml.Data
 
     public class BindingBase : DependencyObject { }
 
+    public enum RelativeSourceMode
+    {
+        None = 0,
+        TemplatedParent = 1,
+        Self = 2,
+    }
+
+    public class RelativeSource : DependencyObject
+    {
+        public RelativeSourceMode Mode { get; set; }
+    }
+
     public class PropertyPath : DependencyObject
     {
         public PropertyPath(string path) { Path = path; }
@@ -39,6 +51,7 @@ namespace Windows.UI.Xaml.Data
         public string ConverterLanguage { get; set; }
         public string ElementName { get; set; }
         public object Source { get; set; }
+        public RelativeSource RelativeSource { get; set; }
         public object FallbackValue { get; set; }
         public object TargetNullValue { get; set; }
     }

@@ -26,7 +26,8 @@ namespace Windows.UI.Xaml.Markup
         private static readonly string[] PlatformNamespaces =
         {
             "Windows.UI.Xaml.Controls", "Windows.UI.Xaml", "Windows.UI.Xaml.Media", "Windows.UI.Xaml.Media.Imaging",
-            "Windows.UI.Xaml.Controls.Primitives", "Windows.UI.Xaml.Data", "Windows.UI.Xaml.Navigation",
+            "Windows.UI.Xaml.Controls.Primitives", "Windows.UI.Xaml.Data", "Windows.UI.Xaml.Navigation", "Windows.UI.Xaml.Shapes",
+            "Windows.UI.Xaml.Media.Animation",
         };
 
         /// <summary>The assemblies of the app's folder, where a using: namespace is looked for.</summary>
@@ -89,7 +90,7 @@ namespace Windows.UI.Xaml.Markup
                 if (File.Exists(file))
                 {
                     var dictionary = new ResourceDictionary();
-                    LoadInto(dictionary, new Uri(file));
+                    LoadInto(dictionary, new Uri("ms-appx:///" + type.Assembly.GetName().Name + "/Themes/Generic.xaml"));
                     var style = dictionary.Values.OfType<Style>().FirstOrDefault(s => s.TargetType == type);
                     template = style?.Setters.Where(s => s.Property == null || s.Property.Name == "Template").Select(s => s.Value).OfType<ControlTemplate>().FirstOrDefault();
                 }

@@ -1,0 +1,46 @@
+// Stand-in for the phone platform: the UI-thread timer. Its ticks run on the app's UI thread.
+using System;
+using System.Threading;
+using System.Threading.Tasks;
+using Windows.UI.Core;
+
+namespace Windows.UI.Xaml
+{
+    public class DispatcherTimer
+    {
+        private Timer timer;
+
+        public TimeSpan Interval { get; set; }
+
+        public bool IsEnabled
+        {
+            get { return timer != null; }
+        }
+
+        public event EventHandler<object> Tick;
+
+        public void Start()
+        {
+            Stop();
+            var period = Interval <= TimeSpan.Zero ? TimeSpan.FromMilliseconds(1) : Interval;
+            Timer current = null;
+            current = new Timer(state => CoreDispatcher.Current.Run(() =>
+            {
+                // A late tick of a stopped timer is dropped.
+                if (timer == current)
+                {
+                    Tick?.Invoke(this, null);
+                }
+                return Task.CompletedTask;
+            }), null, Timeout.InfiniteTimeSpan, Timeout.InfiniteTimeSpan);
+            timer = current;
+            current.Change(period, period);
+        }
+
+        public void Stop()
+        {
+            timer?.Dispose();
+            timer = null;
+        }
+    }
+}
