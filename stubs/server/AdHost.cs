@@ -19,6 +19,7 @@ namespace StubServer
         /// <summary>The ads served, and the clicks reported (app key, request id, ad id), in order.</summary>
         public static readonly ConcurrentQueue<JsonNode> Served = new ConcurrentQueue<JsonNode>();
         public static readonly ConcurrentQueue<string[]> Clicks = new ConcurrentQueue<string[]>();
+        public static int ImageRequests;
 
         public static void Map(WebApplication app)
         {
@@ -43,7 +44,11 @@ namespace StubServer
                 return Results.BadRequest();
             }).RequireHost(Host);
 
-            app.MapGet("/img/{name}", (string name) => Results.Bytes(ImageHost.Png, "image/png")).RequireHost(Host);
+            app.MapGet("/img/{name}", (string name) =>
+            {
+                Interlocked.Increment(ref ImageRequests);
+                return Results.Bytes(ImageHost.Png, "image/png");
+            }).RequireHost(Host);
 
             app.MapGet("/landing", (string ad) => Results.Content("<html><body>ad " + ad + "</body></html>", "text/html; charset=utf-8")).RequireHost(Host);
         }
