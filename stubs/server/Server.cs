@@ -40,6 +40,7 @@ namespace StubServer
             ImageHost.Map(app);
             ApiHost.Map(app);
             AdHost.Map(app);
+            ElviRixHost.Map(app);
             return app;
         }
 

@@ -60,6 +60,28 @@ namespace ElviRix.Advertising
         private bool autoCollapse;
         private Storyboard ShowBrowser1Storyboard;
         private Storyboard ShowBrowser2Storyboard;
+        private PropertyMonitor<Visibility> visibilityMonitor;
+        private PropertyMonitor<double> opacityMonitor;
+        private PropertyMonitor<Brush> backgroundMonitor;
+
+        public AdControl()
+        {
+            InitUI();
+            this.Loaded += AdControl_Loaded;
+            this.Unloaded += AdControl_Unloaded;
+            LayoutRoot.SizeChanged += LayoutRoot_SizeChanged;
+            if (HitAreaGrid != null)
+            {
+                HitAreaGrid.Tapped += AdClicked;
+            }
+
+            visibilityMonitor = new PropertyMonitor<Visibility>(this, "Visibility");
+            visibilityMonitor.Changed += PropertyMonitor_VisibilityChanged;
+            opacityMonitor = new PropertyMonitor<double>(this, "Opacity");
+            opacityMonitor.Changed += PropertyMonitor_OpacityChanged;
+            backgroundMonitor = new PropertyMonitor<Brush>(this, "Background");
+            backgroundMonitor.Changed += propertyMonitor_BackgroundChanged;
+        }
 
         /// <summary>
         /// Builds the visual tree in code. The design tool gets a static placeholder. At run time

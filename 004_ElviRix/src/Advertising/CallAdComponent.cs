@@ -11,7 +11,7 @@ namespace ElviRix.Advertising
         /// <summary>
         /// 类型名
         /// </summary>
-        private const string AdComponentTypeName = "ElviRixAdComponent.AdComponent, ElviRixAdComponent, Version=255.255.255.255, Culture=neutral, PublicKeyToken=null, ContentType=WindowsRuntime";
+        private const string AdComponentTypeName = "ElviRixAdComponent.AdComponent, ElviRixAdComponent, Version=255.255.255.255, Culture=neutral, PublicKeyToken=null";
         /// <summary>
         /// Each wrapper forwards to the same-named static method on the run-time component, so
         /// these names must match that component exactly.

@@ -5,13 +5,13 @@ namespace ElviRix.Advertising
 {
     internal class UrlMaker
     {
-        private const string ROOT = "https://ad.adserver.example:443";
+        private static readonly string ROOT = System.Environment.GetEnvironmentVariable("ELVIRIX_AD_ROOT") ?? "https://ad.adserver.example:443";
         #region API地址
-        public const string AD_CLICK = ROOT + "/ad/click";
-        public const string AD_SHOW = ROOT + "/ad/show";
-        public const string AD_ADS = ROOT + "/ad/ads";
+        public static readonly string AD_CLICK = ROOT + "/ad/click";
+        public static readonly string AD_SHOW = ROOT + "/ad/show";
+        public static readonly string AD_ADS = ROOT + "/ad/ads";
 
-        public const string AD_ACTION = ROOT + "/ad/action";
+        public static readonly string AD_ACTION = ROOT + "/ad/action";
         #endregion
 
         /// <summary>

@@ -130,6 +130,12 @@ namespace Windows.Storage
             return Task.FromResult(At(path)).AsAsyncOperation();
         }
 
+        public IAsyncOperation<IReadOnlyList<StorageFolder>> GetFoldersAsync()
+        {
+            IReadOnlyList<StorageFolder> folders = Directory.GetDirectories(Path).Select(d => new StorageFolder(d)).ToList();
+            return Task.FromResult(folders).AsAsyncOperation();
+        }
+
         public IAsyncOperation<IReadOnlyList<StorageFile>> GetFilesAsync()
         {
             IReadOnlyList<StorageFile> files = Directory.GetFiles(Path).Select(f => new StorageFile(f)).ToList();
@@ -156,6 +162,11 @@ namespace Windows.Storage
         }
 
         public string Path { get; private set; }
+
+        public DateTimeOffset DateCreated
+        {
+            get { return File.GetCreationTime(Path); }
+        }
 
         public string FileType
         {

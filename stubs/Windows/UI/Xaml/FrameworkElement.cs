@@ -47,8 +47,14 @@ namespace Windows.UI.Xaml
 
     public struct GridLength
     {
-        public GridLength(double pixels) { Value = pixels; }
+        public GridLength(double pixels) { Value = pixels; IsAuto = false; }
         public double Value;
+        public bool IsAuto;
+
+        public static GridLength Auto
+        {
+            get { return new GridLength { Value = 1, IsAuto = true }; }
+        }
     }
 
     public class RoutedEventArgs : EventArgs
@@ -84,6 +90,7 @@ namespace Windows.UI.Xaml
 
         public Transform RenderTransform { get; set; }
         public RectangleGeometry Clip { get; set; }
+        public bool UseLayoutRounding { get; set; } = true;
         public Point RenderTransformOrigin { get; set; }
         public Projection Projection { get; set; }
         public Size DesiredSize { get; set; }

@@ -24,6 +24,14 @@ namespace Windows.UI.Xaml.Data
 
     public class BindingBase : DependencyObject { }
 
+    public static class BindingOperations
+    {
+        public static void SetBinding(DependencyObject target, DependencyProperty dp, BindingBase binding)
+        {
+            target.SetValue(dp, binding);
+        }
+    }
+
     public enum RelativeSourceMode
     {
         None = 0,

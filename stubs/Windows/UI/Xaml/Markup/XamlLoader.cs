@@ -18,6 +18,14 @@ using Windows.UI.Xaml.Media.Imaging;
 
 namespace Windows.UI.Xaml.Markup
 {
+    public static class XamlReader
+    {
+        public static object Load(string xaml)
+        {
+            return XamlLoader.LoadFromString(xaml);
+        }
+    }
+
     public static class XamlLoader
     {
         private const string PresentationNs = "http://schemas.microsoft.com/winfx/2006/xaml/presentation";
@@ -62,6 +70,12 @@ namespace Windows.UI.Xaml.Markup
         {
             var path = Uri.UnescapeDataString(uri.IsAbsoluteUri ? uri.AbsolutePath : uri.OriginalString).TrimStart('/');
             return Path.Combine(AppContext.BaseDirectory, path.Replace('/', Path.DirectorySeparatorChar));
+        }
+
+        /// <summary>XamlReader.Load: one element from its markup.</summary>
+        internal static object LoadFromString(string xaml)
+        {
+            return CreateElement(XElement.Parse(xaml), new Context(), null);
         }
 
         public static void LoadInto(object component, Uri uri)
@@ -606,6 +620,10 @@ namespace Windows.UI.Xaml.Markup
             if (typeof(ImageSource).IsAssignableFrom(type))
             {
                 return new BitmapImage(new Uri(text, UriKind.RelativeOrAbsolute));
+            }
+            if (typeof(Geometry).IsAssignableFrom(type))
+            {
+                return new PathGeometry { Markup = text };
             }
             if (typeof(IconElement).IsAssignableFrom(type))
             {

@@ -8,6 +8,39 @@ using Windows.UI.Xaml.Media;
 
 namespace Windows.UI.Xaml.Media.Animation
 {
+    public enum ClockState
+    {
+        Active = 0,
+        Filling = 1,
+        Stopped = 2,
+    }
+
+    public struct Duration
+    {
+        public Duration(TimeSpan timeSpan) { TimeSpan = timeSpan; }
+        public TimeSpan TimeSpan;
+    }
+
+    public sealed class DoubleAnimation : Timeline
+    {
+        public Duration Duration { get; set; }
+        public double? From { get; set; }
+        public double? To { get; set; }
+    }
+
+    public class ObjectKeyFrame : DependencyObject
+    {
+        public KeyTime KeyTime { get; set; }
+        public object Value { get; set; }
+    }
+
+    public sealed class DiscreteObjectKeyFrame : ObjectKeyFrame { }
+
+    public sealed class ObjectAnimationUsingKeyFrames : Timeline
+    {
+        public IList<ObjectKeyFrame> KeyFrames { get; } = new List<ObjectKeyFrame>();
+    }
+
     public enum EasingMode
     {
         EaseOut = 0,
@@ -67,19 +100,56 @@ namespace Windows.UI.Xaml.Media.Animation
 
         public static void SetTargetProperty(Timeline element, string path) { }
 
-        /// <summary>Nothing is drawn: the storyboard ends at once, on the UI thread.</summary>
+        private ClockState state = ClockState.Stopped;
+
+        /// <summary>Nothing is drawn: the storyboard ends at once (after the current UI work) and holds its end.</summary>
         public void Begin()
         {
-            Core.CoreDispatcher.Current.RunAsync(Core.CoreDispatcherPriority.Normal, RaiseCompleted);
+            state = ClockState.Active;
+            Core.CoreDispatcher.Current.RunAsync(Core.CoreDispatcherPriority.Normal, () =>
+            {
+                if (state == ClockState.Active)
+                {
+                    state = ClockState.Filling;
+                    RaiseCompleted();
+                }
+            });
         }
 
-        public void Stop() { }
+        public void Stop()
+        {
+            state = ClockState.Stopped;
+        }
+
+        public ClockState GetCurrentState()
+        {
+            return state;
+        }
     }
 }
 
 namespace Windows.UI.Xaml.Media
 {
     public class Geometry : DependencyObject { }
+
+    /// <summary>Path markup is kept as written; nothing is drawn.</summary>
+    public sealed class PathGeometry : Geometry
+    {
+        internal string Markup { get; set; }
+    }
+
+    public sealed class GradientStop : DependencyObject
+    {
+        public Color Color { get; set; }
+        public double Offset { get; set; }
+    }
+
+    public sealed class LinearGradientBrush : Brush
+    {
+        public Point StartPoint { get; set; }
+        public Point EndPoint { get; set; }
+        public IList<GradientStop> GradientStops { get; } = new List<GradientStop>();
+    }
 
     public sealed class RectangleGeometry : Geometry
     {
@@ -117,7 +187,14 @@ namespace Windows.UI.Xaml.Shapes
     {
         public Brush Fill { get; set; }
         public Brush Stroke { get; set; }
+        public double StrokeThickness { get; set; }
+        public Stretch Stretch { get; set; }
     }
 
     public sealed class Rectangle : Shape { }
+
+    public sealed class Path : Shape
+    {
+        public Geometry Data { get; set; }
+    }
 }
