@@ -31,6 +31,9 @@ namespace BrileRen.Tests
                 ? server.Features.Get<IServerAddressesFeature>().Addresses.First()
                 : throw new InvalidOperationException();
             System.Net.Http.HttpClient.DefaultProxy = new WebProxy(address);
+            WebRequest.DefaultWebProxy = new WebProxy(address);
+            // The ElviRix library's https root is pointed at the server (it has no TLS).
+            Environment.SetEnvironmentVariable("ELVIRIX_AD_ROOT", "http://" + StubServer.ElviRixHost.Host);
             return address;
         }
 
