@@ -130,14 +130,16 @@ namespace BrileRen.Tests
                 AppSession.Until(() => host.Loaded == 1);
                 AppSession.Ui(() => host.Ad.RefreshInterval = 20);
                 Reload(host);
-                var served = StubServer.AdHost.Served.Count;
+                var loaded = host.Loaded;
 
+                // Within the shared cooldown a new request is not sent.
                 AppSession.Ui(() => { host.Ad.Visibility = Visibility.Collapsed; host.Ad.Visibility = Visibility.Visible; });
                 Thread.Sleep(1000);
-                Assert.Equal(served, StubServer.AdHost.Served.Count);
+                Assert.Equal(loaded, host.Loaded);
 
-                AppSession.Until(() => StubServer.AdHost.Served.Count == served + 1, 30000);
-                AppSession.Until(() => Shows(host, StubServer.AdHost.Served.Last()));
+                // The refresh timer brings the next ad once the cooldown is over (another banner
+                // in the app may take a turn of the shared cooldown first).
+                AppSession.Until(() => host.Loaded == loaded + 1, 60000);
             }
             finally
             {
