@@ -48,13 +48,17 @@ namespace BrileRen.Tests
         public static MainPage_Model Home()
         {
             Launch();
+            // One page at a time, at a user's pace, so that each page's loaded work has run before it is left.
+            var back = false;
+            Ui(() => back = Frame.CanGoBack);
+            while (back)
+            {
+                Thread.Sleep(100);
+                Ui(() => { Frame.GoBack(); back = Frame.CanGoBack; });
+            }
             MainPage_Model main = null;
             Ui(() =>
             {
-                while (Frame.CanGoBack)
-                {
-                    Frame.GoBack();
-                }
                 main = MainModel();
                 main.SetEditCategoryStatus(false);
                 main.SetReorderCategoryStatus(false);

@@ -22,6 +22,9 @@ namespace BrileRen.Tests
     {
         private const string Key = "YOUR_AD_KEY";
 
+        /// <summary>Another banner of the app may hold the shared 15 s cooldown when a control is placed.</summary>
+        private const int FirstAd = 45000;
+
         private sealed class Host
         {
             public AdControl Ad;
@@ -89,7 +92,7 @@ namespace BrileRen.Tests
             var host = Place();
             try
             {
-                AppSession.Until(() => host.Loaded == 1);
+                AppSession.Until(() => host.Loaded == 1, FirstAd);
                 AppSession.Until(() => Shows(host, StubServer.AdHost.Served.Last()));
                 Reload(host);
                 AppSession.Until(() => Shows(host, StubServer.AdHost.Served.Last()));
@@ -127,7 +130,7 @@ namespace BrileRen.Tests
             {
                 AppSession.Ui(() => host.Ad.RefreshInterval = 5);
                 Assert.Equal(15, host.Ad.RefreshInterval);
-                AppSession.Until(() => host.Loaded == 1);
+                AppSession.Until(() => host.Loaded == 1, FirstAd);
                 AppSession.Ui(() => host.Ad.RefreshInterval = 20);
                 Reload(host);
                 var loaded = host.Loaded;
@@ -153,7 +156,7 @@ namespace BrileRen.Tests
             var host = Place();
             try
             {
-                AppSession.Until(() => host.Loaded == 1);
+                AppSession.Until(() => host.Loaded == 1, FirstAd);
                 for (var tapped = 0; tapped < 2; tapped++)
                 {
                     var ad = StubServer.AdHost.Served.Last();
@@ -190,7 +193,7 @@ namespace BrileRen.Tests
             var host = Place();
             try
             {
-                AppSession.Until(() => host.Loaded == 1);
+                AppSession.Until(() => host.Loaded == 1, FirstAd);
                 Assert.Equal(Window.Current.Bounds.Width, host.Ad.Width);
                 Assert.Equal(Window.Current.Bounds.Width / 6, host.Ad.Height);
                 host.Part("backImage").Tap();

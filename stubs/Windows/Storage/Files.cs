@@ -31,12 +31,6 @@ namespace Windows.Storage
         ReadWrite = 1,
     }
 
-    public interface IStorageItem
-    {
-        string Name { get; }
-        string Path { get; }
-    }
-
     public sealed partial class ApplicationData
     {
         public StorageFolder LocalFolder
@@ -58,7 +52,7 @@ namespace Windows.Storage
         }
     }
 
-    public sealed class StorageFolder : IStorageItem
+    public sealed class StorageFolder
     {
         private StorageFolder(string path)
         {
@@ -149,7 +143,7 @@ namespace Windows.Storage
         }
     }
 
-    public sealed class StorageFile : IStorageItem
+    public sealed class StorageFile
     {
         internal StorageFile(string path)
         {

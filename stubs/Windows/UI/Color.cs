@@ -49,7 +49,5 @@ namespace Windows.UI
         public static Color Transparent { get { return Color.FromArgb(0, 255, 255, 255); } }
         public static Color Black { get { return Color.FromArgb(255, 0, 0, 0); } }
         public static Color White { get { return Color.FromArgb(255, 255, 255, 255); } }
-        public static Color Gray { get { return Color.FromArgb(255, 128, 128, 128); } }
-        public static Color Red { get { return Color.FromArgb(255, 255, 0, 0); } }
     }
 }

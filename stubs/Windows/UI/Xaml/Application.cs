@@ -41,8 +41,6 @@ namespace Windows.UI.Xaml
             set { resources = value; }
         }
 
-        public event SuspendingEventHandler Suspending;
-        public event UnhandledExceptionEventHandler UnhandledException;
 
         /// <summary>
         /// Launches the app as the phone does: the calling thread becomes the UI thread, which
@@ -76,15 +74,6 @@ namespace Windows.UI.Xaml
         {
             Markup.XamlLoader.LoadInto(component, resourceLocator);
         }
-    }
-
-    public delegate void SuspendingEventHandler(object sender, ApplicationModel.SuspendingEventArgs e);
-    public delegate void UnhandledExceptionEventHandler(object sender, UnhandledExceptionEventArgs e);
-
-    public sealed class UnhandledExceptionEventArgs
-    {
-        public Exception Exception { get; internal set; }
-        public bool Handled { get; set; }
     }
 
     public sealed class Window
@@ -224,11 +213,6 @@ namespace Windows.UI.Xaml.Markup
     {
         public string Name;
     }
-}
-
-namespace Windows.ApplicationModel
-{
-    public sealed class SuspendingEventArgs { }
 }
 
 namespace Windows.ApplicationModel.Activation

@@ -18,8 +18,6 @@ namespace Windows.UI.Xaml
     public enum HorizontalAlignment { Left, Center, Right, Stretch }
     public enum VerticalAlignment { Top, Center, Bottom, Stretch }
     public enum TextWrapping { NoWrap = 1, Wrap = 2, WrapWholeWords = 3 }
-    public enum TextAlignment { Center = 0, Left = 1, Start = 1, Right = 2, End = 2, Justify = 3 }
-    public enum FontWeight { Normal, Bold }
 
     public struct Thickness
     {
@@ -39,12 +37,6 @@ namespace Windows.UI.Xaml
         public double Bottom;
     }
 
-    public struct CornerRadius
-    {
-        public CornerRadius(double uniformRadius) { TopLeft = TopRight = BottomRight = BottomLeft = uniformRadius; }
-        public double TopLeft, TopRight, BottomRight, BottomLeft;
-    }
-
     public struct GridLength
     {
         public GridLength(double pixels) { Value = pixels; IsAuto = false; }
@@ -57,10 +49,7 @@ namespace Windows.UI.Xaml
         }
     }
 
-    public class RoutedEventArgs : EventArgs
-    {
-        public object OriginalSource { get; internal set; }
-    }
+    public class RoutedEventArgs : EventArgs { }
 
     public delegate void RoutedEventHandler(object sender, RoutedEventArgs e);
 
@@ -89,17 +78,13 @@ namespace Windows.UI.Xaml
         }
 
         public Transform RenderTransform { get; set; }
+        public Point RenderTransformOrigin { get; set; }
         public RectangleGeometry Clip { get; set; }
         public bool UseLayoutRounding { get; set; } = true;
-        public Point RenderTransformOrigin { get; set; }
-        public Projection Projection { get; set; }
-        public Size DesiredSize { get; set; }
-        public Size RenderSize { get; set; }
 
         public void UpdateLayout() { }
 
         public event EventHandler<Input.TappedRoutedEventArgs> Tapped;
-        public event EventHandler<Input.HoldingRoutedEventArgs> Holding;
         public event EventHandler<Input.PointerRoutedEventArgs> PointerEntered;
         public event EventHandler<Input.PointerRoutedEventArgs> PointerExited;
 
@@ -117,11 +102,6 @@ namespace Windows.UI.Xaml
             {
                 element.Tapped?.Invoke(element, args);
             }
-        }
-
-        internal void RaiseHolding()
-        {
-            Holding?.Invoke(this, new Input.HoldingRoutedEventArgs());
         }
 
         /// <summary>The elements directly below this one.</summary>
@@ -171,10 +151,6 @@ namespace Windows.UI.Xaml
 
         public double ActualWidth { get { return double.IsNaN(Width) ? 0 : Width; } }
         public double ActualHeight { get { return double.IsNaN(Height) ? 0 : Height; } }
-        public double MaxHeight { get; set; } = double.PositiveInfinity;
-        public double MaxWidth { get; set; } = double.PositiveInfinity;
-        public double MinHeight { get; set; }
-        public double MinWidth { get; set; }
 
         public Thickness Margin
         {
@@ -202,7 +178,6 @@ namespace Windows.UI.Xaml
 
         public HorizontalAlignment HorizontalAlignment { get; set; }
         public VerticalAlignment VerticalAlignment { get; set; }
-        public Style Style { get; set; }
 
         public ResourceDictionary Resources
         {
@@ -215,8 +190,6 @@ namespace Windows.UI.Xaml
         public event RoutedEventHandler Loaded;
         public event RoutedEventHandler Unloaded;
         public event SizeChangedEventHandler SizeChanged;
-        public event EventHandler<object> LayoutUpdated;
-        public event TypedEventHandler<FrameworkElement, DataContextChangedEventArgs> DataContextChanged;
 
         internal override DependencyObject InheritanceParent
         {
@@ -281,7 +254,6 @@ namespace Windows.UI.Xaml
             base.OnPropertyChanged(e);
             if (e.Property == DataContextProperty)
             {
-                DataContextChanged?.Invoke(this, new DataContextChangedEventArgs(e.NewValue));
                 BindingExpression.Refresh(this);
                 foreach (var child in LogicalChildren.OfType<FrameworkElement>())
                 {
@@ -297,7 +269,6 @@ namespace Windows.UI.Xaml
             {
                 return;
             }
-            DataContextChanged?.Invoke(this, new DataContextChangedEventArgs(DataContext));
             BindingExpression.Refresh(this);
             foreach (var child in LogicalChildren.OfType<FrameworkElement>())
             {
@@ -326,7 +297,7 @@ namespace Windows.UI.Xaml
             {
                 child.RaiseLoaded();
             }
-            Loaded?.Invoke(this, new RoutedEventArgs { OriginalSource = this });
+            Loaded?.Invoke(this, new RoutedEventArgs());
         }
 
         internal void RaiseUnloaded()
@@ -340,18 +311,8 @@ namespace Windows.UI.Xaml
             {
                 child.RaiseUnloaded();
             }
-            Unloaded?.Invoke(this, new RoutedEventArgs { OriginalSource = this });
+            Unloaded?.Invoke(this, new RoutedEventArgs());
         }
-
-        protected virtual Size MeasureOverride(Size availableSize) { return availableSize; }
-        protected virtual Size ArrangeOverride(Size finalSize) { return finalSize; }
-    }
-
-    public sealed class DataContextChangedEventArgs
-    {
-        internal DataContextChangedEventArgs(object newContext) { NewValue = newContext; }
-        public object NewValue { get; private set; }
-        public bool Handled { get; set; }
     }
 
     public sealed class SizeChangedEventArgs : RoutedEventArgs

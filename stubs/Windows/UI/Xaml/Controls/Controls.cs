@@ -17,10 +17,7 @@ namespace Windows.UI.Xaml.Controls
 {
     public enum Orientation { Vertical = 0, Horizontal = 1 }
     public enum ListViewReorderMode { Disabled = 0, Enabled = 1 }
-    public enum ListViewSelectionMode { None = 0, Single = 1, Multiple = 2, Extended = 3 }
     public enum ContentDialogResult { None = 0, Primary = 1, Secondary = 2 }
-    public enum ScrollBarVisibility { Disabled = 0, Auto = 1, Hidden = 2, Visible = 3 }
-    public enum ScrollMode { Disabled = 0, Enabled = 1, Auto = 2 }
 
     public class Control : FrameworkElement
     {
@@ -53,9 +50,6 @@ namespace Windows.UI.Xaml.Controls
         public Thickness Padding { get; set; }
         public double FontSize { get; set; } = 15;
         public FontFamily FontFamily { get; set; }
-        public FontWeight FontWeight { get; set; }
-        public HorizontalAlignment HorizontalContentAlignment { get; set; }
-        public VerticalAlignment VerticalContentAlignment { get; set; }
         public ControlTemplate Template { get; set; }
         protected object DefaultStyleKey { get; set; }
 
@@ -88,14 +82,7 @@ namespace Windows.UI.Xaml.Controls
         {
             get { return templateRoot == null ? base.LogicalChildren : new[] { templateRoot }; }
         }
-
-        public event RoutedEventHandler GotFocus;
-        public event RoutedEventHandler LostFocus;
-
-        public bool Focus(FocusState value) { return true; }
     }
-
-    public enum FocusState { Unfocused = 0, Pointer = 1, Keyboard = 2, Programmatic = 3 }
 
     public sealed class ControlTemplate : FrameworkTemplate
     {
@@ -112,8 +99,6 @@ namespace Windows.UI.Xaml.Controls
             get { return GetValue(ContentProperty); }
             set { SetValue(ContentProperty, value); }
         }
-
-        public DataTemplate ContentTemplate { get; set; }
 
         private static void OnContentChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
         {
@@ -211,35 +196,20 @@ namespace Windows.UI.Xaml.Controls
 
     public class Grid : Panel
     {
-        public static readonly DependencyProperty RowProperty = DependencyProperty.RegisterAttached("Row", typeof(int), typeof(Grid), new PropertyMetadata(0));
         public static readonly DependencyProperty ColumnProperty = DependencyProperty.RegisterAttached("Column", typeof(int), typeof(Grid), new PropertyMetadata(0));
-        public static readonly DependencyProperty RowSpanProperty = DependencyProperty.RegisterAttached("RowSpan", typeof(int), typeof(Grid), new PropertyMetadata(1));
-        public static readonly DependencyProperty ColumnSpanProperty = DependencyProperty.RegisterAttached("ColumnSpan", typeof(int), typeof(Grid), new PropertyMetadata(1));
 
-        public static int GetRow(FrameworkElement element) { return (int)element.GetValue(RowProperty); }
-        public static void SetRow(FrameworkElement element, int value) { element.SetValue(RowProperty, value); }
         public static int GetColumn(FrameworkElement element) { return (int)element.GetValue(ColumnProperty); }
         public static void SetColumn(FrameworkElement element, int value) { element.SetValue(ColumnProperty, value); }
-        public static int GetRowSpan(FrameworkElement element) { return (int)element.GetValue(RowSpanProperty); }
-        public static void SetRowSpan(FrameworkElement element, int value) { element.SetValue(RowSpanProperty, value); }
-        public static int GetColumnSpan(FrameworkElement element) { return (int)element.GetValue(ColumnSpanProperty); }
-        public static void SetColumnSpan(FrameworkElement element, int value) { element.SetValue(ColumnSpanProperty, value); }
-
-        public RowDefinitionCollection RowDefinitions { get; } = new RowDefinitionCollection();
         public ColumnDefinitionCollection ColumnDefinitions { get; } = new ColumnDefinitionCollection();
     }
 
-    public sealed class RowDefinition : DependencyObject { public GridLength Height { get; set; } }
     public sealed class ColumnDefinition : DependencyObject { public GridLength Width { get; set; } }
-    public sealed class RowDefinitionCollection : List<RowDefinition> { }
     public sealed class ColumnDefinitionCollection : List<ColumnDefinition> { }
 
     public class StackPanel : Panel
     {
         public Orientation Orientation { get; set; }
     }
-
-    public class Canvas : Panel { }
 
     [ContentProperty(Name = "Child")]
     public class Border : FrameworkElement
@@ -261,20 +231,11 @@ namespace Windows.UI.Xaml.Controls
         public Brush BorderBrush { get; set; }
         public Thickness BorderThickness { get; set; }
         public Thickness Padding { get; set; }
-        public CornerRadius CornerRadius { get; set; }
 
         internal override IEnumerable<UIElement> LogicalChildren
         {
             get { return child == null ? base.LogicalChildren : new[] { child }; }
         }
-    }
-
-    public class ScrollViewer : ContentControl
-    {
-        public ScrollBarVisibility VerticalScrollBarVisibility { get; set; }
-        public ScrollBarVisibility HorizontalScrollBarVisibility { get; set; }
-        public ScrollMode VerticalScrollMode { get; set; }
-        public ScrollMode HorizontalScrollMode { get; set; }
     }
 
     [ContentProperty(Name = "Text")]
@@ -297,10 +258,7 @@ namespace Windows.UI.Xaml.Controls
 
         public double FontSize { get; set; } = 15;
         public FontFamily FontFamily { get; set; }
-        public FontWeight FontWeight { get; set; }
         public TextWrapping TextWrapping { get; set; }
-        public TextAlignment TextAlignment { get; set; }
-        public int MaxLines { get; set; }
     }
 
     public class TextBox : Control
@@ -313,18 +271,11 @@ namespace Windows.UI.Xaml.Controls
             set { SetValue(TextProperty, value); }
         }
 
-        public string PlaceholderText { get; set; }
         public object Header { get; set; }
         public bool AcceptsReturn { get; set; }
-        public bool IsReadOnly { get; set; }
         public TextWrapping TextWrapping { get; set; }
         public Input.InputScope InputScope { get; set; }
-        public event TextChangedEventHandler TextChanged;
-        public event Input.KeyEventHandler KeyUp;
     }
-
-    public sealed class TextChangedEventArgs : RoutedEventArgs { }
-    public delegate void TextChangedEventHandler(object sender, TextChangedEventArgs e);
 
     public sealed class Image : FrameworkElement
     {
@@ -337,33 +288,9 @@ namespace Windows.UI.Xaml.Controls
         }
 
         public Stretch Stretch { get; set; }
-        public event RoutedEventHandler ImageOpened;
-        public event ExceptionRoutedEventHandler ImageFailed;
-    }
-
-    public class ProgressBar : Control
-    {
-        public bool IsIndeterminate { get; set; }
-        public double Value { get; set; }
-    }
-
-    public sealed class ProgressRing : Control
-    {
-        public static readonly DependencyProperty IsActiveProperty = DependencyProperty.Register("IsActive", typeof(bool), typeof(ProgressRing), new PropertyMetadata(false));
-
-        public bool IsActive
-        {
-            get { return (bool)GetValue(IsActiveProperty); }
-            set { SetValue(IsActiveProperty, value); }
-        }
     }
 
     public class Button : ButtonBase { }
-
-    public class HyperlinkButton : ButtonBase
-    {
-        public Uri NavigateUri { get; set; }
-    }
 
     public sealed class ToggleSwitch : Control
     {
@@ -376,7 +303,6 @@ namespace Windows.UI.Xaml.Controls
         }
 
         public object Header { get; set; }
-        public event RoutedEventHandler Toggled;
     }
 
     public class IconElement : FrameworkElement
@@ -391,7 +317,7 @@ namespace Windows.UI.Xaml.Controls
         public double FontSize { get; set; } = 20;
     }
 
-    public enum Symbol { Back = 57618, Refresh = 57673, Setting = 57621, Find = 57626, Add = 57609, Edit = 57604, Delete = 57607, Accept = 57611, Cancel = 57610, Sort = 57700, Contact = 57637, Help = 59543, World = 57640, Comment = 57658, Favorite = 57619, Like = 57625, Dislike = 57624, Share = 57650, Save = 57605, Mail = 57669, Go = 57643 }
+    public enum Symbol { Back = 57618 }
 
     public sealed class SymbolIcon : IconElement
     {
@@ -426,11 +352,7 @@ namespace Windows.UI.Xaml.Controls
 
     public class AppBar : ContentControl
     {
-        public bool IsOpen { get; set; }
-        public AppBarClosedDisplayMode ClosedDisplayMode { get; set; }
     }
-
-    public enum AppBarClosedDisplayMode { Compact = 0, Minimal = 1, Hidden = 2 }
 
     [ContentProperty(Name = "PrimaryCommands")]
     public sealed class CommandBar : AppBar
@@ -438,15 +360,13 @@ namespace Windows.UI.Xaml.Controls
         public CommandBar()
         {
             PrimaryCommands = new ElementCollection(this);
-            SecondaryCommands = new ElementCollection(this);
         }
 
         public IList<ICommandBarElement> PrimaryCommands { get; private set; }
-        public IList<ICommandBarElement> SecondaryCommands { get; private set; }
 
         internal override IEnumerable<UIElement> LogicalChildren
         {
-            get { return PrimaryCommands.Concat(SecondaryCommands).OfType<UIElement>(); }
+            get { return PrimaryCommands.OfType<UIElement>(); }
         }
 
         private sealed class ElementCollection : Collection<ICommandBarElement>
@@ -511,8 +431,6 @@ namespace Windows.UI.Xaml.Controls
 
         public ItemCollection Items { get; private set; }
         public DataTemplateSelector ItemTemplateSelector { get; set; }
-        public Style ItemContainerStyle { get; set; }
-        public ItemsPanelTemplate ItemsPanel { get; set; }
 
         /// <summary>The elements shown for the items, in order.</summary>
         internal IReadOnlyList<UIElement> Containers
@@ -618,8 +536,6 @@ namespace Windows.UI.Xaml.Controls
         }
     }
 
-    public sealed class ItemsPanelTemplate : FrameworkTemplate { }
-
     public class ListViewBase : Selector
     {
         public static readonly DependencyProperty ReorderModeProperty = DependencyProperty.Register("ReorderMode", typeof(ListViewReorderMode), typeof(ListViewBase), new PropertyMetadata(ListViewReorderMode.Disabled));
@@ -630,14 +546,6 @@ namespace Windows.UI.Xaml.Controls
             set { SetValue(ReorderModeProperty, value); }
         }
 
-        public bool IsItemClickEnabled { get; set; }
-        public ListViewSelectionMode SelectionMode { get; set; }
-        public bool CanDragItems { get; set; }
-        public bool CanReorderItems { get; set; }
-        public bool AllowDrop { get; set; }
-        public object Header { get; set; }
-        public object Footer { get; set; }
-        public event ItemClickEventHandler ItemClick;
 
         public void ScrollIntoView(object item) { }
 
@@ -660,20 +568,7 @@ namespace Windows.UI.Xaml.Controls
             isLoadingFirstPage = true;
             incremental.LoadMoreItemsAsync(20).AsTask().ContinueWith(t => isLoadingFirstPage = false);
         }
-
-        /// <summary>The tap on an item (a user's tap in the phone).</summary>
-        internal void RaiseItemClick(object item)
-        {
-            ItemClick?.Invoke(this, new ItemClickEventArgs { ClickedItem = item });
-        }
     }
-
-    public sealed class ItemClickEventArgs : RoutedEventArgs
-    {
-        public object ClickedItem { get; internal set; }
-    }
-
-    public delegate void ItemClickEventHandler(object sender, ItemClickEventArgs e);
 
     public class ListView : ListViewBase
     {
@@ -709,7 +604,6 @@ namespace Windows.UI.Xaml.Controls
         {
             return index == SelectedIndex;
         }
-        public event SelectionChangedEventHandler SelectionChanged;
     }
 
     public sealed class PivotItem : ContentControl
@@ -775,7 +669,7 @@ namespace Windows.UI.Xaml.Controls.Primitives
         /// <summary>A tap on the button: its Click, then its command.</summary>
         internal virtual void OnClick()
         {
-            Click?.Invoke(this, new RoutedEventArgs { OriginalSource = this });
+            Click?.Invoke(this, new RoutedEventArgs());
             if (Command != null && Command.CanExecute(CommandParameter))
             {
                 Command.Execute(CommandParameter);
@@ -793,13 +687,9 @@ namespace Windows.UI.Xaml.Controls.Primitives
             set { SetValue(IsCheckedProperty, value); }
         }
 
-        public event RoutedEventHandler Checked;
-        public event RoutedEventHandler Unchecked;
-
         internal override void OnClick()
         {
             IsChecked = !(IsChecked ?? false);
-            (IsChecked == true ? Checked : Unchecked)?.Invoke(this, new RoutedEventArgs { OriginalSource = this });
             base.OnClick();
         }
     }
@@ -821,17 +711,5 @@ namespace Windows.UI.Xaml.Controls.Primitives
             set { SetValue(SelectedItemProperty, value); }
         }
 
-        public event SelectionChangedEventHandler SelectionChanged;
     }
-}
-
-namespace Windows.UI.Xaml.Controls
-{
-    public sealed class SelectionChangedEventArgs : RoutedEventArgs
-    {
-        public IList<object> AddedItems { get; internal set; } = new List<object>();
-        public IList<object> RemovedItems { get; internal set; } = new List<object>();
-    }
-
-    public delegate void SelectionChangedEventHandler(object sender, SelectionChangedEventArgs e);
 }

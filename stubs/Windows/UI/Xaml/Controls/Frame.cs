@@ -11,7 +11,6 @@ namespace Windows.UI.Xaml.Controls
         public Frame Frame { get; internal set; }
         public NavigationCacheMode NavigationCacheMode { get; set; }
         public AppBar BottomAppBar { get; set; }
-        public AppBar TopAppBar { get; set; }
 
         protected internal virtual void OnNavigatedTo(NavigationEventArgs e) { }
         protected internal virtual void OnNavigatedFrom(NavigationEventArgs e) { }

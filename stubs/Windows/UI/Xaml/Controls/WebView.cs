@@ -78,11 +78,6 @@ namespace Windows.UI.Xaml.Controls
             }
         }
 
-        public void Refresh()
-        {
-            Load(Source);
-        }
-
         private async void Load(Uri source)
         {
             var starting = new WebViewNavigationStartingEventArgs(source);

@@ -593,10 +593,6 @@ namespace Windows.UI.Xaml.Markup
                 var n = text.Split(',', ' ').Where(p => p.Length > 0).Select(p => double.Parse(p, CultureInfo.InvariantCulture)).ToArray();
                 return n.Length == 1 ? new Thickness(n[0]) : n.Length == 2 ? new Thickness(n[0], n[1], n[0], n[1]) : new Thickness(n[0], n[1], n[2], n[3]);
             }
-            if (type == typeof(CornerRadius))
-            {
-                return new CornerRadius(double.Parse(text, CultureInfo.InvariantCulture));
-            }
             if (type == typeof(GridLength))
             {
                 return new GridLength(double.TryParse(text.TrimEnd('*'), NumberStyles.Float, CultureInfo.InvariantCulture, out var pixels) ? pixels : 1);

@@ -38,15 +38,8 @@ namespace Windows.UI.Xaml.Media.Imaging
 {
     public class BitmapSource : ImageSource
     {
-        public int PixelWidth { get; protected set; }
-        public int PixelHeight { get; protected set; }
-
         public void SetSource(IRandomAccessStream streamSource) { }
 
-        public IAsyncAction SetSourceAsync(IRandomAccessStream streamSource)
-        {
-            return Task.CompletedTask.AsAsyncAction();
-        }
     }
 
     public sealed class BitmapImage : BitmapSource
@@ -54,17 +47,6 @@ namespace Windows.UI.Xaml.Media.Imaging
         public BitmapImage() { }
         public BitmapImage(Uri uriSource) { UriSource = uriSource; }
         public Uri UriSource { get; set; }
-        public event RoutedEventHandler ImageOpened;
-        public event ExceptionRoutedEventHandler ImageFailed;
     }
 }
 
-namespace Windows.UI.Xaml
-{
-    public class ExceptionRoutedEventArgs : RoutedEventArgs
-    {
-        public string ErrorMessage { get; internal set; }
-    }
-
-    public delegate void ExceptionRoutedEventHandler(object sender, ExceptionRoutedEventArgs e);
-}
