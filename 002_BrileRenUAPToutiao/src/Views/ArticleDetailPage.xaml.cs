@@ -113,6 +113,10 @@ namespace BrileRen.UAP.Toutiao.Views
             webViewMain = null;
             base.OnNavigatedFrom(e);
 
+            // Zero values passed here clear the progress indicator this page may have left
+            // running.
+            UserDataHelper.ShowProgressBar(0, 0);
+
             navigationHelper.OnNavigatedFrom(e);
         }
         private async void webViewMain_ScriptNotify(object sender, NotifyEventArgs e)

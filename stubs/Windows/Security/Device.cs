@@ -71,5 +71,22 @@ namespace Windows.UI.ViewManagement
         {
             return Task.CompletedTask.AsAsyncAction();
         }
+
+        public StatusBarProgressIndicator ProgressIndicator { get; } = new StatusBarProgressIndicator();
+    }
+
+    public sealed class StatusBarProgressIndicator
+    {
+        public double? ProgressValue { get; set; }
+
+        public IAsyncAction HideAsync()
+        {
+            return Task.CompletedTask.AsAsyncAction();
+        }
+
+        public IAsyncAction ShowAsync()
+        {
+            return Task.CompletedTask.AsAsyncAction();
+        }
     }
 }
