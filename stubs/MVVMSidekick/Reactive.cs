@@ -153,15 +153,18 @@ namespace MVVMSidekick.EventRouting
             }
         }
 
-        public void RaiseEvent<TEventArgs>(object sender, TEventArgs eventArgs, string eventName = "")
+        public void RaiseEvent<TEventArgs>(object sender, TEventArgs eventArgs, string eventName = "", Type eventDataType = null, bool isFiringToAllBaseClassesChannels = true, bool isFiringToAllImplementedInterfacesChannels = true)
         {
-            var type = eventArgs == null ? typeof(TEventArgs) : eventArgs.GetType();
+            var type = eventDataType ?? (eventArgs == null ? typeof(TEventArgs) : eventArgs.GetType());
             var types = new List<Type>();
-            for (var t = type; t != null; t = t.BaseType)
+            for (var t = type; t != null; t = isFiringToAllBaseClassesChannels ? t.BaseType : null)
             {
                 types.Add(t);
             }
-            types.AddRange(type.GetInterfaces());
+            if (isFiringToAllImplementedInterfacesChannels)
+            {
+                types.AddRange(type.GetInterfaces());
+            }
             if (!types.Contains(typeof(object)))
             {
                 types.Add(typeof(object));

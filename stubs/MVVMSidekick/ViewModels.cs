@@ -1,10 +1,12 @@
 // Stand-in for the MVVMSidekick framework: bindable models with value containers and locators,
-// and the view-model base with the view lifecycle its overrides rely on.
+// dispose groups, and the view-model base with the view lifecycle its overrides rely on.
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
-using System.Reactive.Disposables;
 using System.Threading.Tasks;
+using MVVMSidekick.Common;
+using MVVMSidekick.EventRouting;
+using MVVMSidekick.Utilities;
 using MVVMSidekick.Views;
 using Windows.UI.Core;
 
@@ -68,11 +70,84 @@ namespace MVVMSidekick.ViewModels
         void AddDisposable(IDisposable item);
     }
 
-    public abstract class BindableBase : IBindable
+    public interface IDisposeGroup : IDisposable
     {
-        private readonly CompositeDisposable disposables = new CompositeDisposable();
+        void AddDisposable(IDisposable item);
+    }
+
+    /// <summary>One disposable kept by a group: the action that disposes it.</summary>
+    public class DisposeEntry
+    {
+        public CallingCodeContext CallingCodeContext { get; set; }
+        public bool IsNeedCheckOnFinalizer { get; set; }
+        public Exception Exception { get; set; }
+        public Action Action { get; set; }
+    }
+
+    /// <summary>Keeps disposables and disposes them together.</summary>
+    public abstract class DisposeGroupBase : InstanceCounableBase, IDisposeGroup
+    {
+        private readonly List<DisposeEntry> disposeInfoList = new List<DisposeEntry>();
+
+        public IList<DisposeEntry> DisposeInfoList
+        {
+            get { return disposeInfoList; }
+        }
+
+        public void AddDisposable(IDisposable item)
+        {
+            disposeInfoList.Add(new DisposeEntry { Action = item.Dispose });
+        }
+
+        public virtual void Dispose()
+        {
+            var entries = disposeInfoList.ToArray();
+            disposeInfoList.Clear();
+            foreach (var entry in entries)
+            {
+                try
+                {
+                    entry.Action();
+                }
+                catch (Exception ex)
+                {
+                    entry.Exception = ex;
+                }
+            }
+        }
+    }
+
+    public class DisposeGroup : DisposeGroupBase
+    {
+    }
+
+    public abstract class BindableBase : DisposeGroupBase, IBindable
+    {
+        private EventRouter localEventRouter;
 
         public event PropertyChangedEventHandler PropertyChanged;
+
+        public string BindableInstanceId { get; } = Guid.NewGuid().ToString();
+
+        /// <summary>The validation error of the model; none unless a model sets one.</summary>
+        public string Error { get; protected set; }
+
+        public bool HasErrors
+        {
+            get { return !string.IsNullOrEmpty(Error); }
+        }
+
+        public bool IsValidationActivated { get; set; }
+
+        /// <summary>While false, property changes are not notified.</summary>
+        public bool IsNotificationActivated { get; set; } = true;
+
+        /// <summary>The model's own event router.</summary>
+        public EventRouter LocalEventRouter
+        {
+            get { return localEventRouter ?? (localEventRouter = new EventRouter()); }
+            set { localEventRouter = value; }
+        }
 
         public static bool IsInDesignMode
         {
@@ -81,6 +156,10 @@ namespace MVVMSidekick.ViewModels
 
         public void RaisePropertyChanged(string propertyName)
         {
+            if (!IsNotificationActivated)
+            {
+                return;
+            }
             PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(propertyName));
         }
 
@@ -103,16 +182,6 @@ namespace MVVMSidekick.ViewModels
                 reference.Container.Value = defaultValueFactory == null ? default(TProperty) : defaultValueFactory(this);
             }
             return reference.Container;
-        }
-
-        public void AddDisposable(IDisposable item)
-        {
-            disposables.Add(item);
-        }
-
-        public virtual void Dispose()
-        {
-            disposables.Clear();
         }
     }
 
@@ -145,6 +214,8 @@ namespace MVVMSidekick.ViewModels
     {
         private bool isUIBusy;
         private StageManager stageManager;
+        private readonly DisposeGroup unbindDisposeGroup = new DisposeGroup();
+        private readonly DisposeGroup unloadDisposeGroup = new DisposeGroup();
 
         /// <summary>The view this model is bound to, set by the page.</summary>
         public IView View { get; private set; }
@@ -165,6 +236,29 @@ namespace MVVMSidekick.ViewModels
         public StageManager StageManager
         {
             get { return stageManager ?? (stageManager = new StageManager(this)); }
+            set { stageManager = value; }
+        }
+
+        /// <summary>Disposed when the model is unbound from its view.</summary>
+        public IDisposeGroup UnbindDisposeGroup
+        {
+            get { return unbindDisposeGroup; }
+        }
+
+        /// <summary>Disposed when the bound view unloads.</summary>
+        public IDisposeGroup UnloadDisposeGroup
+        {
+            get { return unloadDisposeGroup; }
+        }
+
+        public bool IsDisposingWhenUnbindRequired { get; protected set; }
+
+        public bool IsDisposingWhenUnloadRequired { get; protected set; }
+
+        /// <summary>A model of this kind gives no result back to the page that showed it.</summary>
+        public virtual bool HaveReturnValue
+        {
+            get { return false; }
         }
 
         public CoreDispatcher Dispatcher
@@ -178,9 +272,14 @@ namespace MVVMSidekick.ViewModels
             return OnBindedToView(view, oldValue);
         }
 
-        Task IViewModel.OnUnbindedFromView(IView view, IViewModel newValue)
+        async Task IViewModel.OnUnbindedFromView(IView view, IViewModel newValue)
         {
-            return OnUnbindedFromView(view, newValue);
+            await OnUnbindedFromView(view, newValue);
+            unbindDisposeGroup.Dispose();
+            if (IsDisposingWhenUnbindRequired)
+            {
+                Dispose();
+            }
         }
 
         Task IViewModel.OnBindedViewLoad(IView view)
@@ -188,9 +287,14 @@ namespace MVVMSidekick.ViewModels
             return OnBindedViewLoad(view);
         }
 
-        Task IViewModel.OnBindedViewUnload(IView view)
+        async Task IViewModel.OnBindedViewUnload(IView view)
         {
-            return OnBindedViewUnload(view);
+            await OnBindedViewUnload(view);
+            unloadDisposeGroup.Dispose();
+            if (IsDisposingWhenUnloadRequired)
+            {
+                Dispose();
+            }
         }
 
         protected virtual Task OnBindedToView(IView view, IViewModel oldValue)
@@ -243,7 +347,7 @@ namespace MVVMSidekick.ViewModels
         }
     }
 
-    public class CommandModel<TCommand, TResource> : System.Windows.Input.ICommand, INotifyPropertyChanged where TCommand : System.Windows.Input.ICommand
+    public class CommandModel<TCommand, TResource> : BindableBase<CommandModel<TCommand, TResource>>, System.Windows.Input.ICommand where TCommand : System.Windows.Input.ICommand
     {
         private TResource resource;
         private IViewModel busyModel;
@@ -264,12 +368,11 @@ namespace MVVMSidekick.ViewModels
             set
             {
                 resource = value;
-                PropertyChanged?.Invoke(this, new PropertyChangedEventArgs("Resource"));
+                RaisePropertyChanged("Resource");
             }
         }
 
         public event EventHandler CanExecuteChanged;
-        public event PropertyChangedEventHandler PropertyChanged;
 
         public bool CanExecute(object parameter)
         {
@@ -299,5 +402,21 @@ namespace MVVMSidekick.ViewModels
             };
             return this;
         }
+    }
+}
+
+namespace MVVMSidekick.Common
+{
+    /// <summary>The root of the framework's disposable objects.</summary>
+    public abstract class InstanceCounableBase
+    {
+    }
+}
+
+namespace MVVMSidekick.Utilities
+{
+    /// <summary>Where a disposable was registered.</summary>
+    public class CallingCodeContext
+    {
     }
 }

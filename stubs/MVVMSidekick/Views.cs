@@ -85,6 +85,7 @@ namespace MVVMSidekick.Views
         public object ContentObject
         {
             get { return Content; }
+            set { Content = (UIElement)value; }
         }
 
         private Task Bind(IViewModel old)

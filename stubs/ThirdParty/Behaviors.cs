@@ -6,6 +6,7 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Input;
 using Windows.UI.Xaml;
+using Windows.UI.Xaml.Data;
 using Windows.UI.Xaml.Markup;
 
 namespace Microsoft.Xaml.Interactivity
@@ -23,7 +24,7 @@ namespace Microsoft.Xaml.Interactivity
     }
 
     /// <summary>The behaviors of one element: each is attached to it as it is added.</summary>
-    public sealed class BehaviorCollection : Collection<DependencyObject>
+    public sealed class BehaviorCollection : DependencyObjectCollection
     {
         internal DependencyObject Owner { get; set; }
 
@@ -34,7 +35,7 @@ namespace Microsoft.Xaml.Interactivity
         }
     }
 
-    public sealed class ActionCollection : Collection<DependencyObject> { }
+    public sealed class ActionCollection : DependencyObjectCollection { }
 
     public static class Interaction
     {
@@ -76,18 +77,23 @@ namespace Microsoft.Xaml.Interactions.Core
     {
         private Delegate handler;
         private EventInfo eventInfo;
+        private object source;
 
         public string EventName { get; set; } = "Loaded";
         public ActionCollection Actions { get; } = new ActionCollection();
         public DependencyObject AssociatedObject { get; private set; }
 
+        /// <summary>The object whose event is heard; the associated element when not set.</summary>
+        public object SourceObject { get; set; }
+
         public void Attach(DependencyObject associatedObject)
         {
             AssociatedObject = associatedObject;
-            eventInfo = associatedObject.GetType().GetEvent(EventName);
+            source = SourceObject ?? associatedObject;
+            eventInfo = source.GetType().GetEvent(EventName);
             if (eventInfo == null)
             {
-                throw new ArgumentException("No event " + EventName + " on " + associatedObject.GetType().Name);
+                throw new ArgumentException("No event " + EventName + " on " + source.GetType().Name);
             }
             var invoke = eventInfo.EventHandlerType.GetMethod("Invoke");
             var parameters = invoke.GetParameters().Select(p => System.Linq.Expressions.Expression.Parameter(p.ParameterType)).ToArray();
@@ -97,12 +103,12 @@ namespace Microsoft.Xaml.Interactions.Core
                 System.Linq.Expressions.Expression.Convert(parameters[0], typeof(object)),
                 System.Linq.Expressions.Expression.Convert(parameters[1], typeof(object)));
             handler = System.Linq.Expressions.Expression.Lambda(eventInfo.EventHandlerType, call, parameters).Compile();
-            eventInfo.AddEventHandler(associatedObject, handler);
+            eventInfo.AddEventHandler(source, handler);
         }
 
         public void Detach()
         {
-            eventInfo?.RemoveEventHandler(AssociatedObject, handler);
+            eventInfo?.RemoveEventHandler(source, handler);
             AssociatedObject = null;
         }
 
@@ -129,8 +135,17 @@ namespace Microsoft.Xaml.Interactions.Core
             set { SetValue(CommandParameterProperty, value); }
         }
 
+        /// <summary>Converts the event's argument before it goes to the command.</summary>
+        public IValueConverter InputConverter { get; set; }
+        public object InputConverterParameter { get; set; }
+        public string InputConverterLanguage { get; set; }
+
         public object Execute(object sender, object parameter)
         {
+            if (InputConverter != null)
+            {
+                parameter = InputConverter.Convert(parameter, typeof(object), InputConverterParameter, InputConverterLanguage);
+            }
             var argument = CommandParameter ?? parameter;
             if (Command == null || !Command.CanExecute(argument))
             {

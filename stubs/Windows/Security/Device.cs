@@ -57,10 +57,18 @@ namespace Windows.UI.ViewManagement
 
     public sealed class StatusBar
     {
+        private static readonly StatusBar current = new StatusBar();
+
         public static StatusBar GetForCurrentView()
         {
-            return new StatusBar();
+            return current;
         }
+
+        public Windows.UI.Color? BackgroundColor { get; set; }
+
+        public Windows.UI.Color? ForegroundColor { get; set; }
+
+        public double BackgroundOpacity { get; set; }
 
         public IAsyncAction HideAsync()
         {

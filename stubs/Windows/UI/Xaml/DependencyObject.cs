@@ -211,4 +211,9 @@ namespace Windows.UI.Xaml
 
         internal event EventHandler<DependencyPropertyChangedEventArgs> PropertyValueChanged;
     }
+
+    /// <summary>A collection of dependency objects (the behaviours and actions of an element).</summary>
+    public class DependencyObjectCollection : global::System.Collections.ObjectModel.Collection<DependencyObject>
+    {
+    }
 }

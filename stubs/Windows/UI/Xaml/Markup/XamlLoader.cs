@@ -136,6 +136,11 @@ namespace Windows.UI.Xaml.Markup
                 {
                     return xamlType.UnderlyingType;
                 }
+                // An app with XAML type information knows every type its XAML names.
+                if (provider != null)
+                {
+                    throw new InvalidOperationException("XAML: the app's type information has no type " + fullName);
+                }
                 foreach (var assembly in AppAssemblies.Value)
                 {
                     var type = assembly.GetType(fullName);
@@ -148,11 +153,20 @@ namespace Windows.UI.Xaml.Markup
             throw new InvalidOperationException("XAML: unknown type " + name);
         }
 
+        /// <summary>The app's own XAML type for a type that is not the platform's (nor the runtime's).</summary>
+        private static IXamlType AppXamlType(Type type)
+        {
+            if (type.Assembly == typeof(XamlLoader).Assembly || type.Assembly == typeof(object).Assembly)
+            {
+                return null;
+            }
+            return (Application.Current as IXamlMetadataProvider)?.GetXamlType(type);
+        }
+
         /// <summary>The platform's own types are made here; the app's through its metadata provider.</summary>
         private static object Create(Type type)
         {
-            var provider = Application.Current as IXamlMetadataProvider;
-            var xamlType = type.Assembly == typeof(XamlLoader).Assembly ? null : provider?.GetXamlType(type);
+            var xamlType = AppXamlType(type);
             return xamlType != null ? xamlType.ActivateInstance() : Activator.CreateInstance(type);
         }
 
@@ -465,6 +479,13 @@ namespace Windows.UI.Xaml.Markup
             if (value is BindingBase)
             {
                 throw new InvalidOperationException("XAML: " + obj.GetType().Name + "." + name + " is not a dependency property and cannot be bound");
+            }
+            // An app type's value is set through the member its metadata provider gives.
+            var member = AppXamlType(obj.GetType())?.GetMember(name);
+            if (member != null && !member.IsReadOnly)
+            {
+                member.SetValue(obj, ConvertValue(value, member.Type.UnderlyingType));
+                return;
             }
             if (property == null)
             {
