@@ -96,23 +96,23 @@ namespace MVVMSidekick.ViewModels
 
         public void AddDisposable(IDisposable item)
         {
-            disposeInfoList.Add(new DisposeEntry { Action = item.Dispose });
+            lock (disposeInfoList)
+            {
+                disposeInfoList.Add(new DisposeEntry { Action = item.Dispose });
+            }
         }
 
         public virtual void Dispose()
         {
-            var entries = disposeInfoList.ToArray();
-            disposeInfoList.Clear();
+            DisposeEntry[] entries;
+            lock (disposeInfoList)
+            {
+                entries = disposeInfoList.ToArray();
+                disposeInfoList.Clear();
+            }
             foreach (var entry in entries)
             {
-                try
-                {
-                    entry.Action();
-                }
-                catch (Exception ex)
-                {
-                    entry.Exception = ex;
-                }
+                entry.Action();
             }
         }
     }

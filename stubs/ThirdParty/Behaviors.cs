@@ -1,7 +1,6 @@
 // Stand-in for the Behaviors SDK (Microsoft.Xaml.Interactivity / Interactions): behaviors
 // attached to an element, an event trigger that runs its actions, and the command action.
 using System;
-using System.Collections.ObjectModel;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Input;
