@@ -251,9 +251,16 @@ namespace MVVMSidekick.ViewModels
             get { return unloadDisposeGroup; }
         }
 
-        public bool IsDisposingWhenUnbindRequired { get; protected set; }
+        /// <summary>A model outlives its view: unbinding or unloading does not dispose it.</summary>
+        public bool IsDisposingWhenUnbindRequired
+        {
+            get { return false; }
+        }
 
-        public bool IsDisposingWhenUnloadRequired { get; protected set; }
+        public bool IsDisposingWhenUnloadRequired
+        {
+            get { return false; }
+        }
 
         /// <summary>A model of this kind gives no result back to the page that showed it.</summary>
         public virtual bool HaveReturnValue
@@ -276,10 +283,6 @@ namespace MVVMSidekick.ViewModels
         {
             await OnUnbindedFromView(view, newValue);
             unbindDisposeGroup.Dispose();
-            if (IsDisposingWhenUnbindRequired)
-            {
-                Dispose();
-            }
         }
 
         Task IViewModel.OnBindedViewLoad(IView view)
@@ -291,10 +294,6 @@ namespace MVVMSidekick.ViewModels
         {
             await OnBindedViewUnload(view);
             unloadDisposeGroup.Dispose();
-            if (IsDisposingWhenUnloadRequired)
-            {
-                Dispose();
-            }
         }
 
         protected virtual Task OnBindedToView(IView view, IViewModel oldValue)

@@ -53,29 +53,7 @@ namespace BrileRen.UAP.Toutiao.BrileRen_UAP_Toutiao_WindowsPhone_XamlTypeInfo
             {
                 return xamlType;
             }
-            int typeIndex = LookupTypeIndexByType(type);
-            if(typeIndex != -1)
-            {
-                xamlType = CreateXamlType(typeIndex);
-            }
-            var userXamlType = xamlType as global::BrileRen.UAP.Toutiao.BrileRen_UAP_Toutiao_WindowsPhone_XamlTypeInfo.XamlUserType;
-            if(xamlType == null || (userXamlType != null && userXamlType.IsReturnTypeStub && !userXamlType.IsLocalType))
-            {
-                global::Windows.UI.Xaml.Markup.IXamlType libXamlType = CheckOtherMetadataProvidersForType(type);
-                if (libXamlType != null)
-                {
-                    if(libXamlType.IsConstructible || xamlType == null)
-                    {
-                        xamlType = libXamlType;
-                    }
-                }
-            }
-            if (xamlType != null)
-            {
-                _xamlTypeCacheByName.Add(xamlType.FullName, xamlType);
-                _xamlTypeCacheByType.Add(xamlType.UnderlyingType, xamlType);
-            }
-            return xamlType;
+            return CreateAndCacheXamlType(LookupTypeIndexByType(type), () => CheckOtherMetadataProvidersForType(type));
         }
 
         public global::Windows.UI.Xaml.Markup.IXamlType GetXamlTypeByName(string typeName)
@@ -89,7 +67,13 @@ namespace BrileRen.UAP.Toutiao.BrileRen_UAP_Toutiao_WindowsPhone_XamlTypeInfo
             {
                 return xamlType;
             }
-            int typeIndex = LookupTypeIndexByName(typeName);
+            return CreateAndCacheXamlType(LookupTypeIndexByName(typeName), () => CheckOtherMetadataProvidersForName(typeName));
+        }
+
+        /// The app's own type at typeIndex; a library's where the app has none, or only returns it.
+        private global::Windows.UI.Xaml.Markup.IXamlType CreateAndCacheXamlType(int typeIndex, global::System.Func<global::Windows.UI.Xaml.Markup.IXamlType> checkOtherMetadataProviders)
+        {
+            global::Windows.UI.Xaml.Markup.IXamlType xamlType = null;
             if(typeIndex != -1)
             {
                 xamlType = CreateXamlType(typeIndex);
@@ -97,7 +81,7 @@ namespace BrileRen.UAP.Toutiao.BrileRen_UAP_Toutiao_WindowsPhone_XamlTypeInfo
             var userXamlType = xamlType as global::BrileRen.UAP.Toutiao.BrileRen_UAP_Toutiao_WindowsPhone_XamlTypeInfo.XamlUserType;
             if(xamlType == null || (userXamlType != null && userXamlType.IsReturnTypeStub && !userXamlType.IsLocalType))
             {
-                global::Windows.UI.Xaml.Markup.IXamlType libXamlType = CheckOtherMetadataProvidersForName(typeName);
+                global::Windows.UI.Xaml.Markup.IXamlType libXamlType = checkOtherMetadataProviders();
                 if (libXamlType != null)
                 {
                     if(libXamlType.IsConstructible || xamlType == null)
@@ -473,8 +457,6 @@ namespace BrileRen.UAP.Toutiao.BrileRen_UAP_Toutiao_WindowsPhone_XamlTypeInfo
         virtual public bool IsDictionary { get { throw new global::System.NotImplementedException(); } }
         virtual public bool IsMarkupExtension { get { throw new global::System.NotImplementedException(); } }
         virtual public bool IsBindable { get { throw new global::System.NotImplementedException(); } }
-        virtual public bool IsReturnTypeStub { get { throw new global::System.NotImplementedException(); } }
-        virtual public bool IsLocalType { get { throw new global::System.NotImplementedException(); } }
         virtual public global::Windows.UI.Xaml.Markup.IXamlType ItemType { get { throw new global::System.NotImplementedException(); } }
         virtual public global::Windows.UI.Xaml.Markup.IXamlType KeyType { get { throw new global::System.NotImplementedException(); } }
         virtual public object ActivateInstance() { throw new global::System.NotImplementedException(); }
@@ -488,8 +470,6 @@ namespace BrileRen.UAP.Toutiao.BrileRen_UAP_Toutiao_WindowsPhone_XamlTypeInfo
     internal delegate object Activator();
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.Windows.UI.Xaml.Build.Tasks"," 4.0.0.0")]
     internal delegate void AddToCollection(object instance, object item);
-    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.Windows.UI.Xaml.Build.Tasks"," 4.0.0.0")]
-    internal delegate void AddToDictionary(object instance, object key, object item);
 
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.Windows.UI.Xaml.Build.Tasks"," 4.0.0.0")]
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -497,15 +477,10 @@ namespace BrileRen.UAP.Toutiao.BrileRen_UAP_Toutiao_WindowsPhone_XamlTypeInfo
     {
         global::BrileRen.UAP.Toutiao.BrileRen_UAP_Toutiao_WindowsPhone_XamlTypeInfo.XamlTypeInfoProvider _provider;
         global::Windows.UI.Xaml.Markup.IXamlType _baseType;
-        bool _isArray;
-        bool _isMarkupExtension;
-        bool _isBindable;
         bool _isReturnTypeStub;
         bool _isLocalType;
 
         string _contentPropertyName;
-        string _itemTypeName;
-        string _keyTypeName;
         global::System.Collections.Generic.Dictionary<string, string> _memberNames;
         global::System.Collections.Generic.Dictionary<string, object> _enumValues;
 
@@ -519,28 +494,18 @@ namespace BrileRen.UAP.Toutiao.BrileRen_UAP_Toutiao_WindowsPhone_XamlTypeInfo
         // --- Interface methods ----
 
         override public global::Windows.UI.Xaml.Markup.IXamlType BaseType { get { return _baseType; } }
-        override public bool IsArray { get { return _isArray; } }
+        override public bool IsArray { get { return false; } }
         override public bool IsCollection { get { return (CollectionAdd != null); } }
         override public bool IsConstructible { get { return (Activator != null); } }
-        override public bool IsDictionary { get { return (DictionaryAdd != null); } }
-        override public bool IsMarkupExtension { get { return _isMarkupExtension; } }
-        override public bool IsBindable { get { return _isBindable; } }
-        override public bool IsReturnTypeStub { get { return _isReturnTypeStub; } }
-        override public bool IsLocalType { get { return _isLocalType; } }
+        override public bool IsDictionary { get { return false; } }
+        override public bool IsMarkupExtension { get { return false; } }
+        override public bool IsBindable { get { return false; } }
+        override public global::Windows.UI.Xaml.Markup.IXamlType ItemType { get { return null; } }
+        override public global::Windows.UI.Xaml.Markup.IXamlType KeyType { get { return null; } }
 
         override public global::Windows.UI.Xaml.Markup.IXamlMember ContentProperty
         {
             get { return _provider.GetMemberByLongName(_contentPropertyName); }
-        }
-
-        override public global::Windows.UI.Xaml.Markup.IXamlType ItemType
-        {
-            get { return _provider.GetXamlTypeByName(_itemTypeName); }
-        }
-
-        override public global::Windows.UI.Xaml.Markup.IXamlType KeyType
-        {
-            get { return _provider.GetXamlTypeByName(_keyTypeName); }
         }
 
         override public global::Windows.UI.Xaml.Markup.IXamlMember GetMember(string name)
@@ -562,11 +527,6 @@ namespace BrileRen.UAP.Toutiao.BrileRen_UAP_Toutiao_WindowsPhone_XamlTypeInfo
             return Activator(); 
         }
 
-        override public void AddToMap(object instance, object key, object item) 
-        {
-            DictionaryAdd(instance, key, item);
-        }
-
         override public void AddToVector(object instance, object item)
         {
             CollectionAdd(instance, item);
@@ -577,82 +537,44 @@ namespace BrileRen.UAP.Toutiao.BrileRen_UAP_Toutiao_WindowsPhone_XamlTypeInfo
             global::System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(UnderlyingType.TypeHandle);
         }
 
+        /// An enum value by its names (case aside) or numbers, several joined by commas.
         override public object CreateFromString(string input)
         {
-            if (_enumValues != null)
+            if (_enumValues == null)
             {
-                int value = 0;
-
-                string[] valueParts = input.Split(',');
-
-                foreach (string valuePart in valueParts) 
-                {
-                    object partValue;
-                    int enumFieldValue = 0;
-                    try
-                    {
-                        if (_enumValues.TryGetValue(valuePart.Trim(), out partValue))
-                        {
-                            enumFieldValue = global::System.Convert.ToInt32(partValue);
-                        }
-                        else
-                        {
-                            try
-                            {
-                                enumFieldValue = global::System.Convert.ToInt32(valuePart.Trim());
-                            }
-                            catch( global::System.FormatException )
-                            {
-                                foreach( string key in _enumValues.Keys )
-                                {
-                                    if( string.Compare(valuePart.Trim(), key, global::System.StringComparison.OrdinalIgnoreCase) == 0 )
-                                    {
-                                        if( _enumValues.TryGetValue(key.Trim(), out partValue) )
-                                        {
-                                            enumFieldValue = global::System.Convert.ToInt32(partValue);
-                                            break;
-                                        }
-                                    }
-                                }
-                            }
-                        }
-                        value |= enumFieldValue; 
-                    }
-                    catch( global::System.FormatException )
-                    {
-                        throw new global::System.ArgumentException(input, FullName);
-                    }
-                }
-
-                return global::System.Enum.ToObject(UnderlyingType, value); 
+                throw new global::System.ArgumentException(input, FullName);
             }
-            throw new global::System.ArgumentException(input, FullName);
+            int value = 0;
+            foreach (string valuePart in input.Split(','))
+            {
+                object partValue;
+                int number;
+                if (_enumValues.TryGetValue(valuePart.Trim(), out partValue))
+                {
+                    value |= global::System.Convert.ToInt32(partValue);
+                }
+                else if (int.TryParse(valuePart.Trim(), out number))
+                {
+                    value |= number;
+                }
+                else
+                {
+                    throw new global::System.ArgumentException(input, FullName);
+                }
+            }
+            return global::System.Enum.ToObject(UnderlyingType, value); 
         }
 
         // --- End of Interface methods
 
+        public bool IsReturnTypeStub { get { return _isReturnTypeStub; } }
+        public bool IsLocalType { get { return _isLocalType; } }
         public Activator Activator { get; set; }
         public AddToCollection CollectionAdd { get; set; }
-        public AddToDictionary DictionaryAdd { get; set; }
 
         public void SetContentPropertyName(string contentPropertyName)
         {
             _contentPropertyName = contentPropertyName;
-        }
-
-        public void SetIsArray()
-        {
-            _isArray = true; 
-        }
-
-        public void SetIsMarkupExtension()
-        {
-            _isMarkupExtension = true;
-        }
-
-        public void SetIsBindable()
-        {
-            _isBindable = true;
         }
 
         public void SetIsReturnTypeStub()
@@ -663,16 +585,6 @@ namespace BrileRen.UAP.Toutiao.BrileRen_UAP_Toutiao_WindowsPhone_XamlTypeInfo
         public void SetIsLocalType()
         {
             _isLocalType = true;
-        }
-
-        public void SetItemTypeName(string itemTypeName)
-        {
-            _itemTypeName = itemTypeName;
-        }
-
-        public void SetKeyTypeName(string keyTypeName)
-        {
-            _keyTypeName = keyTypeName;
         }
 
         public void AddMemberName(string shortName)
@@ -688,7 +600,7 @@ namespace BrileRen.UAP.Toutiao.BrileRen_UAP_Toutiao_WindowsPhone_XamlTypeInfo
         {
             if (_enumValues == null)
             {
-                _enumValues = new global::System.Collections.Generic.Dictionary<string, object>();
+                _enumValues = new global::System.Collections.Generic.Dictionary<string, object>(global::System.StringComparer.OrdinalIgnoreCase);
             }
             _enumValues.Add(name, value);
         }
