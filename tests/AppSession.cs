@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
 using BrileRen.UAP.Toutiao;
@@ -8,6 +9,7 @@ using BrileRen.UAP.Toutiao.ViewModels;
 using MVVMSidekick.Views;
 using Windows.UI.Xaml;
 using Windows.UI.Xaml.Controls;
+using Windows.UI.Xaml.Media;
 
 namespace BrileRen.Tests
 {
@@ -91,6 +93,57 @@ namespace BrileRen.Tests
                 }
             });
             return done.Task;
+        }
+
+        /// <summary>The first element shown on the screen (the page and what is visible below it) that matches.</summary>
+        public static FrameworkElement OnScreen(Func<FrameworkElement, bool> match, DependencyObject from = null)
+        {
+            from = from ?? Frame.Content as DependencyObject;
+            if ((from as UIElement)?.Visibility == Visibility.Collapsed)
+            {
+                return null;
+            }
+            if (from is FrameworkElement element && match(element))
+            {
+                return element;
+            }
+            for (var i = 0; i < VisualTreeHelper.GetChildrenCount(from); i++)
+            {
+                var found = OnScreen(match, VisualTreeHelper.GetChild(from, i));
+                if (found != null)
+                {
+                    return found;
+                }
+            }
+            return null;
+        }
+
+        /// <summary>A user taps what matches once it shows on the screen.</summary>
+        public static void Tap(Func<FrameworkElement, bool> match)
+        {
+            FrameworkElement found = null;
+            Until(() => (found = OnScreen(match)) != null);
+            found.Tap();
+        }
+
+        /// <summary>A user taps the row or tile that shows the item.</summary>
+        public static void TapRow(object item)
+        {
+            Tap(e => e.ReadLocalValue(FrameworkElement.DataContextProperty) == item);
+        }
+
+        /// <summary>A user taps the button with this text, or the app bar button with this label.</summary>
+        public static void TapButton(string text)
+        {
+            Func<FrameworkElement, bool> match = e => e is Windows.UI.Xaml.Controls.Primitives.ButtonBase
+                && ((e as AppBarButton)?.Label ?? (e as AppBarToggleButton)?.Label ?? (e as ContentControl).Content as string) == text;
+            var appBar = ((Frame.Content as Page)?.BottomAppBar as CommandBar)?.PrimaryCommands.OfType<FrameworkElement>().FirstOrDefault(match);
+            if (appBar != null)
+            {
+                appBar.Tap();
+                return;
+            }
+            Tap(match);
         }
 
         /// <summary>The view model of the page the frame shows.</summary>

@@ -28,11 +28,12 @@ namespace BrileRen.Tests
             return channel.ArticleItemList[index];
         }
 
-        /// <summary>Opens the article from the main page as a tap on its list item does.</summary>
+        /// <summary>Opens the article from the main page with a tap on its row in its channel.</summary>
         private static ArticleDetailPage_Model Open(DtoArticleListItem article)
         {
             var main = AppSession.Home();
-            AppSession.Ui(() => EventRouter.Instance.RaiseEvent(main, article, "NavToArticle"));
+            AppSession.Ui(() => main.PivotSelectedIndex = main.UserCategoryItemList.IndexOf(main.UserCategoryItemList.First(c => c.ArticleItemList.Contains(article))));
+            AppSession.TapRow(article);
             AppSession.Until(() => AppSession.Model<ArticleDetailPage_Model>()?.ArticleContent != null);
             return AppSession.Model<ArticleDetailPage_Model>();
         }
@@ -121,28 +122,25 @@ namespace BrileRen.Tests
         {
             var article = Article(1);
             SignIn("");
-            var vm = Open(article);
-            AppSession.Ui(() => vm.CommandAddComment.Execute(null));
+            Open(article);
+            AppSession.TapButton("评论");
             AppSession.Until(() => AppSession.Frame.Content is UserLoginPage);
 
             SignIn("a14-session");
             try
             {
-                var comments = Open(article);
-                AppSession.Ui(() => comments.CommandNavToComments.Execute(null));
-                AppSession.Until(() => AppSession.Frame.Content is CommentPage);
-                NewCommentsTab();
-                AppSession.Until(() => AppSession.Model<CommentPage_Model>()?.NewCommentItemList.Count == 2);
-                var page = AppSession.Model<CommentPage_Model>();
-                AppSession.Ui(() => page.CommandShowCommentWindow.Execute(null));
-                AppSession.Until(() => page.IsOpenPostCommentWindow);
-                AppSession.Ui(() => page.UserCommentText = "写得真好");
-                AppSession.Ui(() => page.CommandPostComment.Execute(null));
-                AppSession.Until(() => page.NewCommentItemList.Count == 3);
-                Assert.Equal("写得真好", page.NewCommentItemList[0].Text);
+                var vm = Open(article);
+                AppSession.Until(() => vm.NewCommentItemList?.Count == 2);
+                AppSession.TapButton("评论");
+                ContentDialog dialog = null;
+                AppSession.Until(() => (dialog = ContentDialog.Showing) != null);
+                AppSession.Ui(() => ((TextBox)dialog.Content).Text = "写得真好");
+                dialog.Choose("确定");
+                AppSession.Until(() => vm.NewCommentItemList.Count == 3);
+                Assert.Equal("写得真好", vm.NewCommentItemList[0].Text);
                 var posted = StubServer.IsubHost.Comments(article.GroupId).Last();
-                Assert.Equal((string)posted["id"], page.NewCommentItemList[0].CommentId);
-                Assert.Equal("头条读者", page.NewCommentItemList[0].UserName);
+                Assert.Equal((string)posted["id"], vm.NewCommentItemList[0].CommentId);
+                Assert.Equal("头条读者", vm.NewCommentItemList[0].UserName);
             }
             finally
             {
@@ -155,13 +153,13 @@ namespace BrileRen.Tests
         {
             var article = Article(2);
             var vm = Open(article);
-            AppSession.Ui(() => vm.CommandNavToComments.Execute(null));
+            AppSession.TapButton(vm.CommandNavToComments.Resource);
             AppSession.Until(() => AppSession.Model<CommentPage_Model>()?.HotCommentItemList.Count == 2);
             var comment = AppSession.Model<CommentPage_Model>().HotCommentItemList[0];
             var before = int.Parse(comment.DiggCount);
             var mark = Output.Mark();
 
-            AppSession.Ui(() => EventRouter.Instance.RaiseEvent(comment, comment, "DiggComment"));
+            AppSession.TapRow(comment);
             AppSession.Until(() => comment.DiggCount == (before + 1).ToString());
             Assert.Contains("点赞成功", Output.Since(mark));
             Assert.Equal((before + 1).ToString(), (string)StubServer.IsubHost.Comments(article.GroupId).Single(c => (string)c["id"] == comment.Id)["digg_count"]);
@@ -249,6 +247,7 @@ namespace BrileRen.Tests
             SignIn("");
             Open(article);
             Page("webViewMain").NotifyFromScript("bytedance://media_account/?media_id=4401&from=article");
+            Answer("确定");
             AppSession.Until(() => AppSession.Frame.Content is UserLoginPage);
 
             SignIn("a19-session");
@@ -257,6 +256,10 @@ namespace BrileRen.Tests
                 Open(article);
                 var mark = Output.Mark();
                 Page("webViewMain").NotifyFromScript("bytedance://media_account/?media_id=4401&from=article");
+                Answer("取消");
+                Assert.False(StubServer.IsubHost.Subscriptions.TryGetValue("a19-session", out var subscribed) && subscribed.Contains("4401"));
+                Page("webViewMain").NotifyFromScript("bytedance://media_account/?media_id=4401&from=article");
+                Answer("确定");
                 AppSession.Until(() => Output.Since(mark).Contains("订阅成功"));
                 Assert.Contains("确认要订阅吗", Output.Since(mark));
                 Assert.Contains("4401", StubServer.IsubHost.Subscriptions["a19-session"]);
@@ -265,6 +268,14 @@ namespace BrileRen.Tests
             {
                 SignIn("");
             }
+        }
+
+        /// <summary>A user picks a command of the message dialog that shows.</summary>
+        internal static void Answer(string label)
+        {
+            Windows.UI.Popups.MessageDialog dialog = null;
+            AppSession.Until(() => (dialog = Windows.UI.Popups.MessageDialog.Showing) != null);
+            dialog.Choose(label);
         }
     }
 }

@@ -50,13 +50,13 @@ namespace BrileRen.Tests
             return File.ReadAllText(Path.Combine(folder, "Generation.txt")).StartsWith("1|");
         });
 
-        private static Host Place(string appId, string unitId, AdType type)
+        private static Host Place(string appId, string unitId, AdType type, AutoRefreshEnable autoRefresh = AutoRefreshEnable.ByOnline)
         {
             AppSession.Home();
             var host = new Host();
             AppSession.Ui(() =>
             {
-                host.Ad = new AdControl { ApplicationId = appId, AdUnitId = unitId, Type = type };
+                host.Ad = new AdControl { ApplicationId = appId, AdUnitId = unitId, Type = type, AutoRefreshEnabled = autoRefresh };
                 host.Ad.ErrorOccurred += (s, e) => host.Errors.Enqueue(e.Code);
                 host.Ad.AdRefreshed += (s, e) => Interlocked.Increment(ref host.Refreshed);
                 host.Ad.AdCompleted += (s, e) => Interlocked.Increment(ref host.Completed);
@@ -125,6 +125,20 @@ namespace BrileRen.Tests
             {
                 Remove(host);
             }
+
+            // Without auto-refresh the banner shows its first ad and stays; Refresh shows the next.
+            var manual = Place(AppId, UnitId, AdType.Banner, AutoRefreshEnable.Disabled);
+            try
+            {
+                AppSession.Until(() => manual.Refreshed == 1);
+                var shows = Shows().Length;
+                AppSession.Ui(() => manual.Ad.Refresh());
+                AppSession.Until(() => manual.Refreshed == 2 && Shows().Length > shows);
+            }
+            finally
+            {
+                Remove(manual);
+            }
         }
 
         [Fact]
@@ -143,6 +157,7 @@ namespace BrileRen.Tests
                 var clicked = StubServer.ElviRixHost.Calls.Last(c => c[0] == "/ad/click")[1];
                 Assert.Equal(clicks + 1, StubServer.ElviRixHost.Calls.Count(c => c[0] == "/ad/click"));
                 Assert.Contains(clicked == "e1" ? "launch: http://ad.adserver.example/landing/e1" : "launch: ms-windows-store:navigate?appid=9nblggh0003", Output.Since(mark));
+                Assert.Contains(StubServer.ElviRixHost.Calls, c => c[0] == "/ad/action");
             }
             finally
             {

@@ -164,6 +164,10 @@ namespace BrileRen.Tests
                     var mark = Output.Mark();
                     var clicks = host.Clicks.Count;
                     host.Part("MainAdPanel").Tap();
+                    if ((bool)ad["NeedChecked"])
+                    {
+                        ArticleTests.Answer("确定");
+                    }
                     AppSession.Until(() => host.Clicks.Count == clicks + 1 && Output.Since(mark).Contains("launch: "));
                     Assert.Equal("2", host.Clicks.Last());
                     Assert.Equal(new[] { Key, (string)ad["WpReqId"] ?? "", (string)ad["WpAdId"] }, StubServer.AdHost.Clicks.Last().Select(v => v ?? ""));
@@ -229,7 +233,7 @@ namespace BrileRen.Tests
             var article = main.UserCategoryItemList[0].ArticleItemList.First();
             var served = StubServer.AdHost.Served.Count;
             AdControl.requestEnable = true;
-            AppSession.Ui(() => MVVMSidekick.EventRouting.EventRouter.Instance.RaiseEvent(main, article, "NavToArticle"));
+            AppSession.TapRow(article);
             AppSession.Until(() => AppSession.Model<ArticleDetailPage_Model>()?.ArticleContent != null);
             var page = (FrameworkElement)AppSession.Frame.Content;
             var banner = (CommonAdBanner)page.FindName("commonAd");

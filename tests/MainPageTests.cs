@@ -143,7 +143,7 @@ namespace BrileRen.Tests
             var main = AppSession.Home();
             var article = main.UserCategoryItemList[0].ArticleItemList.First();
 
-            AppSession.Ui(() => EventRouter.Instance.RaiseEvent(main, article, "NavToArticle"));
+            AppSession.TapRow(article);
             AppSession.Until(() => AppSession.Frame.Content is ArticleDetailPage);
             Assert.Same(article, AppSession.Model<ArticleDetailPage_Model>().CurrentArticleListItem);
 
@@ -157,30 +157,34 @@ namespace BrileRen.Tests
             var main = AppSession.Home();
             var saved = Path.Combine(ApplicationData.Current.LocalFolder.Path, "UserCategoryItemList4.dat");
 
-            AppSession.Ui(() => main.CommandSelectCategory.Execute(null));
+            AppSession.TapButton("频道");
             AppSession.Until(() => main.IsShowSelectCategory);
-            AppSession.Ui(() => EventRouter.Instance.RaiseEvent(main, main.NoSelectedCategoryItemList.Single(c => c.Category == "news_sports"), "SelectCategory"));
+            AppSession.TapRow(main.NoSelectedCategoryItemList.Single(c => c.Category == "news_sports"));
             AppSession.Until(() => main.UserCategoryItemList.Count == 8);
-            AppSession.Ui(() => main.CommandSelectCategory.Execute(null));
+            AppSession.TapButton("频道");
             AppSession.Until(() => !main.IsShowSelectCategory && File.ReadAllText(saved).Contains("news_sports"));
 
-            AppSession.Ui(() => main.CommandSelectCategory.Execute(null));
-            AppSession.Ui(() => main.CommandEditCategory.Execute(true));
+            AppSession.TapButton("频道");
+            AppSession.TapButton("编辑");
             AppSession.Until(() => main.IsEnabledEditCategory && main.SelectedCategoryItemList.Last().IsEditMode);
-            AppSession.Ui(() => EventRouter.Instance.RaiseEvent(main, main.SelectedCategoryItemList.Last(), "NavOrDeleteCategory"));
+            AppSession.TapRow(main.SelectedCategoryItemList.Last());
             AppSession.Until(() => main.UserCategoryItemList.Count == 7);
             Assert.Equal("news_sports", main.NoSelectedCategoryItemList.First().Category);
 
-            AppSession.Ui(() => main.CommandReorderCategory.Execute(true));
+            AppSession.TapButton("排序");
             AppSession.Until(() => main.CurrentCategoryListReorderMode == ListViewReorderMode.Enabled && !main.IsEnabledEditCategory);
             HardwareButtons.PressBack();
             Assert.True(main.IsShowSelectCategory);
             Assert.Equal(ListViewReorderMode.Disabled, main.CurrentCategoryListReorderMode);
+            // After Back ended the mode, one tap turns a mode on again.
+            AppSession.TapButton("编辑");
+            AppSession.Until(() => main.IsEnabledEditCategory);
+            HardwareButtons.PressBack();
             HardwareButtons.PressBack();
             AppSession.Until(() => !main.IsShowSelectCategory && !File.ReadAllText(saved).Contains("news_sports"));
 
-            AppSession.Ui(() => main.CommandSelectCategory.Execute(null));
-            AppSession.Ui(() => EventRouter.Instance.RaiseEvent(main, main.SelectedCategoryItemList.Single(c => c.CurrentCategoryItem.Category == "news_society"), "NavOrDeleteCategory"));
+            AppSession.TapButton("频道");
+            AppSession.TapRow(main.SelectedCategoryItemList.Single(c => c.CurrentCategoryItem.Category == "news_society"));
             AppSession.Until(() => main.PivotSelectedIndex == 2 && !main.IsShowSelectCategory);
             AppSession.Ui(() => main.PivotSelectedIndex = 0);
         }

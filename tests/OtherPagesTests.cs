@@ -57,7 +57,7 @@ namespace BrileRen.Tests
             Assert.Contains("没有更多数据了", Output.Since(mark));
 
             var result = vm.ArticleItemList.First();
-            AppSession.Ui(() => EventRouter.Instance.RaiseEvent(vm, result, "NavToArticle"));
+            AppSession.TapRow(result);
             AppSession.Until(() => AppSession.Model<ArticleDetailPage_Model>()?.ArticleContent != null);
             Assert.Same(result, AppSession.Model<ArticleDetailPage_Model>().CurrentArticleListItem);
 
@@ -91,7 +91,8 @@ namespace BrileRen.Tests
         {
             AppSettings.Instance.SessionID = "";
             var vm = Show<UserLoginPage_Model>(m => m.CommandNavToUserProfile);
-            AppSession.Ui(() => vm.CommandShowLoginWebPage.Execute("QQ"));
+            AppSession.TapButton("QQ登录");
+            ArticleTests.Answer("确定");
             AppSession.Until(() => AppSession.Frame.Content is MainPage);
             try
             {
@@ -119,10 +120,10 @@ namespace BrileRen.Tests
 
             var vm = Show<UserProfilePage_Model>(m => m.CommandNavToUserProfile);
             AppSession.Until(() => vm.CurrentUserInfoItem != null && vm.SubscribedMediaItemList.Count == 1);
-            var pivot = (Pivot)Named("pivotProfile");
-            AppSession.Ui(() => pivot.SelectedIndex = 2);
+            void Tab(int index) => AppSession.Ui(() => ((Pivot)Named("pivotProfile")).SelectedIndex = index);
+            Tab(2);
             AppSession.Until(() => vm.FavoritesArticleListItemList.Count == 2);
-            AppSession.Ui(() => pivot.SelectedIndex = 3);
+            Tab(3);
             AppSession.Until(() => vm.DongtaiItemList.Count == 3);
             Assert.Equal("头条读者", vm.CurrentUserInfoItem.ScreenName);
             Assert.Equal("50000001", AppSettings.Instance.UserID);
@@ -134,18 +135,22 @@ namespace BrileRen.Tests
             Assert.Equal(2, vm.FavoritesArticleListItemList.Count);
             Assert.Contains("没有更多数据了", Output.Since(mark));
 
-            AppSession.Ui(() => EventRouter.Instance.RaiseEvent(vm, vm.SubscribedMediaItemList[0], "NavToMedia"));
-            AppSession.Until(() => AppSession.Model<MediaDetailPage_Model>()?.CurrentMediaDetailUrl == "http://m.toutiao.com/m4402/");
-            AppSession.Ui(() => AppSession.Frame.GoBack());
-            AppSession.Ui(() => EventRouter.Instance.RaiseEvent(vm, vm.FavoritesArticleListItemList[0], "NavToArticle"));
-            AppSession.Until(() => AppSession.Model<ArticleDetailPage_Model>()?.CurrentArticleListItem.GroupId == articles[1]);
-            AppSession.Ui(() => AppSession.Frame.GoBack());
-            AppSession.Ui(() => EventRouter.Instance.RaiseEvent(vm, vm.DongtaiItemList[0], "NavToArticleByDongtai"));
+            AppSession.TapRow(vm.DongtaiItemList[0]);
             AppSession.Until(() => AppSession.Model<ArticleDetailPage_Model>()?.CurrentArticleListItem.GroupId == vm.DongtaiItemList[0].Group.GroupId);
-            AppSession.Ui(() => AppSession.Frame.GoBack());
+            HardwareButtons.PressBack();
+            Tab(2);
+            AppSession.TapRow(vm.FavoritesArticleListItemList[0]);
+            AppSession.Until(() => AppSession.Model<ArticleDetailPage_Model>()?.CurrentArticleListItem.GroupId == articles[1]);
+            HardwareButtons.PressBack();
+            Tab(1);
+            AppSession.TapRow(vm.SubscribedMediaItemList[0]);
+            AppSession.Until(() => AppSession.Model<MediaDetailPage_Model>()?.CurrentMediaDetailUrl == "http://m.toutiao.com/m4402/");
+            HardwareButtons.PressBack();
 
             mark = Output.Mark();
-            AppSession.Ui(() => EventRouter.Instance.RaiseEvent(vm, vm.UserInfoList.Single(), "CommonListItemTapped"));
+            Tab(0);
+            AppSession.TapRow(vm.UserInfoList.Single());
+            ArticleTests.Answer("确定");
             AppSession.Until(() => AppSession.Frame.Content is MainPage);
             Assert.Contains("确认注销", Output.Since(mark));
             Assert.Equal("", AppSettings.Instance.SessionID);
@@ -205,11 +210,13 @@ namespace BrileRen.Tests
             Assert.Equal("每日一句", vm.AppItemList[0].Name);
 
             var mark = Output.Mark();
-            AppSession.Ui(() => EventRouter.Instance.RaiseEvent(vm, vm.AppItemList[0], "NavToAppDetail"));
-            AppSession.Ui(() => EventRouter.Instance.RaiseEvent(vm, vm.ThanksItemList[0], "CommonListItemTapped"));
-            AppSession.Ui(() => vm.CommandFeedback.Execute(null));
-            AppSession.Ui(() => vm.CommandReview.Execute(null));
-            AppSession.Ui(() => vm.CommandNavToAd.Execute(null));
+            AppSession.TapRow(vm.AppItemList[0]);
+            AppSession.TapRow(vm.ThanksItemList[0]);
+            foreach (var button in new[] { "意见反馈", "评价应用", "推荐应用" })
+            {
+                AppSession.Until(() => !vm.IsUIBusy);
+                AppSession.TapButton(button);
+            }
             AppSession.Until(() => Output.Since(mark).Contains("Jump.aspx"));
             var printed = Output.Since(mark);
             Assert.Contains("launch: ms-windows-store:navigate?appid=9nblggh0002", printed);

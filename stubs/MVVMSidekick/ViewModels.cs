@@ -373,11 +373,12 @@ namespace MVVMSidekick.ViewModels
 
         public event EventHandler CanExecuteChanged;
 
+        /// <summary>A command that listens to its model's busy flag is available while the model is not busy (or always, with canExecuteWhenBusy).</summary>
         public bool CanExecute(object parameter)
         {
-            if (busyModel != null && busyModel.IsUIBusy && !canExecuteWhenBusy)
+            if (busyModel != null)
             {
-                return false;
+                return canExecuteWhenBusy || !busyModel.IsUIBusy;
             }
             return CommandCore.CanExecute(parameter);
         }
@@ -387,7 +388,7 @@ namespace MVVMSidekick.ViewModels
             CommandCore.Execute(parameter);
         }
 
-        /// <summary>While the model is busy the command cannot run, unless canExecuteWhenBusy.</summary>
+        /// <summary>Ties the command's availability to the model's busy flag: it cannot run while the model is busy, unless canExecuteWhenBusy.</summary>
         public CommandModel<TCommand, TResource> ListenToIsUIBusy(IViewModel model, bool canExecuteWhenBusy = false)
         {
             busyModel = model;

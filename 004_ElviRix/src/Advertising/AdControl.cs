@@ -249,6 +249,7 @@ namespace ElviRix.Advertising
                 RaiseErrorOccurredEvent(ElviRix.Advertising.AdError.GetError(10007));
                 return;
             }
+            ActionService.Instance.AutoAction(ApplicationId, AdUnitId);
             // The online settings only apply when the local setting defers to them. Otherwise the
             // values set by the property handlers stay.
             if (this.AutoCollapseEnabled == AutoCollapseEnable.ByOnline)

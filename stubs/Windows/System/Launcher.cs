@@ -1,5 +1,6 @@
 // Stand-in for the phone platform: what the phone does outside the app prints one line.
 using System;
+using System.Linq;
 using System.Threading.Tasks;
 using Windows.Foundation;
 
@@ -42,9 +43,11 @@ namespace Windows.UI.Popups
         public string Label { get; set; }
     }
 
-    /// <summary>Prints the message and answers with its default command.</summary>
+    /// <summary>Prints the message and stays open until the device side picks one of its commands.</summary>
     public sealed class MessageDialog
     {
+        private TaskCompletionSource<IUICommand> answer;
+
         public MessageDialog(string content) : this(content, "") { }
 
         public MessageDialog(string content, string title)
@@ -59,12 +62,28 @@ namespace Windows.UI.Popups
         public uint DefaultCommandIndex { get; set; }
         public uint CancelCommandIndex { get; set; }
 
+        /// <summary>The dialog on the screen, where the device side finds it until it is answered.</summary>
+        public static MessageDialog Showing { get; private set; }
+
         public IAsyncOperation<IUICommand> ShowAsync()
         {
             Console.WriteLine("dialog: " + Title + " " + Content);
-            IUICommand chosen = Commands.Count > DefaultCommandIndex ? Commands[(int)DefaultCommandIndex] : null;
-            chosen?.Invoked?.Invoke(chosen);
-            return Task.FromResult(chosen).AsAsyncOperation();
+            answer = new TaskCompletionSource<IUICommand>();
+            Showing = this;
+            return answer.Task.AsAsyncOperation();
+        }
+
+        /// <summary>The device side: a user picks the command with this label.</summary>
+        public void Choose(string label)
+        {
+            global::Windows.UI.Core.CoreDispatcher.Current.Run(() =>
+            {
+                var chosen = Commands.First(c => c.Label == label);
+                Showing = null;
+                chosen.Invoked?.Invoke(chosen);
+                answer.SetResult(chosen);
+                return Task.CompletedTask;
+            }).Wait();
         }
     }
 }

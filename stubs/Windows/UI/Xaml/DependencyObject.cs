@@ -201,8 +201,21 @@ namespace Windows.UI.Xaml
             get { return InheritanceContext; }
         }
 
-        /// <summary>The element a non-element object (a behavior, an action) takes its DataContext from.</summary>
-        internal DependencyObject InheritanceContext { get; set; }
+        private DependencyObject inheritanceContext;
+
+        /// <summary>The element a non-element object (a behavior, an action) takes its DataContext from; it follows that element's DataContext.</summary>
+        internal DependencyObject InheritanceContext
+        {
+            get { return inheritanceContext; }
+            set
+            {
+                inheritanceContext = value;
+                value?.InheritanceDependents.Add(this);
+            }
+        }
+
+        /// <summary>The behaviors and actions that take their DataContext from this element.</summary>
+        internal List<DependencyObject> InheritanceDependents { get; } = new List<DependencyObject>();
 
         internal virtual void OnPropertyChanged(DependencyPropertyChangedEventArgs e)
         {

@@ -9,8 +9,21 @@ namespace Windows.UI.Xaml
     public class DispatcherTimer
     {
         private Timer timer;
+        private TimeSpan interval;
 
-        public TimeSpan Interval { get; set; }
+        /// <summary>A new interval re-arms a running timer.</summary>
+        public TimeSpan Interval
+        {
+            get { return interval; }
+            set
+            {
+                interval = value;
+                if (IsEnabled)
+                {
+                    Start();
+                }
+            }
+        }
 
         public bool IsEnabled
         {

@@ -88,10 +88,22 @@ namespace Windows.UI.Xaml
         public event EventHandler<Input.PointerRoutedEventArgs> PointerEntered;
         public event EventHandler<Input.PointerRoutedEventArgs> PointerExited;
 
-        /// <summary>The device side: a user taps the element.</summary>
+        /// <summary>The device side: a user taps the element (a tap on an enabled button clicks it).</summary>
         public void Tap()
         {
-            Core.CoreDispatcher.Current.Run(() => { RaiseTapped(); return global::System.Threading.Tasks.Task.CompletedTask; }).Wait();
+            Core.CoreDispatcher.Current.Run(() =>
+            {
+                var button = this as Controls.Primitives.ButtonBase;
+                if (button == null)
+                {
+                    RaiseTapped();
+                }
+                else if (button.IsEnabled)
+                {
+                    button.OnClick();
+                }
+                return global::System.Threading.Tasks.Task.CompletedTask;
+            }).Wait();
         }
 
         internal void RaiseTapped()
@@ -254,7 +266,7 @@ namespace Windows.UI.Xaml
             base.OnPropertyChanged(e);
             if (e.Property == DataContextProperty)
             {
-                BindingExpression.Refresh(this);
+                RefreshBindings();
                 foreach (var child in LogicalChildren.OfType<FrameworkElement>())
                 {
                     child.OnInheritedChanged();
@@ -269,10 +281,20 @@ namespace Windows.UI.Xaml
             {
                 return;
             }
-            BindingExpression.Refresh(this);
+            RefreshBindings();
             foreach (var child in LogicalChildren.OfType<FrameworkElement>())
             {
                 child.OnInheritedChanged();
+            }
+        }
+
+        /// <summary>The bindings that read this element's DataContext look again: its own, and those of the behaviors and actions attached to it.</summary>
+        private void RefreshBindings()
+        {
+            BindingExpression.Refresh(this);
+            foreach (var dependent in InheritanceDependents.ToList())
+            {
+                BindingExpression.Refresh(dependent);
             }
         }
 

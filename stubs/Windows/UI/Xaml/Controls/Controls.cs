@@ -622,15 +622,53 @@ namespace Windows.UI.Xaml.Controls
         public event TypedEventHandler<ContentDialog, ContentDialogButtonClickEventArgs> PrimaryButtonClick;
         public event TypedEventHandler<ContentDialog, ContentDialogButtonClickEventArgs> SecondaryButtonClick;
 
-        /// <summary>The phone would show the dialog; the stand-in prints its title and answers with the primary button.</summary>
+        private TaskCompletionSource<ContentDialogResult> answer;
+
+        /// <summary>The dialog on the screen, where the device side finds it until it is answered.</summary>
+        public static ContentDialog Showing { get; private set; }
+
+        /// <summary>The phone shows the dialog (the stand-in prints its title) until one of its buttons is tapped.</summary>
         public IAsyncOperation<ContentDialogResult> ShowAsync()
         {
             Console.WriteLine("dialog: " + Title);
-            PrimaryButtonClick?.Invoke(this, new ContentDialogButtonClickEventArgs());
-            return Task.FromResult(ContentDialogResult.Primary).AsAsyncOperation();
+            answer = new TaskCompletionSource<ContentDialogResult>();
+            Showing = this;
+            return answer.Task.AsAsyncOperation();
         }
 
-        public void Hide() { }
+        /// <summary>The device side: a user taps the button with this text; its click handler may keep the dialog open.</summary>
+        public void Choose(string buttonText)
+        {
+            Core.CoreDispatcher.Current.Run(() =>
+            {
+                var primary = buttonText == PrimaryButtonText;
+                if (!primary && buttonText != SecondaryButtonText)
+                {
+                    throw new ArgumentException("The dialog has no button " + buttonText);
+                }
+                var args = new ContentDialogButtonClickEventArgs();
+                (primary ? PrimaryButtonClick : SecondaryButtonClick)?.Invoke(this, args);
+                if (!args.Cancel)
+                {
+                    Close(primary ? ContentDialogResult.Primary : ContentDialogResult.Secondary);
+                }
+                return Task.CompletedTask;
+            }).Wait();
+        }
+
+        public void Hide()
+        {
+            Close(ContentDialogResult.None);
+        }
+
+        private void Close(ContentDialogResult result)
+        {
+            if (Showing == this)
+            {
+                Showing = null;
+            }
+            answer?.TrySetResult(result);
+        }
     }
 
     public sealed class ContentDialogButtonClickEventArgs

@@ -1,7 +1,9 @@
 // Stand-in for the phone platform: shapes, brushes, geometry and storyboards. Nothing is drawn: a
-// storyboard ends at once and raises Completed.
+// storyboard ends at once, leaves its key-frame animations' targets at their last key frame's
+// values and raises Completed.
 using System;
 using System.Collections.Generic;
+using System.Text.RegularExpressions;
 using System.Threading.Tasks;
 using Windows.Foundation;
 using Windows.UI.Xaml.Media;
@@ -39,6 +41,11 @@ namespace Windows.UI.Xaml.Media.Animation
     public sealed class ObjectAnimationUsingKeyFrames : Timeline
     {
         public IList<ObjectKeyFrame> KeyFrames { get; } = new List<ObjectKeyFrame>();
+
+        internal override object EndValue
+        {
+            get { return KeyFrames.Count == 0 ? null : KeyFrames[KeyFrames.Count - 1].Value; }
+        }
     }
 
     public enum EasingMode
@@ -80,6 +87,15 @@ namespace Windows.UI.Xaml.Media.Animation
     {
         public event EventHandler<object> Completed;
 
+        internal DependencyObject Target { get; set; }
+        internal string TargetProperty { get; set; }
+
+        /// <summary>The value a key-frame animation leaves its target's property at: its last key frame's.</summary>
+        internal virtual object EndValue
+        {
+            get { return null; }
+        }
+
         internal void RaiseCompleted()
         {
             Completed?.Invoke(this, null);
@@ -89,6 +105,11 @@ namespace Windows.UI.Xaml.Media.Animation
     public sealed class DoubleAnimationUsingKeyFrames : Timeline
     {
         public IList<DoubleKeyFrame> KeyFrames { get; } = new List<DoubleKeyFrame>();
+
+        internal override object EndValue
+        {
+            get { return KeyFrames.Count == 0 ? null : (object)KeyFrames[KeyFrames.Count - 1].Value; }
+        }
     }
 
     [Markup.ContentProperty(Name = "Children")]
@@ -96,9 +117,15 @@ namespace Windows.UI.Xaml.Media.Animation
     {
         public IList<Timeline> Children { get; } = new List<Timeline>();
 
-        public static void SetTarget(Timeline timeline, DependencyObject target) { }
+        public static void SetTarget(Timeline timeline, DependencyObject target)
+        {
+            timeline.Target = target;
+        }
 
-        public static void SetTargetProperty(Timeline element, string path) { }
+        public static void SetTargetProperty(Timeline element, string path)
+        {
+            element.TargetProperty = path;
+        }
 
         private ClockState state = ClockState.Stopped;
 
@@ -111,9 +138,30 @@ namespace Windows.UI.Xaml.Media.Animation
                 if (state == ClockState.Active)
                 {
                     state = ClockState.Filling;
+                    foreach (var animation in Children)
+                    {
+                        ApplyEndValue(animation);
+                    }
                     RaiseCompleted();
                 }
             });
+        }
+
+        /// <summary>A key-frame animation sets its target's property (a path such as "(UIElement.Visibility)") to its end value.</summary>
+        private void ApplyEndValue(Timeline animation)
+        {
+            object target = animation.Target ?? Target;
+            var steps = Regex.Matches(animation.TargetProperty ?? TargetProperty ?? "", @"\(\w+\.(\w+)\)");
+            var value = animation.EndValue;
+            for (var i = 0; value != null && target != null && i < steps.Count; i++)
+            {
+                var property = target.GetType().GetProperty(steps[i].Groups[1].Value);
+                if (i == steps.Count - 1)
+                {
+                    property?.SetValue(target, value);
+                }
+                target = property?.GetValue(target);
+            }
         }
 
         public void Stop()
