@@ -65,9 +65,16 @@ namespace BrileRen.Tests
                 main.SetEditCategoryStatus(false);
                 main.SetReorderCategoryStatus(false);
                 main.IsShowSelectCategory = false;
-                main.PivotSelectedIndex = 0;
             });
+            Channel(0);
             return main;
+        }
+
+        /// <summary>A user swipes to the channel, and looks at it a moment (its rows' banners settle in).</summary>
+        public static void Channel(int index)
+        {
+            Ui(() => MainModel().PivotSelectedIndex = index);
+            Thread.Sleep(100);
         }
 
         /// <summary>Does what a user does (a tap, typing) on the app's UI thread, and waits for that step.</summary>
@@ -130,6 +137,12 @@ namespace BrileRen.Tests
         public static void TapRow(object item)
         {
             Tap(e => e.ReadLocalValue(FrameworkElement.DataContextProperty) == item);
+        }
+
+        /// <summary>The row or tile on the screen that shows the item.</summary>
+        public static FrameworkElement Row(object item)
+        {
+            return OnScreen(e => e.ReadLocalValue(FrameworkElement.DataContextProperty) == item);
         }
 
         /// <summary>A user taps the button with this text, or the app bar button with this label.</summary>

@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Text.RegularExpressions;
 using System.Threading.Tasks;
 using BrileRen.UAP.Toutiao.Models;
 using BrileRen.UAP.Toutiao.Models.Dto;
@@ -10,6 +11,7 @@ using BrileRen.UAP.Toutiao.Views;
 using BrileRen.UAP.Toutiao.Views.ViewModels;
 using MVVMSidekick.EventRouting;
 using MVVMSidekick.Services;
+using Windows.Phone.UI.Input;
 using Windows.Storage;
 using Windows.UI.Xaml.Controls;
 using Xunit;
@@ -23,7 +25,7 @@ namespace BrileRen.Tests
         {
             var main = AppSession.Home();
             var channel = main.UserCategoryItemList.First(c => c.CurrentCategoryItem.Category == category);
-            AppSession.Ui(() => main.PivotSelectedIndex = main.UserCategoryItemList.IndexOf(channel));
+            AppSession.Channel(main.UserCategoryItemList.IndexOf(channel));
             AppSession.Until(() => channel.ArticleItemList.Count > index);
             return channel.ArticleItemList[index];
         }
@@ -32,7 +34,7 @@ namespace BrileRen.Tests
         private static ArticleDetailPage_Model Open(DtoArticleListItem article)
         {
             var main = AppSession.Home();
-            AppSession.Ui(() => main.PivotSelectedIndex = main.UserCategoryItemList.IndexOf(main.UserCategoryItemList.First(c => c.ArticleItemList.Contains(article))));
+            AppSession.Channel(main.UserCategoryItemList.IndexOf(main.UserCategoryItemList.First(c => c.ArticleItemList.Contains(article))));
             AppSession.TapRow(article);
             AppSession.Until(() => AppSession.Model<ArticleDetailPage_Model>()?.ArticleContent != null);
             return AppSession.Model<ArticleDetailPage_Model>();
@@ -40,7 +42,12 @@ namespace BrileRen.Tests
 
         private static WebView Page(string name)
         {
-            return (WebView)((Windows.UI.Xaml.FrameworkElement)AppSession.Frame.Content).FindName(name);
+            return Page<WebView>(name);
+        }
+
+        private static T Page<T>(string name)
+        {
+            return (T)((Windows.UI.Xaml.FrameworkElement)AppSession.Frame.Content).FindName(name);
         }
 
         /// <summary>A swipe to the comment page's new comments.</summary>
@@ -72,6 +79,9 @@ namespace BrileRen.Tests
             Page("webViewMain").NotifyFromScript("img:" + image);
             Assert.True(vm.IsShowImages);
             Assert.Equal(0, ((FlipView)((Windows.UI.Xaml.FrameworkElement)AppSession.Frame.Content).FindName("flipViewImages")).SelectedIndex);
+            HardwareButtons.PressBack();
+            Assert.False(vm.IsShowImages);
+            Assert.IsType<ArticleDetailPage>(AppSession.Frame.Content);
 
             var joke = Open(Article(0, "essay_joke"));
             Assert.Contains(joke.CurrentArticleListItem.Content, joke.ArticleContent);
@@ -86,7 +96,8 @@ namespace BrileRen.Tests
             var before = Directory.GetFiles(pictures).Length;
             var mark = Output.Mark();
 
-            AppSession.Ui(() => vm.CommandSaveImage.Execute(vm.ImageItemList.Single()));
+            Page("webViewMain").NotifyFromScript("img:" + vm.ImageItemList.Single().Url);
+            AppSession.TapButton("保存");
             AppSession.Until(() => Output.Since(mark).Contains("保存成功"));
             var saved = Directory.GetFiles(pictures, "*.jpg").OrderBy(File.GetCreationTimeUtc).Last();
             Assert.Equal(before + 1, Directory.GetFiles(pictures).Length);
@@ -98,11 +109,15 @@ namespace BrileRen.Tests
         {
             var article = Article(0);
             var vm = Open(article);
-            await AppSession.UiAsync(() => vm.HotCommentItemList.LoadMoreItemsAsync(20).AsTask());
+            Page("webViewMain").NotifyFromScript("swipe:left");
+            AppSession.Until(() => vm.HotCommentItemList.Count == 20 && AppSession.OnScreen(e => e.DataContext == vm.HotCommentItemList[0]) != null);
             var hot = StubServer.IsubHost.Comments(article.GroupId).OrderByDescending(c => int.Parse((string)c["digg_count"])).Select(c => (string)c["id"]).ToList();
             Assert.Equal(hot.Take(20), vm.HotCommentItemList.Select(c => c.Id));
+            HardwareButtons.PressBack();
+            Assert.False(vm.IsShowComments);
+            Assert.IsType<ArticleDetailPage>(AppSession.Frame.Content);
 
-            AppSession.Ui(() => vm.CommandNavToComments.Execute(null));
+            AppSession.TapButton(vm.CommandNavToComments.Resource);
             AppSession.Until(() => AppSession.Frame.Content is CommentPage);
             var comments = AppSession.Model<CommentPage_Model>();
             Assert.Same(article, comments.CurrentArticleListItem);
@@ -141,6 +156,16 @@ namespace BrileRen.Tests
                 var posted = StubServer.IsubHost.Comments(article.GroupId).Last();
                 Assert.Equal((string)posted["id"], vm.NewCommentItemList[0].CommentId);
                 Assert.Equal("头条读者", vm.NewCommentItemList[0].UserName);
+
+                // Its next opening (here from a search) counts the new comment.
+                AppSession.Home();
+                AppSession.TapButton("搜索");
+                AppSession.Until(() => AppSession.Model<SearchPage_Model>() != null);
+                AppSession.Ui(() => Page<TextBox>("txtSearch").Text = article.Title);
+                AppSession.TapButton("搜索");
+                AppSession.Until(() => AppSession.Model<SearchPage_Model>().ArticleItemList.Count > 0);
+                AppSession.TapRow(AppSession.Model<SearchPage_Model>().ArticleItemList.First());
+                AppSession.Until(() => AppSession.Model<ArticleDetailPage_Model>()?.CommandNavToComments.Resource == "评论(3)");
             }
             finally
             {
@@ -216,6 +241,11 @@ namespace BrileRen.Tests
             AppSession.Until(() => vm.IsShowSharePanel);
             AppSession.Ui(() => vm.CommandShowSharePanel.Execute(null));
             AppSession.Until(() => !vm.IsShowSharePanel);
+            AppSession.TapButton("分享");
+            AppSession.Until(() => vm.IsShowSharePanel);
+            HardwareButtons.PressBack();
+            Assert.False(vm.IsShowSharePanel);
+            Assert.IsType<ArticleDetailPage>(AppSession.Frame.Content);
 
             var mark = Output.Mark();
             AppSession.Ui(() => vm.CommandShare.Execute(null));
@@ -243,10 +273,12 @@ namespace BrileRen.Tests
         [Fact]
         public void A19_SubscribeToAMediaAccountFromTheArticle()
         {
-            var article = Article(7);
+            var article = Article(1);
             SignIn("");
             Open(article);
-            Page("webViewMain").NotifyFromScript("bytedance://media_account/?media_id=4401&from=article");
+            var link = Link("media_account");
+            Assert.Equal("bytedance://media_account/?media_id=4401&from=article", link);
+            Page("webViewMain").NotifyFromScript(link);
             Answer("确定");
             AppSession.Until(() => AppSession.Frame.Content is UserLoginPage);
 
@@ -255,10 +287,10 @@ namespace BrileRen.Tests
             {
                 Open(article);
                 var mark = Output.Mark();
-                Page("webViewMain").NotifyFromScript("bytedance://media_account/?media_id=4401&from=article");
+                Page("webViewMain").NotifyFromScript(link);
                 Answer("取消");
                 Assert.False(StubServer.IsubHost.Subscriptions.TryGetValue("a19-session", out var subscribed) && subscribed.Contains("4401"));
-                Page("webViewMain").NotifyFromScript("bytedance://media_account/?media_id=4401&from=article");
+                Page("webViewMain").NotifyFromScript(link);
                 Answer("确定");
                 AppSession.Until(() => Output.Since(mark).Contains("订阅成功"));
                 Assert.Contains("确认要订阅吗", Output.Since(mark));
@@ -268,6 +300,13 @@ namespace BrileRen.Tests
             {
                 SignIn("");
             }
+        }
+
+        /// <summary>The message the article template's script sends for a tap on the article's link of this kind.</summary>
+        internal static string Link(string kind)
+        {
+            var href = Regex.Match(Page("webViewMain").Html, "href=\"(bytedance://" + kind + "/[^\"]*)\"").Groups[1].Value;
+            return System.Net.WebUtility.HtmlDecode(href);
         }
 
         /// <summary>A user picks a command of the message dialog that shows.</summary>

@@ -41,10 +41,11 @@ namespace BrileRen.Tests
             public int Loaded => Messages.Count(m => m == "1");
         }
 
-        /// <summary>Places an ad control on the main page, as a host app does.</summary>
+        /// <summary>Places an ad control on the main page, as a host app does, over a channel without an ad slot (whose banner would share the throttle).</summary>
         private static Host Place()
         {
-            AppSession.Home();
+            var main = AppSession.Home();
+            AppSession.Channel(1);
             var host = new Host();
             AdControl.requestEnable = true;
             AppSession.Ui(() =>

@@ -1,9 +1,11 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Threading;
 using System.Threading.Tasks;
 using BrileRen.UAP.Common.Utilities;
 using BrileRen.UAP.Toutiao.Models;
+using BrileRen.UAP.Toutiao.UserControls;
 using BrileRen.UAP.Toutiao.Views;
 using BrileRen.UAP.Toutiao.Views.ViewModels;
 using MVVMSidekick.EventRouting;
@@ -103,6 +105,14 @@ namespace BrileRen.Tests
             await AppSession.UiAsync(() => list.LoadMoreItemsAsync(20).AsTask());
             Assert.Equal(Titles("", 0, 20), list.Where(a => !a.IsAd).Select(a => a.Title));
             Assert.True(list.Last().IsAd);
+            // The ad slot's row holds the banner and opens no article; an article's row shows its image.
+            var ad = list.Last();
+            AppSession.Until(() => AppSession.Row(ad) != null);
+            Assert.NotNull(AppSession.OnScreen(e => e is CommonAdBanner, AppSession.Row(ad)));
+            AppSession.TapRow(ad);
+            Thread.Sleep(300);
+            Assert.IsType<MainPage>(AppSession.Frame.Content);
+            Assert.NotNull(AppSession.OnScreen(e => e is Image, AppSession.Row(list.First(a => a.MiddleImage != null))));
 
             await AppSession.UiAsync(() => list.LoadMoreItemsAsync(20).AsTask());
             Assert.Equal(Titles("", 20, 20), list.Skip(19).Select(a => a.Title));
@@ -120,7 +130,7 @@ namespace BrileRen.Tests
         {
             var main = AppSession.Home();
             var channel = main.UserCategoryItemList[1];
-            AppSession.Ui(() => main.PivotSelectedIndex = 1);
+            AppSession.Channel(1);
             AppSession.Until(() => channel.ArticleItemList.Count == 3);
 
             var oldest = channel.ArticleItemList.Last();
@@ -134,7 +144,7 @@ namespace BrileRen.Tests
             AppSession.Ui(() => main.CommandRefresh.Execute(null));
             AppSession.Until(() => Output.Since(mark).Contains("没有更新"));
             Assert.Equal(2, channel.ArticleItemList.Count);
-            AppSession.Ui(() => main.PivotSelectedIndex = 0);
+            AppSession.Channel(0);
         }
 
         [Fact]
@@ -186,7 +196,7 @@ namespace BrileRen.Tests
             AppSession.TapButton("频道");
             AppSession.TapRow(main.SelectedCategoryItemList.Single(c => c.CurrentCategoryItem.Category == "news_society"));
             AppSession.Until(() => main.PivotSelectedIndex == 2 && !main.IsShowSelectCategory);
-            AppSession.Ui(() => main.PivotSelectedIndex = 0);
+            AppSession.Channel(0);
         }
 
         [Fact]

@@ -56,12 +56,12 @@ namespace BrileRen.Tests
             Assert.False(vm.ArticleItemList.HasMoreItems);
             Assert.Contains("没有更多数据了", Output.Since(mark));
 
-            var result = vm.ArticleItemList.First();
+            var result = vm.ArticleItemList.First(a => a.Title.Contains("地铁"));
             AppSession.TapRow(result);
             AppSession.Until(() => AppSession.Model<ArticleDetailPage_Model>()?.ArticleContent != null);
             Assert.Same(result, AppSession.Model<ArticleDetailPage_Model>().CurrentArticleListItem);
 
-            ((WebView)Named("webViewMain")).NotifyFromScript("bytedance://keywords/?keyword=地铁&from=article");
+            ((WebView)Named("webViewMain")).NotifyFromScript(ArticleTests.Link("keywords"));
             AppSession.Until(() => AppSession.Model<SearchPage_Model>()?.ArticleItemList.Count > 0);
             var linked = AppSession.Model<SearchPage_Model>();
             Assert.Equal("地铁", linked.SearchText);
@@ -176,6 +176,14 @@ namespace BrileRen.Tests
                 Assert.True(CommonAppSettings.Instance.IsEnableSaveTrafficMode);
                 Assert.False(CommonAppSettings.Instance.IsCompletelyExit);
                 Assert.Equal("杭州", AppSettings.Instance.UserCity);
+                // With save-traffic mode on, a channel shows its rows simple, without their images.
+                var main = AppSession.Home();
+                AppSession.Until(() => main.UserCategoryItemList[0].ArticleItemList.Any(a => a.MiddleImage != null));
+                var pictured = main.UserCategoryItemList[0].ArticleItemList.First(a => a.MiddleImage != null);
+                AppSession.Channel(1);
+                AppSession.Channel(0);
+                AppSession.Until(() => AppSession.Row(pictured) != null);
+                Assert.Null(AppSession.OnScreen(e => e is Image, AppSession.Row(pictured)));
                 vm = Show<SettingsPage_Model>(m => m.CommandNavToSettings);
                 Assert.True(vm.IsEnableSaveTrafficMode);
 

@@ -1,5 +1,6 @@
 // Stand-in for the news host (ic.snssdk.com): channels, and the feed of a channel paged by
-// behot_time, answered from data/categories.json and data/articles.json.
+// behot_time, answered from data/categories.json and data/articles.json; articles carry the
+// counts the server holds.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -39,7 +40,7 @@ namespace StubServer
                 var found = Server.Data("articles.json").AsArray()
                     .Where(a => ((string)a["title"]).Contains(keyword ?? "\0"))
                     .OrderByDescending(a => (long)a["behot_time"])
-                    .Skip(offset).Take(count).Select(a => a.DeepClone());
+                    .Skip(offset).Take(count).Select(IsubHost.Counted);
                 return Envelope.Success(new JsonArray(found.ToArray()));
             }).RequireHost(Host);
 
@@ -70,12 +71,18 @@ namespace StubServer
                 Feed(request, a => (long)a["behot_time"] > long.Parse(request.Query["min_behot_time"]), newestFirst: false)).RequireHost(Host);
         }
 
-        /// <summary>An article's detail: its list entry with the html body and the gallery's images.</summary>
+        /// <summary>An article's detail: its list entry with the html body (its keywords and media as links) and the gallery's images.</summary>
         private static JsonNode Detail(JsonNode article)
         {
-            var detail = article.DeepClone().AsObject();
+            var detail = IsubHost.Counted(article).AsObject();
             var image = "http://" + ImageHost.Host + "/{0}/" + (string)article["group_id"] + "-1.png";
-            detail["content"] = string.Format("<p>{0}</p><p><img src=\"{1}\" /></p>", (string)article["abstract"], string.Format(image, "large"));
+            var links = ((string)article["keywords"] ?? "").Split(',', StringSplitOptions.RemoveEmptyEntries)
+                .Select(k => string.Format("<a href=\"bytedance://keywords/?keyword={0}&amp;from=article\">{0}</a>", k)).ToList();
+            if (article["media_id"] != null)
+            {
+                links.Add(string.Format("<a href=\"bytedance://media_account/?media_id={0}&amp;from=article\">{1}</a>", (string)article["media_id"], (string)article["source"]));
+            }
+            detail["content"] = string.Format("<p>{0}</p><p><img src=\"{1}\" /></p><p>{2}</p>", (string)article["abstract"], string.Format(image, "large"), string.Join(" ", links));
             detail["thumb_image"] = new JsonArray(new JsonObject { ["url"] = string.Format(image, "thumb") });
             return detail;
         }
@@ -95,7 +102,7 @@ namespace StubServer
                     : articles.OrderBy(a => (long)a["behot_time"]))
                 .Take(count)
                 .OrderByDescending(a => (long)a["behot_time"])
-                .Select(a => a.DeepClone());
+                .Select(IsubHost.Counted);
             return Envelope.Success(new JsonArray(page.ToArray()));
         }
     }

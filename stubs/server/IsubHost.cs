@@ -52,6 +52,20 @@ namespace StubServer
             return data;
         }
 
+        /// <summary>An article with the counts the server holds: its diggs and burys with the ones since, and its comments.</summary>
+        public static JsonNode Counted(JsonNode article)
+        {
+            var groupId = (string)article["group_id"];
+            var counted = article.DeepClone();
+            foreach (var action in new[] { "digg", "bury" })
+            {
+                ArticleActions.TryGetValue(action + ":" + groupId, out var done);
+                counted[action + "_count"] = (int.Parse((string)article[action + "_count"]) + done).ToString();
+            }
+            counted["comment_count"] = Comments(groupId).Count.ToString();
+            return counted;
+        }
+
         public static void Map(WebApplication app)
         {
             app.MapPost("/2/data/comment_action/", (HttpRequest request) =>

@@ -15,9 +15,14 @@ namespace BrileRen.UAP.Toutiao.Common
         private Page Page { get; set; }
         private Frame Frame { get { return this.Page.Frame; } }
 
+        /// <summary>
+        /// 页面加载后才处理返回键（页面卸载时取消），页面自己的返回键处理先看到按键
+        /// </summary>
         public NavigationHelper(Page page)
         {
             this.Page = page;
+            page.Loaded += (sender, e) => HardwareButtons.BackPressed += HardwareButtons_BackPressed;
+            page.Unloaded += (sender, e) => HardwareButtons.BackPressed -= HardwareButtons_BackPressed;
         }
 
         public event LoadStateEventHandler LoadState;
@@ -50,13 +55,11 @@ namespace BrileRen.UAP.Toutiao.Common
 
         public void OnNavigatedTo(NavigationEventArgs e)
         {
-            HardwareButtons.BackPressed += HardwareButtons_BackPressed;
             this.LoadState?.Invoke(this, new LoadStateEventArgs(e.Parameter, null));
         }
 
         public void OnNavigatedFrom(NavigationEventArgs e)
         {
-            HardwareButtons.BackPressed -= HardwareButtons_BackPressed;
             this.SaveState?.Invoke(this, new SaveStateEventArgs(new Dictionary<string, object>()));
         }
     }

@@ -240,6 +240,7 @@ namespace Windows.UI.Xaml
             }
             element.Parent = this;
             element.OnInheritedChanged();
+            element.OnJoinedTree();
             if (isLoaded && !DeferLoaded)
             {
                 element.RaiseLoaded();
@@ -285,6 +286,16 @@ namespace Windows.UI.Xaml
             foreach (var child in LogicalChildren.OfType<FrameworkElement>())
             {
                 child.OnInheritedChanged();
+            }
+        }
+
+        /// <summary>This element joined a tree: ElementName bindings in it look for their element again.</summary>
+        private void OnJoinedTree()
+        {
+            BindingExpression.Refresh(this, elementNameOnly: true);
+            foreach (var child in LogicalChildren.OfType<FrameworkElement>())
+            {
+                child.OnJoinedTree();
             }
         }
 

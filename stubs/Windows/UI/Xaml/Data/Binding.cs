@@ -96,13 +96,13 @@ namespace Windows.UI.Xaml.Data
             }
         }
 
-        /// <summary>The element's DataContext may have changed: its bindings read their sources again.</summary>
-        internal static void Refresh(DependencyObject target)
+        /// <summary>The element's DataContext (or, for ElementName bindings, its place in the tree) may have changed: its bindings read their sources again.</summary>
+        internal static void Refresh(DependencyObject target, bool elementNameOnly = false)
         {
             List<BindingExpression> list;
             if (all.TryGetValue(target, out list))
             {
-                foreach (var expression in list.ToList())
+                foreach (var expression in list.Where(e => !elementNameOnly || !string.IsNullOrEmpty(e.binding.ElementName)).ToList())
                 {
                     expression.Update();
                 }

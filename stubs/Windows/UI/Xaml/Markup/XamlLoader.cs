@@ -63,7 +63,6 @@ namespace Windows.UI.Xaml.Markup
             public Dictionary<string, object> Names = new Dictionary<string, object>();
             public object TemplatedParent;
             public List<ResourceDictionary> Resources = new List<ResourceDictionary>();
-            public List<DependencyObject> ElementNameTargets = new List<DependencyObject>();
         }
 
         /// <summary>The file behind an ms-appx address: the app's output folder.</summary>
@@ -89,16 +88,6 @@ namespace Windows.UI.Xaml.Markup
                 element.NameScope = context.Names;
             }
             Fill(component, root, context, element);
-            FindNamedElements(context);
-        }
-
-        /// <summary>An ElementName binding finds its element once the elements it names are in the page (or the template's content).</summary>
-        private static void FindNamedElements(Context context)
-        {
-            foreach (var target in context.ElementNameTargets)
-            {
-                BindingExpression.Refresh(target);
-            }
         }
 
         /// <summary>The default template of a control type: the style for it in Themes/Generic.xaml of its assembly.</summary>
@@ -224,7 +213,6 @@ namespace Windows.UI.Xaml.Markup
             {
                 element.NameScope = context.Names;
             }
-            FindNamedElements(context);
             return obj;
         }
 
@@ -543,7 +531,7 @@ namespace Windows.UI.Xaml.Markup
                             case "Mode": binding.Mode = (BindingMode)Enum.Parse(typeof(BindingMode), value); break;
                             case "Converter": binding.Converter = (IValueConverter)ParseValue(value, context, scope, target); break;
                             case "ConverterParameter": binding.ConverterParameter = value; break;
-                            case "ElementName": binding.ElementName = value; context.ElementNameTargets.Add((DependencyObject)target); break;
+                            case "ElementName": binding.ElementName = value; break;
                             case "Source": binding.Source = ParseValue(value, context, scope, target); break;
                             case "TargetNullValue": binding.TargetNullValue = value; break;
                             case "FallbackValue": binding.FallbackValue = value; break;
