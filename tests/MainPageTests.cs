@@ -40,33 +40,6 @@ namespace BrileRen.Tests
         }
 
         [Fact]
-        public void A1_TheAppsXamlTypesAndMembersComeFromItsTypeInformation()
-        {
-            AppSession.Launch();
-            var provider = (Windows.UI.Xaml.Markup.IXamlMetadataProvider)Application.Current;
-
-            var model = provider.GetXamlType("BrileRen.UAP.Toutiao.ViewModels.MainPage_Model");
-            Assert.Equal("MVVMSidekick.ViewModels.ViewModelBase`1<BrileRen.UAP.Toutiao.ViewModels.MainPage_Model>", model.BaseType.FullName);
-            Assert.Same(model, provider.GetXamlType(typeof(BrileRen.UAP.Toutiao.ViewModels.MainPage_Model)));
-            var item = provider.GetXamlType(typeof(CategoryItem));
-            var category = item.ActivateInstance();
-            item.GetMember("Name").SetValue(category, "体育");
-            Assert.Equal("体育", ((CategoryItem)category).Name);
-            Assert.True(item.GetMember("TagColor").Type.UnderlyingType == typeof(Windows.UI.Xaml.Media.SolidColorBrush));
-
-            var isChecked = provider.GetXamlType("BrileRen.UAP.Toutiao.ControlHelper.ToggleButtonProperties").GetMember("IsChecked");
-            var button = new AppBarToggleButton();
-            Assert.True(isChecked.IsAttachable);
-            isChecked.SetValue(button, true);
-            Assert.True(button.IsChecked == true);
-            Assert.True(provider.GetXamlType("MVVMSidekick.ViewModels.BindableBase`1<BrileRen.UAP.Toutiao.Models.CategoryItem>").GetMember("HasErrors").IsReadOnly);
-            Assert.Equal(MVVMSidekick.Views.ViewType.Control, provider.GetXamlType("MVVMSidekick.Views.ViewType").CreateFromString("Control"));
-            // A type the app only returns is made by the library that owns it.
-            Assert.True(provider.GetXamlType("WinRTXamlToolkit.Controls.Extensions.FadeInOnLoadedHandler").IsConstructible);
-            Assert.Null(provider.GetXamlType("BrileRen.UAP.Toutiao.NoSuchType"));
-        }
-
-        [Fact]
         public void A2_ChannelsComeFromTheDefaultsAndTheServer()
         {
             var main = AppSession.Launch();

@@ -203,6 +203,8 @@ namespace BrileRen.Tests
             }
             finally
             {
+                // The settings page saves its values when it is left, so it is left first.
+                AppSession.Home();
                 CommonAppSettings.Instance.IsEnableSaveTrafficMode = false;
                 CommonAppSettings.Instance.IsCompletelyExit = true;
                 AppSettings.Instance.UserCity = AppSession.UserCity;

@@ -103,7 +103,6 @@ namespace WinRTXamlToolkit.Controls
 {
     public class WatermarkTextBox : TextBox
     {
-        public object Watermark { get; set; }
         public string WatermarkText { get; set; }
     }
 

@@ -49,8 +49,6 @@ namespace StubServer
                 Interlocked.Increment(ref ImageRequests);
                 return Results.Bytes(ImageHost.Png, "image/png");
             }).RequireHost(Host);
-
-            app.MapGet("/landing", (string ad) => Results.Content("<html><body>ad " + ad + "</body></html>", "text/html; charset=utf-8")).RequireHost(Host);
         }
     }
 }

@@ -36,7 +36,6 @@ namespace StubServer
             }
 
             app.MapGet("/img/{name}", (string name) => Results.Bytes(ImageHost.Png, "image/png")).RequireHost(Host);
-            app.MapGet("/landing/{id}", (string id) => Results.Content("<html><body>ad " + id + "</body></html>", "text/html; charset=utf-8")).RequireHost(Host);
         }
 
         /// <summary>The AdId the report names; the stand-in component sends the parameters unencoded inside postinfo.</summary>

@@ -1,6 +1,7 @@
 using Brain.Animate;
 using Windows.UI.Xaml;
 using Microsoft.Xaml.Interactivity;
+using Windows.UI.Xaml.Shapes;
 using Windows.UI.Xaml.Controls;
 
 namespace BrileRen.UAP.Toutiao.ControlHelper

@@ -1,4 +1,5 @@
 using BrileRen.UAP.Toutiao.Common;
+using Windows.ApplicationModel.Store;
 using Windows.Storage.Streams;
 using BrileRen.UAP.Toutiao.Utilities;
 using Windows.UI;

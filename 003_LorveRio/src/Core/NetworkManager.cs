@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Net.Http;
+using Windows.Networking;
 using LorveRio.Models;
 using System.Runtime.Serialization.Json;
 using System.Threading.Tasks;

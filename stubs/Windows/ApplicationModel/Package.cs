@@ -54,10 +54,8 @@ namespace Windows.ApplicationModel.DataTransfer
     {
         public DataPackagePropertySet Properties { get; } = new DataPackagePropertySet();
         internal Uri WebLink { get; private set; }
-        internal string Text { get; private set; }
 
         public void SetWebLink(Uri value) { WebLink = value; }
-        public void SetText(string value) { Text = value; }
     }
 
     public sealed class DataRequest
@@ -87,7 +85,7 @@ namespace Windows.ApplicationModel.DataTransfer
             var args = new DataRequestedEventArgs();
             current.DataRequested?.Invoke(current, args);
             var data = args.Request.Data;
-            Console.WriteLine("share: " + data.Properties.Title + " | " + data.Properties.Description + " | " + (data.WebLink?.ToString() ?? data.Text));
+            Console.WriteLine("share: " + data.Properties.Title + " | " + data.Properties.Description + " | " + data.WebLink);
         }
     }
 }

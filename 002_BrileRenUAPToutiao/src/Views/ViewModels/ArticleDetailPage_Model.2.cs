@@ -8,6 +8,7 @@ using BrileRen.UAP.Toutiao.Models.Dto;
 using MVVMSidekick.EventRouting;
 using MVVMSidekick.Reactive;
 using MVVMSidekick.ViewModels;
+using Microsoft.Advertising.Mobile.UI;
 using Newtonsoft.Json;
 using System.Runtime.Serialization;
 using System.Reactive.Linq;

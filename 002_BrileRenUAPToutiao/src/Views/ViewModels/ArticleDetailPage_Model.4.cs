@@ -16,6 +16,7 @@ using Windows.Storage;
 using Windows.UI;
 using MVVMSidekick.Services;
 using MVVMSidekick.Utilities;
+using Windows.Graphics.Imaging;
 using Windows.UI.Xaml.Media.Imaging;
 using Windows.Storage.Streams;
 using System.Runtime.Serialization;

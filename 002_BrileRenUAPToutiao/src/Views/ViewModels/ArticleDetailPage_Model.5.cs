@@ -28,6 +28,7 @@ using System.ComponentModel;
 using Windows.UI.Popups;
 using Windows.Storage;
 using Windows.ApplicationModel.DataTransfer;
+using Windows.Graphics.Imaging;
 using Windows.Storage.Streams;
 using Windows.UI;
 using MicroMsg.sdk;

@@ -7,6 +7,7 @@ using MVVMSidekick.Utilities;
 using MVVMSidekick.Commands;
 using MVVMSidekick.Views;
 using System.Reactive.Linq;
+using Windows.UI.Xaml.Media.Animation;
 using System.Reactive;
 using Windows.UI.Xaml;
 using Windows.UI;

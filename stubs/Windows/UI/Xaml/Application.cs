@@ -176,7 +176,6 @@ namespace Windows.UI.Xaml
         public Style() { }
         public Style(Type targetType) { TargetType = targetType; }
         public Type TargetType { get; set; }
-        public Style BasedOn { get; set; }
         public IList<Setter> Setters { get; } = new List<Setter>();
     }
 
@@ -217,18 +216,8 @@ namespace Windows.UI.Xaml.Markup
 
 namespace Windows.ApplicationModel.Activation
 {
-    public enum ApplicationExecutionState
-    {
-        NotRunning = 0,
-        Running = 1,
-        Suspended = 2,
-        Terminated = 3,
-        ClosedByUser = 4,
-    }
-
     public class LaunchActivatedEventArgs
     {
         public string Arguments { get; internal set; } = "";
-        public ApplicationExecutionState PreviousExecutionState { get; internal set; }
     }
 }

@@ -66,11 +66,6 @@ namespace Windows.UI.Xaml
         internal bool IsAttached { get; private set; }
         internal bool Inherits { get; set; }
 
-        public PropertyMetadata GetMetadata(Type forType)
-        {
-            return Metadata;
-        }
-
         public static DependencyProperty Register(string name, Type propertyType, Type ownerType, PropertyMetadata typeMetadata)
         {
             return Add(new DependencyProperty(name, propertyType, ownerType, typeMetadata, false));
@@ -175,13 +170,6 @@ namespace Windows.UI.Xaml
             var oldValue = GetValue(dp);
             values[dp] = value;
             Changed(dp, oldValue, value);
-        }
-
-        public void ClearValue(DependencyProperty dp)
-        {
-            var oldValue = GetValue(dp);
-            values.Remove(dp);
-            Changed(dp, oldValue, GetValue(dp));
         }
 
         private void Changed(DependencyProperty dp, object oldValue, object newValue)

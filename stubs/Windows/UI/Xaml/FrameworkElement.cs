@@ -350,8 +350,6 @@ namespace Windows.UI.Xaml
 
     public sealed class SizeChangedEventArgs : RoutedEventArgs
     {
-        public Size NewSize { get; internal set; }
-        public Size PreviousSize { get; internal set; }
     }
 
     public delegate void SizeChangedEventHandler(object sender, SizeChangedEventArgs e);

@@ -198,7 +198,6 @@ namespace Windows.UI.Xaml.Controls
     {
         public static readonly DependencyProperty ColumnProperty = DependencyProperty.RegisterAttached("Column", typeof(int), typeof(Grid), new PropertyMetadata(0));
 
-        public static int GetColumn(FrameworkElement element) { return (int)element.GetValue(ColumnProperty); }
         public static void SetColumn(FrameworkElement element, int value) { element.SetValue(ColumnProperty, value); }
         public ColumnDefinitionCollection ColumnDefinitions { get; } = new ColumnDefinitionCollection();
     }
@@ -598,7 +597,6 @@ namespace Windows.UI.Xaml.Controls
         }
 
         public object Title { get; set; }
-        public DataTemplate HeaderTemplate { get; set; }
 
         internal override bool IsRealized(int index)
         {

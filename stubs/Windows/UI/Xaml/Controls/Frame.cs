@@ -27,11 +27,6 @@ namespace Windows.UI.Xaml.Controls
 
         public IList<PageStackEntry> BackStack { get; } = new List<PageStackEntry>();
 
-        public int BackStackDepth
-        {
-            get { return BackStack.Count; }
-        }
-
         public bool CanGoBack
         {
             get { return BackStack.Count > 0; }

@@ -34,8 +34,6 @@ namespace Windows.UI.Xaml.Controls
         }
 
         public event TypedEventHandler<WebView, WebViewNavigationStartingEventArgs> NavigationStarting;
-        public event TypedEventHandler<WebView, WebViewContentLoadingEventArgs> ContentLoading;
-        public event TypedEventHandler<WebView, WebViewDOMContentLoadedEventArgs> DOMContentLoaded;
         public event TypedEventHandler<WebView, WebViewNavigationCompletedEventArgs> NavigationCompleted;
         public event TypedEventHandler<WebView, WebViewNavigationStartingEventArgs> FrameNavigationStarting;
         public event TypedEventHandler<WebView, WebViewContentLoadingEventArgs> FrameContentLoading;

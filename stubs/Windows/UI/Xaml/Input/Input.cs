@@ -18,13 +18,6 @@ namespace Windows.UI.Xaml.Input
         public bool Handled { get; set; }
     }
 
-    public sealed class KeyRoutedEventArgs : RoutedEventArgs
-    {
-        public bool Handled { get; set; }
-    }
-
-    public delegate void KeyEventHandler(object sender, KeyRoutedEventArgs e);
-
     public enum InputScopeNameValue
     {
         Default = 0,

@@ -206,7 +206,6 @@ namespace Windows.UI.Xaml.Media
 
     public sealed class CompositeTransform : Transform
     {
-        public double TranslateX { get; set; }
         public double TranslateY { get; set; }
     }
 
@@ -234,7 +233,6 @@ namespace Windows.UI.Xaml.Shapes
     public class Shape : FrameworkElement
     {
         public Brush Fill { get; set; }
-        public Brush Stroke { get; set; }
         public double StrokeThickness { get; set; }
         public Stretch Stretch { get; set; }
     }
