@@ -1,4 +1,5 @@
-// Stand-in for the phone platform: what the phone does outside the app prints one line.
+// Stand-in for the phone platform: what the phone does outside the app prints one line; a message
+// dialog prints and waits for the device side to pick one of its commands.
 using System;
 using System.Linq;
 using System.Threading.Tasks;
