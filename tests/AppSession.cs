@@ -125,24 +125,30 @@ namespace BrileRen.Tests
             return null;
         }
 
-        /// <summary>A user taps what matches once it shows on the screen.</summary>
+        /// <summary>A user taps what matches once it shows on the screen, after a look at the screen (so the page's loaded work has run).</summary>
         public static void Tap(Func<FrameworkElement, bool> match)
         {
             FrameworkElement found = null;
             Until(() => (found = OnScreen(match)) != null);
+            Thread.Sleep(100);
             found.Tap();
         }
 
         /// <summary>A user taps the row or tile that shows the item.</summary>
         public static void TapRow(object item)
         {
-            Tap(e => e.ReadLocalValue(FrameworkElement.DataContextProperty) == item);
+            Tap(IsRowOf(item));
         }
 
         /// <summary>The row or tile on the screen that shows the item.</summary>
         public static FrameworkElement Row(object item)
         {
-            return OnScreen(e => e.ReadLocalValue(FrameworkElement.DataContextProperty) == item);
+            return OnScreen(IsRowOf(item));
+        }
+
+        private static Func<FrameworkElement, bool> IsRowOf(object item)
+        {
+            return e => e.ReadLocalValue(FrameworkElement.DataContextProperty) == item;
         }
 
         /// <summary>A user taps the button with this text, or the app bar button with this label.</summary>
@@ -153,6 +159,7 @@ namespace BrileRen.Tests
             var appBar = ((Frame.Content as Page)?.BottomAppBar as CommandBar)?.PrimaryCommands.OfType<FrameworkElement>().FirstOrDefault(match);
             if (appBar != null)
             {
+                Thread.Sleep(100);
                 appBar.Tap();
                 return;
             }

@@ -108,13 +108,13 @@ namespace BrileRen.Tests
 
             var oldest = channel.ArticleItemList.Last();
             AppSession.Ui(() => channel.MinBehotTime = oldest.BehotTime.ConvertDateTimeToTimestamp().ToString());
-            AppSession.Ui(() => main.CommandRefresh.Execute(null));
+            AppSession.TapButton("刷新");
             AppSession.Until(() => channel.ArticleItemList.Count == 2);
             Assert.Equal(Titles("news_hot", 0, 2), channel.ArticleItemList.Select(a => a.Title));
             Assert.Equal(channel.ArticleItemList[0].BehotTime.ConvertDateTimeToTimestamp().ToString(), channel.MinBehotTime);
 
             var mark = Output.Mark();
-            AppSession.Ui(() => main.CommandRefresh.Execute(null));
+            AppSession.TapButton("刷新");
             AppSession.Until(() => Output.Since(mark).Contains("没有更新"));
             Assert.Equal(2, channel.ArticleItemList.Count);
             AppSession.Channel(0);
@@ -180,7 +180,7 @@ namespace BrileRen.Tests
             var dark = CommonAppSettings.Instance.CurrentTheme != ElementTheme.Light;
             Assert.Equal(dark ? "夜间模式" : "日间模式", toggle.Resource.Label);
 
-            AppSession.Ui(() => toggle.Execute(null));
+            AppSession.TapButton(toggle.Resource.Label);
             var next = dark ? ElementTheme.Light : ElementTheme.Dark;
             AppSession.Until(() => CommonAppSettings.Instance.CurrentTheme == next);
             Assert.Equal(next, main.CurrentTheme);
@@ -188,7 +188,7 @@ namespace BrileRen.Tests
             Assert.Equal(dark ? "日间模式" : "夜间模式", toggle.Resource.Label);
             Assert.Equal(dark ? "\uF185" : "\uF186", ((FontIcon)toggle.Resource.Icon).Glyph);
 
-            AppSession.Ui(() => toggle.Execute(null));
+            AppSession.TapButton(toggle.Resource.Label);
             AppSession.Until(() => CommonAppSettings.Instance.CurrentTheme == (dark ? ElementTheme.Dark : ElementTheme.Light));
             Assert.Equal(dark ? "夜间模式" : "日间模式", toggle.Resource.Label);
         }
@@ -197,23 +197,23 @@ namespace BrileRen.Tests
         public void A8_NavigationShowsSettingsAboutSearchAndTheUserCentre()
         {
             var main = AppSession.Home();
-            void Shows<TPage>(MVVMSidekick.ViewModels.CommandModel<MVVMSidekick.Reactive.ReactiveCommand, string> command)
+            void Shows<TPage>(string button)
             {
-                AppSession.Ui(() => command.Execute(null));
+                AppSession.TapButton(button);
                 AppSession.Until(() => AppSession.Frame.Content is TPage);
-                AppSession.Ui(() => AppSession.Frame.GoBack());
+                HardwareButtons.PressBack();
                 Assert.IsType<MainPage>(AppSession.Frame.Content);
             }
 
-            Shows<SettingsPage>(main.CommandNavToSettings);
-            Shows<AboutPage>(main.CommandNavToAbout);
-            Shows<SearchPage>(main.CommandNavToSearch);
+            Shows<SettingsPage>("设置");
+            Shows<AboutPage>("关于");
+            Shows<SearchPage>("搜索");
             AppSettings.Instance.SessionID = "";
-            Shows<UserLoginPage>(main.CommandNavToUserProfile);
+            Shows<UserLoginPage>("用户中心");
             AppSettings.Instance.SessionID = "a8-session";
             try
             {
-                Shows<UserProfilePage>(main.CommandNavToUserProfile);
+                Shows<UserProfilePage>("用户中心");
             }
             finally
             {
@@ -226,7 +226,7 @@ namespace BrileRen.Tests
         {
             var main = AppSession.Home();
             var mark = Output.Mark();
-            AppSession.Ui(() => main.CommandReview.Execute(null));
+            AppSession.TapButton("评价");
             AppSession.Until(() => Output.Since(mark).Contains("launch: ms-windows-store:REVIEW?PFN=YOUR_PACKAGE_FAMILY_NAME"));
         }
 

@@ -22,10 +22,11 @@ namespace BrileRen.Tests
     /// <summary>Jobs A21 to A26: search, media, sign-in, profile, settings and about.</summary>
     public class OtherPagesTests
     {
-        private static T Show<T>(System.Func<BrileRen.UAP.Toutiao.ViewModels.MainPage_Model, System.Windows.Input.ICommand> command) where T : class
+        /// <summary>A user taps the main page's app bar button and waits for its page.</summary>
+        private static T Show<T>(string button) where T : class
         {
-            var main = AppSession.Home();
-            AppSession.Ui(() => command(main).Execute(null));
+            AppSession.Home();
+            AppSession.TapButton(button);
             AppSession.Until(() => AppSession.Model<T>() != null);
             return AppSession.Model<T>();
         }
@@ -40,7 +41,7 @@ namespace BrileRen.Tests
         [Fact]
         public async Task A21_SearchByKeywordPagedAndFromAnArticleLink()
         {
-            var vm = Show<SearchPage_Model>(m => m.CommandNavToSearch);
+            var vm = Show<SearchPage_Model>("搜索");
             var mark = Output.Mark();
             AppSession.Ui(() => vm.CommandSearch.Execute(null));
             AppSession.Until(() => Output.Since(mark).Contains("请输入查询关键字"));
@@ -90,7 +91,7 @@ namespace BrileRen.Tests
         public void A23_SignInThroughTheWebPageKeepsTheSession()
         {
             AppSettings.Instance.SessionID = "";
-            var vm = Show<UserLoginPage_Model>(m => m.CommandNavToUserProfile);
+            var vm = Show<UserLoginPage_Model>("用户中心");
             AppSession.TapButton("QQ登录");
             ArticleTests.Answer("确定");
             AppSession.Until(() => AppSession.Frame.Content is MainPage);
@@ -118,7 +119,7 @@ namespace BrileRen.Tests
             await Api.RepinArticle(articles[1]);
             await Api.SubscribeMedia("4402");
 
-            var vm = Show<UserProfilePage_Model>(m => m.CommandNavToUserProfile);
+            var vm = Show<UserProfilePage_Model>("用户中心");
             AppSession.Until(() => vm.CurrentUserInfoItem != null && vm.SubscribedMediaItemList.Count == 1);
             void Tab(int index) => AppSession.Ui(() => ((Pivot)Named("pivotProfile")).SelectedIndex = index);
             Tab(2);
@@ -160,7 +161,7 @@ namespace BrileRen.Tests
         [Fact]
         public void A25_SettingsAreSavedCitiesListedDeviceResetAndCache()
         {
-            var vm = Show<SettingsPage_Model>(m => m.CommandNavToSettings);
+            var vm = Show<SettingsPage_Model>("设置");
             try
             {
                 AppSession.Until(() => vm.CityItemList.Count == 7);
@@ -184,7 +185,7 @@ namespace BrileRen.Tests
                 AppSession.Channel(0);
                 AppSession.Until(() => AppSession.Row(pictured) != null);
                 Assert.Null(AppSession.OnScreen(e => e is Image, AppSession.Row(pictured)));
-                vm = Show<SettingsPage_Model>(m => m.CommandNavToSettings);
+                vm = Show<SettingsPage_Model>("设置");
                 Assert.True(vm.IsEnableSaveTrafficMode);
 
                 var device = AppSettings.Instance.DeviceID;
@@ -214,7 +215,7 @@ namespace BrileRen.Tests
         [Fact]
         public void A26_AboutShowsVersionRowsAppsAndLinks()
         {
-            var vm = Show<AboutPage_Model>(m => m.CommandNavToAbout);
+            var vm = Show<AboutPage_Model>("关于");
             AppSession.Until(() => vm.AppItemList.Count == 3 && vm.ThanksItemList.Any());
             Assert.Equal("2.2.0.0", vm.AppVersion);
             Assert.Equal("每日一句", vm.AppItemList[0].Name);

@@ -29,6 +29,12 @@ namespace Windows.UI.Core
             get { return context == null || SynchronizationContext.Current == context; }
         }
 
+        /// <summary>The running app's UI thread, when called on it (else null).</summary>
+        internal SynchronizationContext UiThread
+        {
+            get { return context != null && SynchronizationContext.Current == context ? context : null; }
+        }
+
         public IAsyncAction RunAsync(CoreDispatcherPriority priority, DispatchedHandler agileCallback)
         {
             return Run(() => { agileCallback(); return Task.CompletedTask; }).AsAsyncAction();

@@ -1,4 +1,5 @@
-// Stand-in for the phone platform: the UI-thread timer. Its ticks run on the app's UI thread.
+// Stand-in for the phone platform: the UI-thread timer. Its ticks run on the app's UI thread, and
+// end when that app ends.
 using System;
 using System.Threading;
 using System.Threading.Tasks;
@@ -36,16 +37,28 @@ namespace Windows.UI.Xaml
         {
             Stop();
             var period = Interval <= TimeSpan.Zero ? TimeSpan.FromMilliseconds(1) : Interval;
+            // The timer ticks on the UI thread it was started on, and ends with that app.
+            var app = CoreDispatcher.Current.UiThread;
             Timer current = null;
-            current = new Timer(state => CoreDispatcher.Current.Run(() =>
+            SendOrPostCallback tick = s =>
             {
                 // A late tick of a stopped timer is dropped.
                 if (timer == current)
                 {
                     Tick?.Invoke(this, null);
                 }
-                return Task.CompletedTask;
-            }), null, Timeout.InfiniteTimeSpan, Timeout.InfiniteTimeSpan);
+            };
+            current = new Timer(state =>
+            {
+                if (app != null)
+                {
+                    app.Post(tick, null);
+                }
+                else
+                {
+                    CoreDispatcher.Current.Run(() => { tick(null); return Task.CompletedTask; });
+                }
+            }, null, Timeout.InfiniteTimeSpan, Timeout.InfiniteTimeSpan);
             timer = current;
             current.Change(period, period);
         }
