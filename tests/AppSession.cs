@@ -125,11 +125,11 @@ namespace BrileRen.Tests
             return null;
         }
 
-        /// <summary>A user taps what matches once it shows on the screen, after a look at the screen (so the page's loaded work has run).</summary>
+        /// <summary>A user taps what matches once it shows on the screen or the page's app bar, after a look at the screen (so the page's loaded work has run).</summary>
         public static void Tap(Func<FrameworkElement, bool> match)
         {
             FrameworkElement found = null;
-            Until(() => (found = OnScreen(match)) != null);
+            Until(() => (found = OnScreen(match) ?? ((Frame.Content as Page)?.BottomAppBar as CommandBar)?.PrimaryCommands.OfType<FrameworkElement>().FirstOrDefault(match)) != null);
             Thread.Sleep(100);
             found.Tap();
         }
@@ -154,16 +154,22 @@ namespace BrileRen.Tests
         /// <summary>A user taps the button with this text, or the app bar button with this label.</summary>
         public static void TapButton(string text)
         {
-            Func<FrameworkElement, bool> match = e => e is Windows.UI.Xaml.Controls.Primitives.ButtonBase
-                && ((e as AppBarButton)?.Label ?? (e as AppBarToggleButton)?.Label ?? (e as ContentControl).Content as string) == text;
-            var appBar = ((Frame.Content as Page)?.BottomAppBar as CommandBar)?.PrimaryCommands.OfType<FrameworkElement>().FirstOrDefault(match);
-            if (appBar != null)
-            {
-                Thread.Sleep(100);
-                appBar.Tap();
-                return;
-            }
-            Tap(match);
+            Tap(e => e is Windows.UI.Xaml.Controls.Primitives.ButtonBase
+                && ((e as AppBarButton)?.Label ?? (e as AppBarToggleButton)?.Label ?? (e as ContentControl).Content as string) == text);
+        }
+
+        /// <summary>A user picks a command of the message dialog that shows.</summary>
+        public static void Answer(string label)
+        {
+            Windows.UI.Popups.MessageDialog dialog = null;
+            Until(() => (dialog = Windows.UI.Popups.MessageDialog.Showing) != null);
+            dialog.Choose(label);
+        }
+
+        /// <summary>The element of the shown page with this x:Name.</summary>
+        public static T Named<T>(string name)
+        {
+            return (T)((FrameworkElement)Frame.Content).FindName(name);
         }
 
         /// <summary>The view model of the page the frame shows.</summary>

@@ -42,18 +42,13 @@ namespace BrileRen.Tests
 
         private static WebView Page(string name)
         {
-            return Page<WebView>(name);
-        }
-
-        private static T Page<T>(string name)
-        {
-            return (T)((Windows.UI.Xaml.FrameworkElement)AppSession.Frame.Content).FindName(name);
+            return AppSession.Named<WebView>(name);
         }
 
         /// <summary>A swipe to the comment page's new comments.</summary>
         private static void NewCommentsTab()
         {
-            var pivot = (Pivot)((Windows.UI.Xaml.FrameworkElement)AppSession.Frame.Content).FindName("pivotComments");
+            var pivot = AppSession.Named<Pivot>("pivotComments");
             AppSession.Ui(() => pivot.SelectedIndex = 1);
         }
 
@@ -78,7 +73,7 @@ namespace BrileRen.Tests
 
             Page("webViewMain").NotifyFromScript("img:" + image);
             Assert.True(vm.IsShowImages);
-            Assert.Equal(0, ((FlipView)((Windows.UI.Xaml.FrameworkElement)AppSession.Frame.Content).FindName("flipViewImages")).SelectedIndex);
+            Assert.Equal(0, AppSession.Named<FlipView>("flipViewImages").SelectedIndex);
             HardwareButtons.PressBack();
             Assert.False(vm.IsShowImages);
             Assert.IsType<ArticleDetailPage>(AppSession.Frame.Content);
@@ -161,7 +156,7 @@ namespace BrileRen.Tests
                 AppSession.Home();
                 AppSession.TapButton("搜索");
                 AppSession.Until(() => AppSession.Model<SearchPage_Model>() != null);
-                AppSession.Ui(() => Page<TextBox>("txtSearch").Text = article.Title);
+                AppSession.Ui(() => AppSession.Named<TextBox>("txtSearch").Text = article.Title);
                 AppSession.TapButton("搜索");
                 AppSession.Until(() => AppSession.Model<SearchPage_Model>().ArticleItemList.Count > 0);
                 AppSession.TapRow(AppSession.Model<SearchPage_Model>().ArticleItemList.First());
@@ -279,7 +274,7 @@ namespace BrileRen.Tests
             var link = Link("media_account");
             Assert.Equal("bytedance://media_account/?media_id=4401&from=article", link);
             Page("webViewMain").NotifyFromScript(link);
-            Answer("确定");
+            AppSession.Answer("确定");
             AppSession.Until(() => AppSession.Frame.Content is UserLoginPage);
 
             SignIn("a19-session");
@@ -288,10 +283,10 @@ namespace BrileRen.Tests
                 Open(article);
                 var mark = Output.Mark();
                 Page("webViewMain").NotifyFromScript(link);
-                Answer("取消");
+                AppSession.Answer("取消");
                 Assert.False(StubServer.IsubHost.Subscriptions.TryGetValue("a19-session", out var subscribed) && subscribed.Contains("4401"));
                 Page("webViewMain").NotifyFromScript(link);
-                Answer("确定");
+                AppSession.Answer("确定");
                 AppSession.Until(() => Output.Since(mark).Contains("订阅成功"));
                 Assert.Contains("确认要订阅吗", Output.Since(mark));
                 Assert.Contains("4401", StubServer.IsubHost.Subscriptions["a19-session"]);
@@ -309,12 +304,5 @@ namespace BrileRen.Tests
             return System.Net.WebUtility.HtmlDecode(href);
         }
 
-        /// <summary>A user picks a command of the message dialog that shows.</summary>
-        internal static void Answer(string label)
-        {
-            Windows.UI.Popups.MessageDialog dialog = null;
-            AppSession.Until(() => (dialog = Windows.UI.Popups.MessageDialog.Showing) != null);
-            dialog.Choose(label);
-        }
     }
 }

@@ -167,7 +167,7 @@ namespace BrileRen.Tests
                     host.Part("MainAdPanel").Tap();
                     if ((bool)ad["NeedChecked"])
                     {
-                        ArticleTests.Answer("确定");
+                        AppSession.Answer("确定");
                     }
                     AppSession.Until(() => host.Clicks.Count == clicks + 1 && Output.Since(mark).Contains("launch: "));
                     Assert.Equal("2", host.Clicks.Last());

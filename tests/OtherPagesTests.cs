@@ -31,11 +31,6 @@ namespace BrileRen.Tests
             return AppSession.Model<T>();
         }
 
-        private static object Named(string name)
-        {
-            return ((FrameworkElement)AppSession.Frame.Content).FindName(name);
-        }
-
         private static ApiService Api => ServiceLocator.Instance.Resolve<ApiService>();
 
         [Fact]
@@ -62,7 +57,7 @@ namespace BrileRen.Tests
             AppSession.Until(() => AppSession.Model<ArticleDetailPage_Model>()?.ArticleContent != null);
             Assert.Same(result, AppSession.Model<ArticleDetailPage_Model>().CurrentArticleListItem);
 
-            ((WebView)Named("webViewMain")).NotifyFromScript(ArticleTests.Link("keywords"));
+            AppSession.Named<WebView>("webViewMain").NotifyFromScript(ArticleTests.Link("keywords"));
             AppSession.Until(() => AppSession.Model<SearchPage_Model>()?.ArticleItemList.Count > 0);
             var linked = AppSession.Model<SearchPage_Model>();
             Assert.Equal("地铁", linked.SearchText);
@@ -74,8 +69,8 @@ namespace BrileRen.Tests
         {
             var main = AppSession.Home();
             AppSession.Ui(() => EventRouter.Instance.RaiseEvent(main, new MediaItem { MediaId = "4401" }, "NavToMedia"));
-            AppSession.Until(() => AppSession.Frame.Content is MediaDetailPage && ((WebView)Named("webViewMain")).Html != null);
-            var web = (WebView)Named("webViewMain");
+            AppSession.Until(() => AppSession.Frame.Content is MediaDetailPage && AppSession.Named<WebView>("webViewMain").Html != null);
+            var web = AppSession.Named<WebView>("webViewMain");
             Assert.Contains("科技观察", web.Html);
 
             AppSession.Ui(() => web.Navigate(new System.Uri("http://m.toutiao.com/m4402/")));
@@ -93,7 +88,7 @@ namespace BrileRen.Tests
             AppSettings.Instance.SessionID = "";
             var vm = Show<UserLoginPage_Model>("用户中心");
             AppSession.TapButton("QQ登录");
-            ArticleTests.Answer("确定");
+            AppSession.Answer("确定");
             AppSession.Until(() => AppSession.Frame.Content is MainPage);
             try
             {
@@ -121,7 +116,7 @@ namespace BrileRen.Tests
 
             var vm = Show<UserProfilePage_Model>("用户中心");
             AppSession.Until(() => vm.CurrentUserInfoItem != null && vm.SubscribedMediaItemList.Count == 1);
-            void Tab(int index) => AppSession.Ui(() => ((Pivot)Named("pivotProfile")).SelectedIndex = index);
+            void Tab(int index) => AppSession.Ui(() => AppSession.Named<Pivot>("pivotProfile").SelectedIndex = index);
             Tab(2);
             AppSession.Until(() => vm.FavoritesArticleListItemList.Count == 2);
             Tab(3);
@@ -151,7 +146,7 @@ namespace BrileRen.Tests
             mark = Output.Mark();
             Tab(0);
             AppSession.TapRow(vm.UserInfoList.Single());
-            ArticleTests.Answer("确定");
+            AppSession.Answer("确定");
             AppSession.Until(() => AppSession.Frame.Content is MainPage);
             Assert.Contains("确认注销", Output.Since(mark));
             Assert.Equal("", AppSettings.Instance.SessionID);

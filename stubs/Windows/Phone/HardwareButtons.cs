@@ -24,7 +24,7 @@ namespace Windows.Phone.UI.Input
         /// <summary>The device side: a user presses Back (handled on the UI thread).</summary>
         public static void PressBack()
         {
-            Windows.UI.Core.CoreDispatcher.Current.Run(() => { Press(); return global::System.Threading.Tasks.Task.CompletedTask; }).Wait();
+            Windows.UI.Core.CoreDispatcher.Current.RunFromDevice(Press);
         }
 
         private static void Press()

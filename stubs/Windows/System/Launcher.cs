@@ -77,14 +77,13 @@ namespace Windows.UI.Popups
         /// <summary>The device side: a user picks the command with this label.</summary>
         public void Choose(string label)
         {
-            global::Windows.UI.Core.CoreDispatcher.Current.Run(() =>
+            global::Windows.UI.Core.CoreDispatcher.Current.RunFromDevice(() =>
             {
                 var chosen = Commands.First(c => c.Label == label);
                 Showing = null;
                 chosen.Invoked?.Invoke(chosen);
                 answer.SetResult(chosen);
-                return Task.CompletedTask;
-            }).Wait();
+            });
         }
     }
 }

@@ -73,6 +73,12 @@ namespace Windows.UI.Core
             return done.Task;
         }
 
+        /// <summary>The device side (a user's tap, key press or answer): the action runs on the UI thread, and the caller waits for it.</summary>
+        internal void RunFromDevice(Action action)
+        {
+            Run(() => { action(); return Task.CompletedTask; }).Wait();
+        }
+
         /// <summary>Runs the UI thread's loop on the calling thread until Stop.</summary>
         internal void RunLoop(Action first)
         {

@@ -91,7 +91,7 @@ namespace Windows.UI.Xaml
         /// <summary>The device side: a user taps the element (a tap on an enabled button clicks it).</summary>
         public void Tap()
         {
-            Core.CoreDispatcher.Current.Run(() =>
+            Core.CoreDispatcher.Current.RunFromDevice(() =>
             {
                 var button = this as Controls.Primitives.ButtonBase;
                 if (button == null)
@@ -102,8 +102,7 @@ namespace Windows.UI.Xaml
                 {
                     button.OnClick();
                 }
-                return global::System.Threading.Tasks.Task.CompletedTask;
-            }).Wait();
+            });
         }
 
         internal void RaiseTapped()

@@ -637,7 +637,7 @@ namespace Windows.UI.Xaml.Controls
         /// <summary>The device side: a user taps the button with this text; its click handler may keep the dialog open.</summary>
         public void Choose(string buttonText)
         {
-            Core.CoreDispatcher.Current.Run(() =>
+            Core.CoreDispatcher.Current.RunFromDevice(() =>
             {
                 var primary = buttonText == PrimaryButtonText;
                 if (!primary && buttonText != SecondaryButtonText)
@@ -650,8 +650,7 @@ namespace Windows.UI.Xaml.Controls
                 {
                     Close(primary ? ContentDialogResult.Primary : ContentDialogResult.Secondary);
                 }
-                return Task.CompletedTask;
-            }).Wait();
+            });
         }
 
         public void Hide()

@@ -130,7 +130,7 @@ namespace Windows.UI.Xaml.Controls
         /// <summary>The page's script side: window.external.notify(value).</summary>
         public void NotifyFromScript(string value)
         {
-            Dispatcher.RunAsync(Core.CoreDispatcherPriority.Normal, () => ScriptNotify?.Invoke(this, new NotifyEventArgs(value, Source))).AsTask().Wait();
+            Dispatcher.RunFromDevice(() => ScriptNotify?.Invoke(this, new NotifyEventArgs(value, Source)));
         }
 
         /// <summary>Only eval("document.cookie;") is understood: the current page's script-readable cookies.</summary>
