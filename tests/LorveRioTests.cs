@@ -7,6 +7,10 @@ using System.Threading;
 using BrileRen.UAP.Toutiao.UserControls;
 using BrileRen.UAP.Toutiao.Views.ViewModels;
 using LorveRio;
+using Microsoft.AspNetCore.Builder;
+using Microsoft.AspNetCore.Hosting.Server;
+using Microsoft.AspNetCore.Hosting.Server.Features;
+using Microsoft.AspNetCore.Http;
 using Windows.Networking.Connectivity;
 using Windows.Storage;
 using Windows.UI.Xaml;
@@ -39,6 +43,34 @@ namespace BrileRen.Tests
             }
 
             public int Loaded => Messages.Count(m => m == "1");
+        }
+
+        /// <summary>Sends the ads' image requests to an image server that answers each with an error, the rest to the test server.</summary>
+        private sealed class FailingImages : IWebProxy
+        {
+            private static readonly Lazy<Uri> server = new Lazy<Uri>(() =>
+            {
+                var app = WebApplication.Create(new[] { "--urls", "http://127.0.0.1:0" });
+                app.Run(context =>
+                {
+                    context.Response.StatusCode = 503;
+                    return context.Response.WriteAsync("busy");
+                });
+                app.StartAsync().GetAwaiter().GetResult();
+                return new Uri(((IServer)app.Services.GetService(typeof(IServer))).Features.Get<IServerAddressesFeature>().Addresses.First());
+            });
+
+            public ICredentials Credentials { get; set; }
+
+            public Uri GetProxy(Uri destination)
+            {
+                return destination.AbsolutePath.StartsWith("/img/") ? server.Value : new Uri(TestServer.Url);
+            }
+
+            public bool IsBypassed(Uri host)
+            {
+                return false;
+            }
         }
 
         /// <summary>Places an ad control on the main page, as a host app does, over a channel without an ad slot (whose banner would share the throttle).</summary>
@@ -103,7 +135,25 @@ namespace BrileRen.Tests
                 AppSession.Until(() => Shows(host, StubServer.AdHost.Served.Last()));
                 Assert.Equal(images, StubServer.AdHost.ImageRequests);
 
+                // An image server's error answer is not kept as the image: the next image ad asks again.
                 var proxy = System.Net.Http.HttpClient.DefaultProxy;
+                Directory.Delete(Path.Combine(ApplicationData.Current.LocalFolder.Path, "AdImageFolder"), true);
+                System.Net.Http.HttpClient.DefaultProxy = new FailingImages();
+                try
+                {
+                    ImageSource shown = null;
+                    AppSession.Ui(() => shown = ((Image)host.Part("ImageAd")).Source);
+                    do { Reload(host); } while (StubServer.AdHost.Served.Last()["WpReqId"] == null);
+                    AppSession.Until(() => ((Image)host.Part("ImageAd")).Source != shown);
+                }
+                finally
+                {
+                    System.Net.Http.HttpClient.DefaultProxy = proxy;
+                }
+                images = StubServer.AdHost.ImageRequests;
+                do { Reload(host); } while (StubServer.AdHost.Served.Last()["WpReqId"] == null);
+                AppSession.Until(() => Shows(host, StubServer.AdHost.Served.Last()) && StubServer.AdHost.ImageRequests > images);
+
                 System.Net.Http.HttpClient.DefaultProxy = new WebProxy("http://127.0.0.1:9");
                 try
                 {

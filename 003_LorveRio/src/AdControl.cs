@@ -519,10 +519,10 @@ namespace LorveRio
             await tempFodler.CreateFileAsync("temp" + file.FileType, CreationCollisionOption.ReplaceExisting);
             StorageFile tempFile = await file.CopyAsync(tempFodler, file.Name, NameCollisionOption.ReplaceExisting);
 
-            IRandomAccessStream stream = await tempFile.OpenAsync(FileAccessMode.ReadWrite);
+            using IRandomAccessStream stream = await tempFile.OpenAsync(FileAccessMode.ReadWrite);
             BitmapDecoder decoder = await BitmapDecoder.CreateAsync(stream);
 
-            var memStream = new InMemoryRandomAccessStream();
+            using var memStream = new InMemoryRandomAccessStream();
             var encoder = await BitmapEncoder.CreateForTranscodingAsync(memStream, decoder);
 
             encoder.BitmapTransform.ScaledWidth = width;
@@ -738,11 +738,14 @@ namespace LorveRio
                 {
                     _httpClient = new Windows.Web.Http.HttpClient();
                     _cts = new CancellationTokenSource();
+                    StorageFile storageFile = null;
                     try
                     {
-                        var httpResponse = await _httpClient.GetAsync(new Uri(imageFile.ToString())).AsTask(_cts.Token);
+                        using var httpResponse = await _httpClient.GetAsync(new Uri(imageFile.ToString())).AsTask(_cts.Token);
+                        // An error answer is not an image: nothing is cached, so a later load asks again.
+                        httpResponse.EnsureSuccessStatusCode();
                         var createFolder = await this.storageFolder.CreateFolderAsync("AdImageFolder", CreationCollisionOption.OpenIfExists);
-                        StorageFile storageFile = await createFolder.CreateFileAsync(fileName, CreationCollisionOption.ReplaceExisting);
+                        storageFile = await createFolder.CreateFileAsync(fileName, CreationCollisionOption.ReplaceExisting);
                         var transaction = await storageFile.OpenTransactedWriteAsync();
                         using (transaction)
                         {
@@ -750,11 +753,11 @@ namespace LorveRio
                             await transaction.CommitAsync();
                         }
                         // On a phone, vertical-screen images are rescaled to the window size after
-                        // download. The cached file is overwritten in place, so later cache hits
+                        // download. The rescaled copy replaces the cached file, so later cache hits
                         // are already scaled.
                         if (this.AdType == AdType.VerticalScreen && this.isphone == true)
                         {
-                            await PictureCustom(storageFile, (uint)Window.Current.Bounds.Width, (uint)Window.Current.Bounds.Height);
+                            await (await PictureCustom(storageFile, (uint)Window.Current.Bounds.Width, (uint)Window.Current.Bounds.Height)).CopyAndReplaceAsync(storageFile);
 
                         }
                     }
@@ -764,10 +767,17 @@ namespace LorveRio
                     }
                     catch (Exception)
                     {
+                        // A file that was not written whole is not kept, so the next load
+                        // downloads the image again instead of taking it as cached.
+                        if (storageFile != null)
+                        {
+                            await storageFile.DeleteAsync();
+                        }
                     }
+                    _httpClient.Dispose();
+                    _cts.Dispose();
                     // The local URI is set even when the download failed, because both catch
-                    // blocks above swallow errors. The image may then point at a missing or
-                    // partial file.
+                    // blocks above swallow errors. The image then points at a missing file.
                     imageFile = new Uri("ms-appdata:///local/AdImageFolder/" + fileName);
                 }
 

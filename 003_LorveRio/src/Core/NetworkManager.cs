@@ -112,12 +112,12 @@ namespace LorveRio.Core
                     AdControl.requestTimer.Start();
 
                     /*http请求客户端*/
-                    HttpClient httpclient = new HttpClient();
+                    using HttpClient httpclient = new HttpClient();
                     httpclient.Timeout = new TimeSpan(0, 0, 5);
 
                     /*服务请求的url*/
                     var uri = GetAdRequestUri(applicationKey, adType);
-                    HttpResponseMessage retval = await httpclient.PostAsync(uri, null);
+                    using HttpResponseMessage retval = await httpclient.PostAsync(uri, null);
 
                     /*返回服务器回复的信息*/
                     var responseStream = await retval.Content.ReadAsStreamAsync();
@@ -156,9 +156,9 @@ namespace LorveRio.Core
         {
             try
             {
-                HttpClient httpclient = new HttpClient();
+                using HttpClient httpclient = new HttpClient();
 
-                var retval = await httpclient.PostAsync(GetClickRequestUri(ad, applicationKey, adType), null);
+                using var retval = await httpclient.PostAsync(GetClickRequestUri(ad, applicationKey, adType), null);
 
                 string wsMessage = await retval.Content.ReadAsStringAsync();
 

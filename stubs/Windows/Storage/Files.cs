@@ -201,6 +201,12 @@ namespace Windows.Storage
             File.Copy(Path, target, option == NameCollisionOption.ReplaceExisting);
             return Task.FromResult(new StorageFile(target)).AsAsyncOperation();
         }
+
+        public IAsyncAction CopyAndReplaceAsync(StorageFile fileToReplace)
+        {
+            File.Copy(Path, fileToReplace.Path, true);
+            return Task.CompletedTask.AsAsyncAction();
+        }
     }
 
     /// <summary>Writes go to a side file that replaces the file on commit.</summary>
