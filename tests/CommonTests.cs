@@ -25,6 +25,8 @@ namespace BrileRen.Tests
 
         private static WebApiService Api => SingletonProvider<WebApiService>.Instance;
 
+        private static HttpClientHelper Helper => SingletonProvider<HttpClientHelper>.Instance;
+
         [Fact]
         public async Task C1_GetParsesTheReply_AndAFailedCallGivesAnEmptyObject()
         {
@@ -36,6 +38,11 @@ namespace BrileRen.Tests
             Assert.NotNull(failed);
             Assert.False(failed.IsSuccess);
             Assert.Null(failed.Item);
+
+            // The helper's own answer: a failed call is null, not an empty body; the headers given go out.
+            Assert.Null(await Helper.CreateHttpClient().GetAsync("http://www.appconfig.example/AppConfig/api/NoSuchPath"));
+            var signedIn = await Helper.CreateHttpClient().GetAsync("http://ic.snssdk.com/2/user/info/", new Dictionary<string, string> { { "Cookie", "sessionid=c1-session" } });
+            Assert.Equal("success", (string)JObject.Parse(signedIn)["message"]);
         }
 
         [Fact]
@@ -50,6 +57,8 @@ namespace BrileRen.Tests
 
             var refused = await Api.PostJsonAsync<JObject>(uri, "{\"magic_tag\":\"other\"}");
             Assert.Empty(refused);
+            Assert.Null(await Helper.CreateHttpClient().PostJsonStringAndGetStringAsync(uri, "{\"magic_tag\":\"other\"}"));
+            Assert.Null(await Helper.CreateHttpClient().PostJsonAndGetStringAsync(uri, new { magic_tag = "other" }));
         }
 
         [Fact]
@@ -65,6 +74,10 @@ namespace BrileRen.Tests
 
             var anonymous = await Api.PostFormUrlEncodedAsync<JObject>(uri, content);
             Assert.Equal("error", (string)anonymous["message"]);
+
+            var missing = new Uri("http://isub.snssdk.com/2/no/such/path/");
+            Assert.Null(await Helper.CreateHttpClient().PostFormUrlEncodedAsync(missing, content));
+            Assert.Null(await Helper.CreateHttpClient().PostFormUrlEncodedAsync(missing, "media_id=5551"));
         }
 
         [Fact]

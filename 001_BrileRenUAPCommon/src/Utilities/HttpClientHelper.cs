@@ -10,7 +10,8 @@ namespace BrileRen.UAP.Common.Utilities
 {
     /// <summary>
     /// Shared singleton holding one HttpClient; every request method disposes that client, so each
-    /// one must follow a fresh CreateHttpClient or CreateHttpClientWithCookie call.
+    /// one must follow a fresh CreateHttpClient or CreateHttpClientWithCookie call. A failed request
+    /// gives null, an empty body an empty string.
     /// </summary>
     public class HttpClientHelper : SingletonProvider<HttpClientHelper>
     {
@@ -90,21 +91,22 @@ namespace BrileRen.UAP.Common.Utilities
         /// <param name="uri">目标Uri</param>
         public async Task<string> GetAsync(Uri uri, Dictionary<string, string> headers = null)
         {
-            string strReturn = string.Empty;
+            string strReturn = null;
             try
             {
                 // The using disposes CurrentHttpClient when this call ends, but the property keeps
                 // the reference, so a second request on the same instance lands in the catch and
-                // returns empty; create a new client before each request.
+                // returns null; create a new client before each request.
                 using (var client = this.CurrentHttpClient)
                 {
                     if (client == null)
                     {
                         throw new Exception("请先调用CreateHttpClient或CreateHttpClientWithCookie方法");
                     }
+                    this.AppendHttpHeaders(headers);
                     var response = await this.CurrentHttpClient.GetAsync(uri);
                     // A non-success status throws and is swallowed below, so any failure,
-                    // including a missing client, yields an empty string.
+                    // including a missing client, yields null rather than a body.
                     response.EnsureSuccessStatusCode();
 
                     strReturn = await response.Content.ReadAsStringAsync();
@@ -136,7 +138,7 @@ namespace BrileRen.UAP.Common.Utilities
         /// <param name="content">包含一个或多个键值对的集合</param>
         public async Task<string> PostFormUrlEncodedAsync(Uri uri, IEnumerable<KeyValuePair<string, string>> content)
         {
-            string strReturn = string.Empty;
+            string strReturn = null;
             try
             {
                 using (var client = this.CurrentHttpClient)
@@ -165,7 +167,7 @@ namespace BrileRen.UAP.Common.Utilities
         /// <param name="content">form格式的字符串，需要提前按格式生成</param>
         public async Task<string> PostFormUrlEncodedAsync(Uri uri, string content)
         {
-            string strReturn = string.Empty;
+            string strReturn = null;
             try
             {
                 using (var client = this.CurrentHttpClient)
@@ -197,7 +199,7 @@ namespace BrileRen.UAP.Common.Utilities
         /// <param name="content">Json格式的字符串</param>
         public async Task<string> PostJsonStringAndGetStringAsync(Uri uri, string content)
         {
-            string strReturn = string.Empty;
+            string strReturn = null;
             try
             {
                 using (var client = this.CurrentHttpClient)
@@ -259,15 +261,14 @@ namespace BrileRen.UAP.Common.Utilities
         /// <param name="obj">要序列化为Json提交的对象</param>
         public async Task<string> PostJsonAndGetStringAsync<T>(Uri uri, T obj)
         {
-            string strReturn = string.Empty;
+            string strReturn = null;
 
             try
             {
                 // PostJsonAsync has already disposed the client, but the response it returns is
                 // still read here.
                 var response = await this.PostJsonAsync<T>(uri, obj);
-                // A 400 placeholder or a real error status throws here and ends as an empty
-                // string.
+                // A 400 placeholder or a real error status throws here and ends as null.
                 response.EnsureSuccessStatusCode();
 
                 strReturn = await response.Content.ReadAsStringAsync();

@@ -20,7 +20,7 @@ namespace BrileRen.UAP.Common.Utilities
         }
 
         /// <summary>
-        /// An empty reply (a failed call) is not JSON: it throws like any other unparsable reply.
+        /// No reply (a failed call) or an empty one is not JSON: it throws like any other unparsable reply.
         /// </summary>
         public T FromJson<T>(string json)
         {
