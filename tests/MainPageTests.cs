@@ -4,6 +4,7 @@ using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
 using BrileRen.UAP.Common.Utilities;
+using BrileRen.UAP.Toutiao.ControlHelper;
 using BrileRen.UAP.Toutiao.Models;
 using BrileRen.UAP.Toutiao.UserControls;
 using BrileRen.UAP.Toutiao.Views;
@@ -117,6 +118,18 @@ namespace BrileRen.Tests
             AppSession.TapButton("刷新");
             AppSession.Until(() => Output.Since(mark).Contains("没有更新"));
             Assert.Equal(2, channel.ArticleItemList.Count);
+            // The channel's list is told to scroll to its top through its attached index.
+            AppSession.Ui(() => Assert.Equal(0, ListViewScrollToProperties.GetScrollToIndex(AppSession.OnScreen(e => e is ListView l && l.ItemsSource == channel.ArticleItemList))));
+
+            // Newer items that are only promotions bring nothing to show.
+            var society = main.UserCategoryItemList[2];
+            AppSession.Channel(2);
+            AppSession.Until(() => society.ArticleItemList.Count == 2);
+            AppSession.Ui(() => society.MinBehotTime = society.ArticleItemList[0].BehotTime.ConvertDateTimeToTimestamp().ToString());
+            mark = Output.Mark();
+            AppSession.TapButton("刷新");
+            AppSession.Until(() => Output.Since(mark).Contains("没有更新"));
+            Assert.Equal(2, society.ArticleItemList.Count);
             AppSession.Channel(0);
         }
 

@@ -196,6 +196,14 @@ namespace BrileRen.Tests
                 AppSession.Until(() => Directory.GetFiles(ApplicationData.Current.TemporaryFolder.Path).Length == 0);
                 AppSession.Ui(() => vm.CommandCalcFileCache.Execute(null));
                 AppSession.Until(() => vm.CurrentFileCacheSize == "0.00MB");
+
+                // A saved city that the list does not hold stays saved when the page is left.
+                AppSession.Home();
+                AppSettings.Instance.UserCity = "拉萨";
+                vm = Show<SettingsPage_Model>("设置");
+                AppSession.Until(() => vm.CityItemList.Count == 7);
+                HardwareButtons.PressBack();
+                Assert.Equal("拉萨", AppSettings.Instance.UserCity);
             }
             finally
             {

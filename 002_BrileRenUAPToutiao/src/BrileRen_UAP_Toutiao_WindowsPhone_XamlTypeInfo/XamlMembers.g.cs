@@ -333,7 +333,7 @@ namespace BrileRen.UAP.Toutiao.BrileRen_UAP_Toutiao_WindowsPhone_XamlTypeInfo
         }
         private void set_146_ListViewScrollToProperties_ScrollToIndex(object instance, object Value)
         {
-            global::BrileRen.UAP.Toutiao.ControlHelper.ListViewScrollToProperties.SetScrollToIndex((global::Windows.UI.Xaml.DependencyObject)instance, (string)Value);
+            global::BrileRen.UAP.Toutiao.ControlHelper.ListViewScrollToProperties.SetScrollToIndex((global::Windows.UI.Xaml.DependencyObject)instance, (global::System.Int32)Value);
         }
         private object get_147_ArticleItemTemplateSelector_ArticleListItemOnlyAd(object instance)
         {
@@ -2936,7 +2936,7 @@ namespace BrileRen.UAP.Toutiao.BrileRen_UAP_Toutiao_WindowsPhone_XamlTypeInfo
                 xamlMember.Setter = set_145_SendToEventRouterAction_IsEventFiringToAllImplementedInterfacesChannels;
                 break;
             case "BrileRen.UAP.Toutiao.ControlHelper.ListViewScrollToProperties.ScrollToIndex":
-                xamlMember = new XamlMember(this, "ScrollToIndex", "String");
+                xamlMember = new XamlMember(this, "ScrollToIndex", "Int32");
                 xamlMember.SetTargetTypeName("Windows.UI.Xaml.DependencyObject");
                 xamlMember.SetIsAttachable();
                 xamlMember.SetIsDependencyProperty();

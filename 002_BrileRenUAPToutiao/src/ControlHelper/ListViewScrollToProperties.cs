@@ -15,7 +15,7 @@ namespace BrileRen.UAP.Toutiao.ControlHelper
        /// </summary>
        public static readonly DependencyProperty ScrollToIndexProperty =
            DependencyProperty.RegisterAttached("ScrollToIndex", typeof(int), typeof(ListViewScrollToProperties),
-               new PropertyMetadata("", OnScrollToIndexChanged));
+               new PropertyMetadata(0, OnScrollToIndexChanged));
 
 
        /// <summary>
@@ -23,9 +23,9 @@ namespace BrileRen.UAP.Toutiao.ControlHelper
        /// </summary>
        /// <param name="dependencyObject"></param>
        /// <returns></returns>
-       public static string GetScrollToIndex(DependencyObject dependencyObject)
+       public static int GetScrollToIndex(DependencyObject dependencyObject)
        {
-           return (string)dependencyObject.GetValue(ScrollToIndexProperty);
+           return (int)dependencyObject.GetValue(ScrollToIndexProperty);
        }
 
        /// <summary>
@@ -33,7 +33,7 @@ namespace BrileRen.UAP.Toutiao.ControlHelper
        /// </summary>
        /// <param name="dependencyObject"></param>
        /// <param name="scrollToIndex"></param>
-       public static void SetScrollToIndex(DependencyObject dependencyObject, string scrollToIndex)
+       public static void SetScrollToIndex(DependencyObject dependencyObject, int scrollToIndex)
        {
            dependencyObject.SetValue(ScrollToIndexProperty, scrollToIndex);
        }

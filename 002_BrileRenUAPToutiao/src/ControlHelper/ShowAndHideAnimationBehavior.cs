@@ -35,7 +35,7 @@ namespace BrileRen.UAP.Toutiao.ControlHelper
         /// <param name="associatedObject"></param>
         public void Attach(DependencyObject associatedObject)
         {
-
+            AssociatedObject = associatedObject;
         }
 
         public void Detach()
@@ -45,12 +45,12 @@ namespace BrileRen.UAP.Toutiao.ControlHelper
 
         public DependencyObject AssociatedObject { get; private set; }
 
-        private static void OnIsVisibleChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
+        private static async void OnIsVisibleChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
         {
             bool isVisible = (bool)e.NewValue;
             // Only FrameworkElement targets are animated; anything else leaves visibility
             // untouched.
-            FrameworkElement element = d as FrameworkElement;
+            FrameworkElement element = ((ShowAndHideAnimationBehavior)d).AssociatedObject as FrameworkElement;
             if (element != null)
             {
                 if (isVisible)
@@ -64,7 +64,8 @@ namespace BrileRen.UAP.Toutiao.ControlHelper
                 }
                 else
                 {
-                    element.AnimateAsync(new FadeOutUpAnimation());
+                    // Collapsed once the fade-out has been seen.
+                    await element.AnimateAsync(new FadeOutUpAnimation());
                     element.Visibility = Visibility.Collapsed;
                 }
             }

@@ -81,7 +81,7 @@ namespace BrileRen.UAP.Toutiao.Utilities
         /// </summary>
         public async Task<byte[]> ConvertWebFileToByteArray(string url)
         {
-            HttpClient client = new HttpClient();
+            using HttpClient client = new HttpClient();
             try
             {
                 using (var stream = (await client.GetInputStreamAsync(new Uri(url))).AsStreamForRead())
@@ -97,9 +97,8 @@ namespace BrileRen.UAP.Toutiao.Utilities
                 UmengAnalytics.TrackException(ex, "转换网络文件为二进制流出错");
             }
 
-            // Reached only after a failed download. The one-byte array, not an empty one, is what
-            // callers get back on error, so a zero length does not signal failure.
-            return new byte[1];
+            // Reached only after a failed download: callers get null, not data.
+            return null;
         }
 
         /// <summary>

@@ -50,16 +50,14 @@ namespace BrileRen.UAP.Toutiao.ViewModels
 
                     if (newItem.IsSuccess())
                     {
-                        if (newItem.Data.Any())
+                        if (newItem.Data.Any(x => x.IsNormalArticleListItem()))
                         {
 
                             var temp = newItem.Data.Where(x => x.IsNormalArticleListItem());
                             // Both sides use the last normal item: the fetch is treated as the
                             // older edge of the new batch. If that is more than five minutes after
                             // the stored min time, or the list already holds over 100 entries, the
-                            // list is cleared so the new batch is not stacked above a gap. This
-                            // throws if the batch has no normal items, since LastOrDefault then
-                            // yields null.
+                            // list is cleared so the new batch is not stacked above a gap.
                             if (temp.LastOrDefault().BehotTime - DateTimeHelper.ConvertTimestampToDateTime(double.Parse(item.MinBehotTime)) > new TimeSpan(0, 5, 0) || item.ArticleItemList.Count > 100)
                             {
                                 item.ArticleItemList.Clear();
@@ -97,8 +95,8 @@ namespace BrileRen.UAP.Toutiao.ViewModels
                         }
                         else
                         {
-                            // A successful call with no data means there is nothing newer, so the
-                            // list is left unchanged.
+                            // A successful call with no normal articles means there is nothing
+                            // newer to show, so the list is left unchanged.
                             ServiceLocator.Instance.Resolve<UIService>().ShowToastPrompt("8-)", "没有更新，休息一会儿");
                         }
 

@@ -144,11 +144,11 @@ namespace BrileRen.UAP.Toutiao.Views.ViewModels
                 try
                 {
                     var url = new Uri(img.Url);
-                    var client = new HttpClient();
-                    // The response status is not checked, so an error response body would be saved
-                    // as the image file.
-                    var response = await client.GetAsync(url);
-                    var stream = await response.Content.ReadAsInputStreamAsync();
+                    using var client = new HttpClient();
+                    // An error response is not an image: it ends in the failure toast below.
+                    using var response = await client.GetAsync(url);
+                    response.EnsureSuccessStatusCode();
+                    using var stream = await response.Content.ReadAsInputStreamAsync();
                     // A new GUID file name keeps each save from overwriting an earlier picture, so
                     // ReplaceExisting should never take effect in practice.
                     StorageFile sampleFile = await Windows.Storage.KnownFolders.PicturesLibrary.CreateFileAsync(string.Format("{0}.jpg", Guid.NewGuid().ToString()), CreationCollisionOption.ReplaceExisting);

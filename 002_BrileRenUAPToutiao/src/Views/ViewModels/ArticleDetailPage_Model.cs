@@ -48,11 +48,10 @@ namespace BrileRen.UAP.Toutiao.Views.ViewModels
             {
                 request.Data.SetWebLink(new Uri(CurrentArticleListItem.ShareUrl));
             }
-            else
+            else if (!string.IsNullOrEmpty(CurrentArticleItem.ShareUrl))
             {
                 // If the list item has no share URL, the link comes from CurrentArticleItem
-                // instead. That URL must then be a valid absolute URI, or the Uri constructor
-                // throws inside the share request.
+                // instead; without either, the article is shared without a link.
                 request.Data.SetWebLink(new Uri(CurrentArticleItem.ShareUrl));
             }
         }

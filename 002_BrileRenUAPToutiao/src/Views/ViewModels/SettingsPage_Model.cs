@@ -44,10 +44,9 @@ namespace BrileRen.UAP.Toutiao.Views.ViewModels
             SingletonProvider<CommonAppSettings>.Instance.IsEnableDoubleBackKeyPressToExit = IsEnableDoubleBackKeyPressToExit;
             SingletonProvider<CommonAppSettings>.Instance.IsCompletelyExit = IsCompletelyExit;
             SingletonProvider<CommonAppSettings>.Instance.IsEnableSaveTrafficMode = IsEnableSaveTrafficMode;
-            // CurrentUserCity stays null when the saved city was not found in the list, and that
-            // null is then written back to UserCity on leaving the page, replacing the earlier
-            // value.
-            SingletonProvider<AppSettings>.Instance.UserCity = CurrentUserCity;
+            // CurrentUserCity stays null when the saved city was not found in the list; the saved
+            // city is then kept.
+            SingletonProvider<AppSettings>.Instance.UserCity = CurrentUserCity ?? SingletonProvider<AppSettings>.Instance.UserCity;
             return base.OnBindedViewUnload(view);
         }
 
