@@ -120,6 +120,14 @@ namespace BrileRen.Tests
 
                 AppSession.Ui(() => host.Ad.Resume());
                 AppSession.Until(() => host.Ad.Visibility == Visibility.Visible && host.Refreshed > refreshed);
+
+                // Without auto-collapse, Suspend and Resume while the views are released (no opacity) do nothing.
+                var mark = Output.Mark();
+                AppSession.Ui(() => host.Ad.AutoCollapseEnabled = AutoCollapseEnable.Disabled);
+                AppSession.Ui(() => host.Ad.Opacity = 0);
+                AppSession.Ui(() => { host.Ad.Suspend(); host.Ad.Resume(); });
+                Thread.Sleep(300);
+                Assert.DoesNotContain("unhandled", Output.Since(mark));
             }
             finally
             {
@@ -134,6 +142,15 @@ namespace BrileRen.Tests
                 var shows = Shows().Length;
                 AppSession.Ui(() => manual.Ad.Refresh());
                 AppSession.Until(() => manual.Refreshed == 2 && Shows().Length > shows);
+                AppSession.Ui(() => manual.Ad.Refresh());
+                AppSession.Until(() => manual.Refreshed == 3);
+
+                // While the views are released (no opacity), Refresh does nothing.
+                var mark = Output.Mark();
+                AppSession.Ui(() => manual.Ad.Opacity = 0);
+                AppSession.Ui(() => manual.Ad.Refresh());
+                Thread.Sleep(300);
+                Assert.DoesNotContain("unhandled", Output.Since(mark));
             }
             finally
             {

@@ -4,7 +4,7 @@ using System.Text;
 
 namespace BrileRen.Tests
 {
-    /// <summary>What the stand-ins print (toasts, launches, shares), kept while still printed.</summary>
+    /// <summary>What the stand-ins print (toasts, launches, shares, unhandled errors), kept while still printed.</summary>
     public static class Output
     {
         private static readonly StringBuilder text = new StringBuilder();
@@ -13,6 +13,7 @@ namespace BrileRen.Tests
         static Output()
         {
             Console.SetOut(new Tee(Console.Out));
+            Console.SetError(new Tee(Console.Error));
         }
 
         public static int Mark()

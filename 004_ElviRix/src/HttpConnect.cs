@@ -27,7 +27,7 @@ namespace ElviRix
             HttpConnectResult result = null;
             // One auto-reset handle is reused for both waits; each Set is consumed by exactly one
             // WaitOne, so the body phase must finish before the response phase starts.
-            EventWaitHandle waitHandle = new AutoResetEvent(false);
+            using EventWaitHandle waitHandle = new AutoResetEvent(false);
             var request = WebRequest.Create(url) as HttpWebRequest;
             // Method is always POST, even when postdata is empty, so GetRequestResult_Get still
             // issues a POST carrying its parameters in the query string.
@@ -43,7 +43,7 @@ namespace ElviRix
                 {
                     try
                     {
-                        Stream s = request.EndGetRequestStream(asyncResult);
+                        using Stream s = request.EndGetRequestStream(asyncResult);
                         byte[] stream = System.Text.Encoding.UTF8.GetBytes(postdata);
 
                         s.Write(stream, 0, stream.Length);

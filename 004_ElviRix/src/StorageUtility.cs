@@ -195,9 +195,9 @@ namespace ElviRix
                     if (string.IsNullOrWhiteSpace(subfolder))
                         continue;
 
-                    // The same options are used for each parent folder as for the file, so
-                    // FailIfExists fails here when a parent already exists and null is returned.
-                    local = await local.CreateFolderAsync(subfolder, options);
+                    // Parent folders are opened, or created when missing; the options apply to the
+                    // file alone, so a replaced file leaves its folders' other files in place.
+                    local = await local.CreateFolderAsync(subfolder, CreationCollisionOption.OpenIfExists);
                 }
 
                 var ret = await local.CreateFileAsync(subfolders.Last(), options);

@@ -54,7 +54,7 @@ namespace ElviRix.Advertising
 
                         // The callback only signals completion; EndGetResponse is then called from
                         // this method once the wait has returned.
-                        EventWaitHandle wait = new AutoResetEvent(false);
+                        using EventWaitHandle wait = new AutoResetEvent(false);
 
                         IAsyncResult iar = httpWebRequest.BeginGetResponse(callBack = (r) =>
                             {

@@ -696,6 +696,17 @@ namespace ElviRix.Advertising
                 hideAnimation.Duration = new Duration(TimeSpan.FromMilliseconds(BannerSwitchAnimationTime));
                 hideAnimation.To = -(double.IsNaN(RunningGrid.Height) ? RunningGrid.ActualHeight : RunningGrid.Height);
                 result.Children.Add(hideAnimation);
+
+                // The outgoing view is collapsed once it has slid out, so one view shows at a time.
+                var hideVisibilityAnimation = new ObjectAnimationUsingKeyFrames();
+                Storyboard.SetTarget(hideVisibilityAnimation, beHide);
+                Storyboard.SetTargetProperty(hideVisibilityAnimation, "(UIElement.Visibility)");
+                hideVisibilityAnimation.KeyFrames.Add(new DiscreteObjectKeyFrame()
+                {
+                    KeyTime = KeyTime.FromTimeSpan(TimeSpan.FromMilliseconds(BannerSwitchAnimationTime)),
+                    Value = Visibility.Collapsed
+                });
+                result.Children.Add(hideVisibilityAnimation);
             }
             if (beShow != null)
             {
@@ -789,12 +800,13 @@ namespace ElviRix.Advertising
             }
             if (Type == AdType.Banner)
             {
-                // Only the next view is loaded. When both or neither are visible, nothing happens.
-                if ((browser1.Visibility == Visibility.Visible) && (browser2.Visibility == Visibility.Collapsed))
+                // Only the next view is loaded. When both or neither are visible, or the views are
+                // released, nothing happens.
+                if ((browser1?.Visibility == Visibility.Visible) && (browser2?.Visibility == Visibility.Collapsed))
                 {
                     await SwitchBrowser(browser2, browser1, false);
                 }
-                else if ((browser2.Visibility == Visibility.Visible) && (browser1.Visibility == Visibility.Collapsed))
+                else if ((browser2?.Visibility == Visibility.Visible) && (browser1?.Visibility == Visibility.Collapsed))
                 {
                     await SwitchBrowser(browser1, browser2, false);
                 }
@@ -851,11 +863,11 @@ namespace ElviRix.Advertising
                     {
                         return;
                     }
-                    if ((browser1.Visibility == Visibility.Visible) && (browser2.Visibility == Visibility.Collapsed))
+                    if ((browser1?.Visibility == Visibility.Visible) && (browser2?.Visibility == Visibility.Collapsed))
                     {
                         await SwitchBrowser(browser2, browser1, false);
                     }
-                    else if ((browser2.Visibility == Visibility.Visible) && (browser1.Visibility == Visibility.Collapsed))
+                    else if ((browser2?.Visibility == Visibility.Visible) && (browser1?.Visibility == Visibility.Collapsed))
                     {
                         await SwitchBrowser(browser1, browser2, false);
                     }
@@ -892,7 +904,7 @@ namespace ElviRix.Advertising
             else
             {
                 // Stopping the storyboards leaves the current ad on screen. Completed does not
-                // fire, so the loop pauses until Resume.
+                // fire, so the switch ends here and the loop pauses until Resume.
                 if (ShowBrowser1Storyboard != null && ShowBrowser1Storyboard.GetCurrentState() == ClockState.Active)
                 {
                     ShowBrowser1Storyboard.Stop();
@@ -901,6 +913,7 @@ namespace ElviRix.Advertising
                 {
                     ShowBrowser2Storyboard.Stop();
                 }
+                isSwitching = false;
             }
         }
         /// <summary>

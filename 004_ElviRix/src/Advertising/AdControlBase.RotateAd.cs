@@ -72,11 +72,16 @@ namespace ElviRix.Advertising
                 var result = await CurrentAdUnit.Ads[nextAdIndex].CheckShowContent();
 
                 // Each ad whose content cannot be shown is removed from the shared list, so this
-                // lookahead permanently shrinks the ad unit.
+                // lookahead permanently shrinks the ad unit; AdIndex follows the current ad.
                 while (!result)
                 {
                     // Removes downloaded ad and reload next ad.
                     CurrentAdUnit.Ads.RemoveAt(nextAdIndex);
+                    // An ad removed before the current one moves the current one down a place.
+                    if (nextAdIndex < AdIndex)
+                    {
+                        AdIndex--;
+                    }
                     if (CurrentAdUnit.Ads.Count == 0)
                     {
                         // No more ad to show.
@@ -112,7 +117,7 @@ namespace ElviRix.Advertising
         internal async Task PreloadNextAd()
         {
             // Same walk as GetNextAd but returns nothing; its only lasting effect is removing ads
-            // that cannot be shown.
+            // that cannot be shown (AdIndex follows the current ad).
             if (CurrentAdUnit != null
                 && CurrentAdUnit.Ads != null
                 && CurrentAdUnit.Ads.Count > 0)
@@ -131,6 +136,10 @@ namespace ElviRix.Advertising
                 {
                     // Removes downloaded ad and reload next ad.
                     CurrentAdUnit.Ads.RemoveAt(nextAdIndex);
+                    if (nextAdIndex < AdIndex)
+                    {
+                        AdIndex--;
+                    }
                     // When every ad has been removed the loop stops silently, leaving the ad
                     // unit's list empty.
                     if (CurrentAdUnit.Ads.Count <= 0)
