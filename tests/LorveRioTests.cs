@@ -8,8 +8,6 @@ using BrileRen.UAP.Toutiao.UserControls;
 using BrileRen.UAP.Toutiao.Views.ViewModels;
 using LorveRio;
 using Microsoft.AspNetCore.Builder;
-using Microsoft.AspNetCore.Hosting.Server;
-using Microsoft.AspNetCore.Hosting.Server.Features;
 using Microsoft.AspNetCore.Http;
 using Windows.Networking.Connectivity;
 using Windows.Storage;
@@ -57,7 +55,7 @@ namespace BrileRen.Tests
                     return context.Response.WriteAsync("busy");
                 });
                 app.StartAsync().GetAwaiter().GetResult();
-                return new Uri(((IServer)app.Services.GetService(typeof(IServer))).Features.Get<IServerAddressesFeature>().Addresses.First());
+                return new Uri(app.Urls.First());
             });
 
             public ICredentials Credentials { get; set; }

@@ -4,8 +4,6 @@ using System.Linq;
 using System.Net;
 using System.Threading.Tasks;
 using Microsoft.AspNetCore.Builder;
-using Microsoft.AspNetCore.Hosting.Server;
-using Microsoft.AspNetCore.Hosting.Server.Features;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -27,9 +25,7 @@ namespace BrileRen.Tests
             Environment.SetEnvironmentVariable("WINRT_APPDATA", Path.Combine(Path.GetTempPath(), "brileren-tests-" + Guid.NewGuid().ToString("N")));
             var app = StubServer.Server.Create(new[] { "--urls", "http://127.0.0.1:0" });
             app.StartAsync().GetAwaiter().GetResult();
-            var address = app.Services.GetService(typeof(IServer)) is IServer server
-                ? server.Features.Get<IServerAddressesFeature>().Addresses.First()
-                : throw new InvalidOperationException();
+            var address = app.Urls.First();
             System.Net.Http.HttpClient.DefaultProxy = new WebProxy(address);
             WebRequest.DefaultWebProxy = new WebProxy(address);
             // The ElviRix library's https root is pointed at the server (it has no TLS).
